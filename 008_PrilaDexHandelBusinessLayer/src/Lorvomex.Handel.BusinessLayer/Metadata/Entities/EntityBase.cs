@@ -1,0 +1,6 @@
+namespace PrilaDex.Handel.BusinessLayer.Metadata.Entities
+{
+    public abstract class EntityBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PrilaDex.HandelBusinessLayer.Entities
+{
+    public abstract class Document
+    {
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+
+namespace PrilaDex.Handel.BusinessLayer.DTO
+{
+    public class OwnOrderPositionsDocumentListDTO
+    {
+        public Int32 Id { get; set; }    
+
+        public Int32 Super { get; set; }
+
+        public String ProductCode { get; set; }
+
+        public String ProductName { get; set; }
+
+        public String DocNumber { get; set; }
+
+        public String Vat { get; set; }
+
+        public Double Quantity { get; set; }
+
+        public String Unit { get; set; }
+
+        public Double NetValuePLN { get; set; }
+
+        public Double NetValue { get; set; }
+
+        public Double VatValue { get; set; }
+
+        public Double GrossValuePLN { get; set; }
+
+        public Double GrossValue { get; set; }
+
+        public String Currency { get; set; }
+
+        public String SettlementState { get; set; }
+
+        public String DocType { get; set; }
+
+        public String DocKind { get; set; }
+
+        public DateTime IntroDate { get; set; }
+
+        public DateTime DateReceipt { get; set; }
+
+        public String KhCode { get; set; }
+
+        public String NIP { get; set; }
+
+        public String Buffer { get; set; }
+
+        public String Department { get; set; }
+    }
+}

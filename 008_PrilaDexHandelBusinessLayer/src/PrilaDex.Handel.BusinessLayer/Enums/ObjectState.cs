@@ -1,0 +1,10 @@
+namespace PrilaDex.Handel.BusinessLayer.Enums
+{
+    public enum ObjectState : int
+    {
+        Unchanged = 0,
+        Added = 1,
+        Modified = 2,
+        Deleted = 3
+    }
+}

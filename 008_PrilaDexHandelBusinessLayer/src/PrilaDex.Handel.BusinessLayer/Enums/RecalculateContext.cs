@@ -1,0 +1,20 @@
+namespace PrilaDex.Handel.BusinessLayer.Enums
+{
+    public enum RecalculateContext : short
+    {
+        DoesntMatter = 0,
+        SaleOrderCode = 1,
+        Contractor = 2,
+        ContractorDiscount = 3,
+        Receiver = 4,
+        ReceiverDiscount = 5,
+        IssueDateExtraPricing = 6,
+        SaleDateExtraPricing = 7,
+        IssueDateArticle = 8,
+        SaleDateArticle = 9,
+        CurrencyRate = 10,
+        PriceType = 11,
+        PriceKind = 12,
+        Department = 13
+    }
+}

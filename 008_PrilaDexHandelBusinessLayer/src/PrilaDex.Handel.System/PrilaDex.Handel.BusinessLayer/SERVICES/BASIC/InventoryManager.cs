@@ -1,0 +1,6 @@
+namespace PrilaDex.HandelBusinessLayer.Services
+{
+    public class InventoryManager
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using PrilaDex.HandelBusinessLayer.ValueType;
+
+namespace PrilaDex.HandelBusinessLayer.Services
+{
+    public class PriceCalculator
+    {
+    }
+}

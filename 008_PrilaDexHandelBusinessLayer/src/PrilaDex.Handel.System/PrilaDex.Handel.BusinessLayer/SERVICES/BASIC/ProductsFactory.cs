@@ -1,0 +1,8 @@
+using PrilaDex.Handel.BusinessLayer.Entities;
+
+namespace PrilaDex.HandelBusinessLayer.Services
+{
+    public class ProductsFactory
+    {
+    }
+}

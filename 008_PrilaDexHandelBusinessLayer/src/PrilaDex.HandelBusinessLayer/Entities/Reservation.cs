@@ -1,0 +1,7 @@
+namespace PrilaDex.HandelBusinessLayer.Entities.Reservations
+{
+    public interface IReservationOwner
+    {
+        Signature GetSignature();
+    }
+}

@@ -1,0 +1,11 @@
+namespace PrilaDex.HandelBusinessLayer.Enums
+{
+    public enum IncorrectAmountResults
+    {
+        Reduce,
+
+        Leave,
+
+        Cancel
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace PrilaDex.HandelBusinessLayer.Services
+{
+    public class AmountOutOfRangeException : Exception
+    {
+        public AmountOutOfRangeException() { }
+    }
+}
