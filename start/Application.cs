@@ -2,6 +2,7 @@ namespace Forte.Start
 {
   using System;
   using System.Collections.Generic;
+  using PrilaDex.Forte.HM.Module;
   using Prism.Events;
   using Prism.Modularity;
   using Unity;
@@ -17,6 +18,15 @@ namespace Forte.Start
     public List<Type> ApplicationModuleTypes()
     {
       var types = new List<Type>();
+      if (string.Equals(Settings.ProductLine, "TALSAZO", StringComparison.OrdinalIgnoreCase))
+      {
+        types.Add(typeof(HMModule));
+      }
+      else if (string.Equals(Settings.ProductLine, "H50", StringComparison.OrdinalIgnoreCase))
+      {
+        types.Add(typeof(Sage50cModule));
+      }
+
       return types;
     }
 
@@ -25,12 +35,15 @@ namespace Forte.Start
       Container = new UnityContainer();
       Container.RegisterInstance(Container);
       Container.RegisterInstance<IEventAggregator>(new EventAggregator());
+      RegisterPlatformServices();
       ModuleManager = new ModuleManager(Container, ApplicationModuleTypes());
       ModuleManager.Run();
       foreach (var module in ModuleManager.Modules)
       {
         Print("Moduł " + ModuleManager.GetModuleName(module.GetType()) + " załadowany.");
       }
+
+      PostInitializeModules();
     }
   }
 }
