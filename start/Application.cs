@@ -17,6 +17,8 @@ namespace Forte.Start
     public List<Type> ApplicationModuleTypes()
     {
       var types = new List<Type>();
+      types.Add(typeof(Lorvomex.Business.Cloud.Module.BusinessCloudModule));
+      types.Add(typeof(Lorvomex.Business.Cloud.Module.BusinessSodCloudModule));
       return types;
     }
 
@@ -25,8 +27,10 @@ namespace Forte.Start
       Container = new UnityContainer();
       Container.RegisterInstance(Container);
       Container.RegisterInstance<IEventAggregator>(new EventAggregator());
+      StartCloud();
       ModuleManager = new ModuleManager(Container, ApplicationModuleTypes());
       ModuleManager.Run();
+      Container.Resolve<PrilaDex.Common.Interfaces.ModulesContainer>().PostInitialize();
       foreach (var module in ModuleManager.Modules)
       {
         Print("Moduł " + ModuleManager.GetModuleName(module.GetType()) + " załadowany.");

@@ -88,6 +88,7 @@ namespace Lorvomex.Business.Cloud.Module
             container.RegisterTypeWithOurPolicy<ICardIndexQueryableSource<SodCloudCardIndexDTO>, SodCloudCardIndexQueryableSource<SodCloudCardIndexDTO>>();
             container.RegisterType<ISodCloudCardIndexViewUIService, SodCloudCardIndexViewUIService>();
             container.RegisterType<ILorvomexCloudInvoicesDisplayUiService, LorvomexCloudInvoicesDisplayUiService>();
+            container.RegisterInstance(container.Resolve<Tools.UserLogOffCacheReset>());
         }
 
         public void OnInitialized(IContainerProvider containerProvider)

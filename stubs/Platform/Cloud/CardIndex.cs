@@ -1,0 +1,191 @@
+// Stand-in for the Forte platform's card-index contracts (PrilaDex.Common.Interfaces.CardIndex): the grid a command gets
+// in its parameter, the menu operations a card index asks its modules for, its data sources and plugins. The grid holds
+// the rows of a source and a selection made by the user (here: by the start's typed command).
+namespace PrilaDex.Common.Interfaces.CardIndex
+{
+  using System;
+  using System.Collections;
+  using System.Collections.Generic;
+  using System.Linq;
+  using System.Windows.Input;
+
+  public partial interface ICardIndexQueryableSource<T>
+  {
+    IQueryable Query { get; }
+  }
+
+  public partial interface ICardIndexPlugin<T>
+  {
+  }
+
+  public partial interface ICardIndexGrid
+  {
+    int SelectedRowsCount { get; }
+
+    void UseSelectedRows(Action<int, IEnumerable> action);
+
+    void ClearSelection();
+
+    void SelectAll();
+
+    void ReverseSelection();
+
+    void Refresh();
+  }
+
+  public partial interface IExport
+  {
+    void ExportGridDataToExcel();
+  }
+
+  public partial class CardIndexCommandParam
+  {
+    private readonly object[] interfaces;
+
+    public CardIndexCommandParam(params object[] interfaces)
+    {
+      this.interfaces = interfaces;
+    }
+
+    public T GetInterface<T>() where T : class
+    {
+      return interfaces.OfType<T>().FirstOrDefault();
+    }
+  }
+
+  public partial class CardIndexMenuOperation
+  {
+    public CardIndexMenuOperation(string name, KeyGesture gesture, ICommand command, int iconNumber, object commandParameter, int priority)
+    {
+      Name = name;
+      Gesture = gesture;
+      Command = command;
+      IconNumber = iconNumber;
+      CommandParameter = commandParameter;
+      Priority = priority;
+    }
+
+    public CardIndexMenuOperation(string name, KeyGesture gesture, ICommand command, int priority)
+      : this(name, gesture, command, 0, null, priority)
+    {
+    }
+
+    public string Name { get; }
+
+    public KeyGesture Gesture { get; }
+
+    public ICommand Command { get; }
+
+    public int IconNumber { get; }
+
+    public object CommandParameter { get; }
+
+    public int Priority { get; }
+  }
+
+  public partial class MenuOperationsNeededEventArgs : EventArgs
+  {
+    public MenuOperationsNeededEventArgs(string cardIndexName)
+    {
+      CardIndexName = cardIndexName;
+    }
+
+    public string CardIndexName { get; }
+
+    public IList<CardIndexMenuOperation> MenuOperations { get; } = new List<CardIndexMenuOperation>();
+  }
+
+  public partial interface ICardIndexMenuOperationsRegister
+  {
+    event EventHandler<MenuOperationsNeededEventArgs> MenuOperationsNeeded;
+  }
+
+  public partial class CardIndexMenuOperationsRegister : ICardIndexMenuOperationsRegister
+  {
+    public event EventHandler<MenuOperationsNeededEventArgs> MenuOperationsNeeded;
+
+    /// <summary>Zbiera od modułów operacje menu kartoteki o podanej nazwie.</summary>
+    public IList<CardIndexMenuOperation> GetMenuOperations(string cardIndexName)
+    {
+      var args = new MenuOperationsNeededEventArgs(cardIndexName);
+      MenuOperationsNeeded?.Invoke(this, args);
+      return args.MenuOperations;
+    }
+  }
+}
+
+namespace PrilaDex.Common.Controls.Helpers
+{
+  using System;
+  using System.Collections;
+  using System.Collections.Generic;
+  using System.Linq;
+  using PrilaDex.Common.Interfaces.CardIndex;
+
+  /// <summary>Siatka kartoteki: wiersze źródła i zaznaczenie.</summary>
+  public partial class CardIndexGrid : ICardIndexGrid, IExport
+  {
+    private readonly Func<IEnumerable> load;
+
+    public CardIndexGrid(Func<IEnumerable> load)
+    {
+      this.load = load;
+      Refresh();
+    }
+
+    public List<object> Rows { get; private set; }
+
+    public List<object> Selected { get; } = new List<object>();
+
+    public int SelectedRowsCount => Selected.Count;
+
+    public int Exported { get; private set; }
+
+    /// <summary>Zaznacza wiersze o podanych numerach (od 1).</summary>
+    public void Select(IEnumerable<int> numbers)
+    {
+      foreach (var number in numbers.Where(n => n >= 1 && n <= Rows.Count))
+      {
+        if (!Selected.Contains(Rows[number - 1]))
+        {
+          Selected.Add(Rows[number - 1]);
+        }
+      }
+    }
+
+    public void UseSelectedRows(Action<int, IEnumerable> action)
+    {
+      action(Selected.Count, Selected.ToList());
+    }
+
+    public void ClearSelection()
+    {
+      Selected.Clear();
+    }
+
+    public void SelectAll()
+    {
+      Selected.Clear();
+      Selected.AddRange(Rows);
+    }
+
+    public void ReverseSelection()
+    {
+      var reversed = Rows.Where(r => !Selected.Contains(r)).ToList();
+      Selected.Clear();
+      Selected.AddRange(reversed);
+    }
+
+    public void Refresh()
+    {
+      Rows = load().Cast<object>().ToList();
+      Selected.RemoveAll(r => !Rows.Contains(r));
+    }
+
+    public void ExportGridDataToExcel()
+    {
+      Exported = Rows.Count;
+      Console.WriteLine("  Eksport do Excela: " + Rows.Count + " wierszy");
+    }
+  }
+}

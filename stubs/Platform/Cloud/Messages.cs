@@ -1,0 +1,152 @@
+// Stand-in for the Forte platform's message boxes and dynamic dialogs (PrilaDex.Common.Interfaces.IShowMessage,
+// PrilaDex.Common.Interfaces.DynamicDialogs): nothing is drawn; each message is written to the console and kept.
+namespace PrilaDex.Common.Interfaces
+{
+  using System;
+  using System.Collections.Generic;
+
+  public partial interface IShowMessage
+  {
+    void ShowMessage(string message, string caption = null);
+
+    void ShowWarning(string message, string caption = null);
+
+    void ShowError(string message, string caption = null);
+  }
+
+  public partial class ShownMessage
+  {
+    public ShownMessage(string kind, string message, string caption)
+    {
+      Kind = kind;
+      Message = message;
+      Caption = caption;
+    }
+
+    public string Kind { get; }
+
+    public string Message { get; }
+
+    public string Caption { get; }
+
+    public override string ToString()
+    {
+      return Kind + (string.IsNullOrEmpty(Caption) ? string.Empty : " [" + Caption + "]") + ": " + Message;
+    }
+  }
+
+  public partial class ShowMessageService : IShowMessage
+  {
+    public List<ShownMessage> Shown { get; } = new List<ShownMessage>();
+
+    public void ShowMessage(string message, string caption = null)
+    {
+      Show("Komunikat", message, caption);
+    }
+
+    public void ShowWarning(string message, string caption = null)
+    {
+      Show("Ostrzeżenie", message, caption);
+    }
+
+    public void ShowError(string message, string caption = null)
+    {
+      Show("Błąd", message, caption);
+    }
+
+    private void Show(string kind, string message, string caption)
+    {
+      var shown = new ShownMessage(kind, message, caption);
+      lock (Shown)
+      {
+        Shown.Add(shown);
+      }
+
+      Console.WriteLine("  " + shown);
+    }
+  }
+}
+
+namespace PrilaDex.Common.Interfaces.DynamicDialogs
+{
+  using System;
+  using System.Collections.Generic;
+
+  public delegate void ProgressChangeRequestedEventHandler(object sender, ProgressChangeRequestedEventArgs e);
+
+  public enum ProgressBarMode
+  {
+    Indeterminate
+  }
+
+  public partial class ProgressChangeRequestedEventArgs : EventArgs
+  {
+    public ProgressChangeRequestedEventArgs(int progress)
+    {
+      Progress = progress;
+    }
+
+    public int Progress { get; }
+  }
+
+  public partial interface IProgressChangeRequested
+  {
+    event ProgressChangeRequestedEventHandler ProgressChangeRequested;
+  }
+
+  public partial class ProgressDialogConfiguration
+  {
+    public ProgressBarMode ProgressBarMode { get; set; }
+  }
+
+  public partial interface IDynamicDialogProvider
+  {
+    void ShowInfoDialog(string caption, string header, string message, bool isError);
+
+    void ShowProgressDialog(IProgressChangeRequested progress, string header, string message,
+      Action<ProgressDialogConfiguration> configure);
+  }
+
+  public partial class DynamicDialogProvider : IDynamicDialogProvider
+  {
+    public List<string> Shown { get; } = new List<string>();
+
+    public void ShowInfoDialog(string caption, string header, string message, bool isError)
+    {
+      Show(caption + ": " + header + " (" + message + ")");
+    }
+
+    public void ShowProgressDialog(IProgressChangeRequested progress, string header, string message,
+      Action<ProgressDialogConfiguration> configure)
+    {
+      var configuration = new ProgressDialogConfiguration();
+      configure?.Invoke(configuration);
+      Show("Postęp: " + header + " [" + configuration.ProgressBarMode + "]");
+      progress.ProgressChangeRequested += (sender, e) => Show("Postęp: " + header + " " + e.Progress + "%");
+    }
+
+    private void Show(string text)
+    {
+      lock (Shown)
+      {
+        Shown.Add(text);
+      }
+
+      Console.WriteLine("  Okno: " + text);
+    }
+  }
+}
+
+namespace PrilaDex.Common.Controls.DynamicDialogs.Extensions
+{
+  using PrilaDex.Common.Interfaces.DynamicDialogs;
+
+  public static partial class ProgressDialogConfigurationExtensions
+  {
+    public static ProgressDialogConfiguration SetProgressBarMode(this ProgressDialogConfiguration configuration, ProgressBarMode mode)
+    {
+      configuration.ProgressBarMode = mode;
+      return configuration;
+    }
+  }
+}
