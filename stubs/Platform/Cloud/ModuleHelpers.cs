@@ -65,7 +65,7 @@ namespace PrilaDex.Common.Module.Helpers
     public static IUnityContainer RegisterTypeWithOurPolicy<TFrom, TTo>(this IUnityContainer container,
       ITypeLifetimeManager lifetimeManager) where TTo : TFrom
     {
-      LifetimeControlMediator.Control(container, (LifetimeManager)lifetimeManager);
+      LifetimeControlMediator.Control(container, typeof(TFrom), typeof(TTo), (LifetimeManager)lifetimeManager);
       return container.RegisterType<TFrom, TTo>(lifetimeManager);
     }
 
