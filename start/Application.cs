@@ -27,6 +27,8 @@ namespace Forte.Start
         types.Add(typeof(Sage50cModule));
       }
 
+      types.Add(typeof(Lorvomex.Business.Cloud.Module.BusinessCloudModule));
+      types.Add(typeof(Lorvomex.Business.Cloud.Module.BusinessSodCloudModule));
       return types;
     }
 
@@ -36,6 +38,7 @@ namespace Forte.Start
       Container.RegisterInstance(Container);
       Container.RegisterInstance<IEventAggregator>(new EventAggregator());
       RegisterPlatformServices();
+      StartCloud();
       ModuleManager = new ModuleManager(Container, ApplicationModuleTypes());
       ModuleManager.Run();
       foreach (var module in ModuleManager.Modules)

@@ -50,8 +50,6 @@ namespace Forte.Start
       Container.RegisterInstance<IFunctionalityPermissionsProvider>(FunctionalityPermissionsProvider);
       Container.RegisterInstance<IRegisteredModulesService>(RegisteredModulesService);
       Container.RegisterInstance<IAddCompanyConfiguration>(AddCompanyConfiguration);
-      Container.RegisterInstance<IShellNavigator>(new ShellNavigator());
-      Container.RegisterInstance<IApplicationInfo>(new ApplicationInfo());
 
       Commands["logon"] = args => LogOn(args.Length > 0 ? args[0] : Environment.UserName);
       Commands["logoff"] = args => LogOff();

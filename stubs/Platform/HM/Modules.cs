@@ -182,13 +182,6 @@ namespace PrilaDex.App.Interfaces
   {
   }
 
-  public partial class ShellNavigator : IShellNavigator
-  {
-  }
-
-  public partial class ApplicationInfo : IApplicationInfo
-  {
-  }
 }
 
 namespace PrilaDex.Administration.Interfaces

@@ -52,6 +52,7 @@ namespace PrilaDex.Users.Interfaces.Services
         }
 
         LoggedUserLogin = login;
+        UserLoggedOn?.Invoke(this, EventArgs.Empty);
       }
       catch (Exception ex)
       {
