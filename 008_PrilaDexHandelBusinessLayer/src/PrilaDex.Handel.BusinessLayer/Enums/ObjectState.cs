@@ -5,6 +5,7 @@ namespace PrilaDex.Handel.BusinessLayer.Enums
         Unchanged = 0,
         Added = 1,
         Modified = 2,
-        Deleted = 3
+        Deleted = 3,
+        Untouched = Unchanged
     }
 }

@@ -15,6 +15,20 @@ namespace PrilaDex.Handel.BusinessLayer.Enums
         CurrencyRate = 10,
         PriceType = 11,
         PriceKind = 12,
-        Department = 13
+        Department = 13,
+        Other = DoesntMatter,
+        ContractorPrinceFromContractorChanged = 14,
+        ContractorPrinceFromReceiverChanged = 15,
+        IssueDateInPrinceRecalculation = 16,
+        IssueDateInDiscountRecalculation = 17,
+        SaleDateRecalculation = 18,
+        CurrencyRateRecalculation = 19,
+        DepartmentRecalculation = 20,
+        BruttoRecalculate = 21,
+        PercentPositionDiscountPosition = 22,
+        PercentPositionDiscountMaster = 23,
+        PercentHeaderDiscount = 24,
+        AmountDiscount = 25,
+        ContractorChanged = 26
     }
 }

@@ -13,6 +13,10 @@ namespace PrilaDex.Handel.BusinessLayer.Enums
         ContractorChanged = 8,
         ProductChanged = 9,
         PositionPriceTypeChanged = 10,
-        Correction = 11
+        Correction = 11,
+        None = Standard,
+        Refresh = 12,
+        PercentDiscountPosition = 13,
+        PercentDiscountHeader = 14
     }
 }

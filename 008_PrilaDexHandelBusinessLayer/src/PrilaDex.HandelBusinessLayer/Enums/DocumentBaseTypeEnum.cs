@@ -12,6 +12,7 @@ namespace PrilaDex.HandelBusinessLayer.Enums
         ForeignOrder = 4,
         OwnOrder = 5,
         Waybills = 7,
-        Offer = 8
+        Offer = 8,
+        PURCHASE = Purchase
     }
 }

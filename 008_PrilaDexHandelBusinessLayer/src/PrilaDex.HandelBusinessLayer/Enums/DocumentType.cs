@@ -401,7 +401,39 @@ namespace PrilaDex.HandelBusinessLayer.Enums
         /// <summary>
         /// Zamówienie od dostawcy WK zakupu - koszt.
         /// </summary>
-        NZZK = 160
+        NZZK = 160,
+        /// <summary>
+        /// Faktura zakupu (typ 368).
+        /// </summary>
+        TYPE_368_PURCHASE_INV = 368,
+        /// <summary>
+        /// Rachunek zakupu (typ 370).
+        /// </summary>
+        TYPE_370_PURCHASE_PR = 370,
+        /// <summary>
+        /// Faktura sprzedaży (typ 372).
+        /// </summary>
+        TYPE_372_SALE_INV = 372,
+        /// <summary>
+        /// RW (typ rozszerzony 97).
+        /// </summary>
+        TYPE_EX97_SALE_RW = 1097,
+        /// <summary>
+        /// OT (typ rozszerzony 99).
+        /// </summary>
+        TYPE_EX99_PURCHASE_OT = 1099,
+        /// <summary>
+        /// PZ (typ rozszerzony 106).
+        /// </summary>
+        TYPE_EX106_PURCHASE_RG = 1106,
+        /// <summary>
+        /// OS (typ rozszerzony 115).
+        /// </summary>
+        TYPE_EX115_SALE_TO = 1115,
+        /// <summary>
+        /// Zamówienie handlowe (typ rozszerzony 138).
+        /// </summary>
+        TYPE_EX138_SALE_TZ = 1138
 
     }
 

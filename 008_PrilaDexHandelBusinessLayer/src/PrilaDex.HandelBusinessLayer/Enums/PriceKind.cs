@@ -11,6 +11,9 @@ namespace PrilaDex.HandelBusinessLayer.Enums
         Gross,
 
         [Description("Netto")]
-        Net
+        Net,
+
+        [Description("")]
+        Undefined = None
     }
 }

@@ -20,6 +20,26 @@ namespace PrilaDex.Handel.BusinessLayer.Entities.ReportTemplates
         /// <summary>
         /// Oferta.
         /// </summary>
-        Offer = 4
+        Offer = 4,
+        /// <summary>
+        /// Transakcja - faktura (dokument sprzedaży).
+        /// </summary>
+        InvoiceTransaction = Sale,
+        /// <summary>
+        /// Transakcja magazynowa (zamówienie).
+        /// </summary>
+        WarehouseTransaction = Order,
+        /// <summary>
+        /// Dokument magazynowy.
+        /// </summary>
+        WarehouseDocument = Inventory,
+        /// <summary>
+        /// Oferta (nowa oferta).
+        /// </summary>
+        NewOffer = Offer,
+        /// <summary>
+        /// Oferta handlowa.
+        /// </summary>
+        CommercialOffer = Offer
     }
 }

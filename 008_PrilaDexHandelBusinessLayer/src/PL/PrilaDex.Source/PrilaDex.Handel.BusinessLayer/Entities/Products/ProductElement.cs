@@ -10,7 +10,7 @@ namespace PrilaDex.HandelBusinessLayer.Entities.Products
         private int elementId = 0;
         private string productSetShortcut;
         private string elmentShortcut;
-        private PrilaDex.HandelBusinessLayer.Entities.Products.Product element;
+        private PrilaDex.HandelBusinessLayer.Entities.Product element;
 
         public ProductElement()
         {
@@ -79,7 +79,7 @@ namespace PrilaDex.HandelBusinessLayer.Entities.Products
                 }
             }
         }
-        public PrilaDex.HandelBusinessLayer.Entities.Products.Product Element
+        public PrilaDex.HandelBusinessLayer.Entities.Product Element
         {
             get { return element; }
             set

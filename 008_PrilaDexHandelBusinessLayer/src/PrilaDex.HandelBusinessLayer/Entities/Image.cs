@@ -1,0 +1,9 @@
+namespace PrilaDex.HandelBusinessLayer.Entities
+{
+    /// <summary>
+    /// Zdjęcie (produktu).
+    /// </summary>
+    public class Image
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace PrilaDex.HandelBusinessLayer.Entities.Inventories
+{
+    /// <summary>
+    /// Dostawa towaru do magazynu.
+    /// </summary>
+    public class Delivery
+    {
+    }
+}
