@@ -2,13 +2,15 @@ using System;
 using System.Collections.Generic;
 using PrilaDex.HandelBusinessLayer.Entities.Prices;
 using PrilaDex.HandelBusinessLayer.Entities.Products;
+using PrilaDex.HandelBusinessLayer.Entities.Products.Base;
 using PrilaDex.HandelBusinessLayer.Enums;
 
 namespace PrilaDex.HandelBusinessLayer.Entities
 {
     /// <summary>
     /// Produkt (artykuł, usługa, komplet). Dane produktu przechowuje <see cref="Products.ProductFlatView"/>,
-    /// klasy pochodne udostępniają je jako właściwości z powiadamianiem o zmianie.
+    /// klasy pochodne udostępniają je jako właściwości z powiadamianiem o zmianie. Nowy produkt przyjmuje typ
+    /// z atrybutu <see cref="ProductViewAttribute"/> swojej klasy.
     /// </summary>
     public abstract class Product : EntityBase
     {
@@ -17,6 +19,11 @@ namespace PrilaDex.HandelBusinessLayer.Entities
         protected Product()
         {
             productFlatView = new ProductFlatView();
+            var productView = (ProductViewAttribute)Attribute.GetCustomAttribute(GetType(), typeof(ProductViewAttribute));
+            if (productView != null)
+            {
+                productFlatView.Type = productView.ProductType;
+            }
         }
 
         protected Product(ProductFlatView productFlatView)
