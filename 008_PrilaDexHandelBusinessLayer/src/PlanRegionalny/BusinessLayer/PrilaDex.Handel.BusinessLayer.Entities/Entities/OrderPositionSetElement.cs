@@ -658,7 +658,7 @@ namespace PrilaDex.HandelBusinessLayer.Entities
             _nettoInCurrency = _netto * Document.CurrencyRate;
             _grossInCurrency = Brutto * Document.CurrencyRate;
             OnPropertyChanged("NettoInCurrency");
-            OnPropertyChanged("VAT");
+            OnPropertyChanged("Vat");
         }
 
         public void CalculateDiscount()
