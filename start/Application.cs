@@ -17,6 +17,7 @@ namespace Forte.Start
     public List<Type> ApplicationModuleTypes()
     {
       var types = new List<Type>();
+      types.Add(typeof(Contacts.ApplicationLayer.ContactsModule));
       return types;
     }
 
@@ -25,6 +26,7 @@ namespace Forte.Start
       Container = new UnityContainer();
       Container.RegisterInstance(Container);
       Container.RegisterInstance<IEventAggregator>(new EventAggregator());
+      RegisterContactsPlatform();
       ModuleManager = new ModuleManager(Container, ApplicationModuleTypes());
       ModuleManager.Run();
       foreach (var module in ModuleManager.Modules)
@@ -32,5 +34,7 @@ namespace Forte.Start
         Print("Moduł " + ModuleManager.GetModuleName(module.GetType()) + " załadowany.");
       }
     }
+
+    partial void RegisterContactsPlatform();
   }
 }

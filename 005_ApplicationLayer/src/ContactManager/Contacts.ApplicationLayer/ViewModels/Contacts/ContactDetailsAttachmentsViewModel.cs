@@ -342,7 +342,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Contacts
                         TemporaryFilePath = fileName,
                         UserId = _loginService.CurrentUser.Id,
                         UserInfo = _usersService.GetUserLoginById(_loginService.CurrentUser.Id) ?? "",
-                        State = ObjectState.Added
+                        State = ObjectState.New
                     };
                     Attachments.Add(file);
                 }

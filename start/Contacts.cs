@@ -1,0 +1,22 @@
+namespace Forte.Start
+{
+  using System;
+  using PrilaDex.Common.Interfaces;
+  using PrilaDex.Common.Licencing;
+  using PrilaDex.Users.Interfaces.DTO;
+  using PrilaDex.Users.Interfaces.Services;
+  using Unity;
+
+  /// <summary>Usługi platformy, których potrzebuje moduł CRM (Contacts): logowanie, komunikaty, licencja modułu.</summary>
+  public partial class Shell
+  {
+    partial void RegisterContactsPlatform()
+    {
+      var loginService = new LoginService();
+      loginService.LogOn(new User { Id = 1, Login = Environment.UserName });
+      Container.RegisterInstance<ILoginService>(loginService);
+      Container.RegisterInstance<IShowMessage>(new ShowMessageService(output));
+      Container.RegisterInstance<IModuleLicence>(new ModuleLicence());
+    }
+  }
+}
