@@ -68,6 +68,27 @@ namespace Contacts.ApplicationLayer.Tests
         }
 
         [Fact]
+        public void SaveContact_DeletedMeanwhileByOtherUser_ClosesWindowAndReportsRemoval()
+        {
+            var removed = new List<ContactRemovedEvent>();
+            _host.Events.GetEvent<PubSubEvent<ContactRemovedEvent>>().Subscribe(removed.Add);
+            var vm = _host.Resolve<ContactDetailsMasterViewModel>();
+            vm.SetNewContact();
+            vm.FirstName = "Anna";
+            vm.Save();
+            _host.Resolve<IContactsApplicationService>().RemoveContacts(new[] { vm.Id.Value });
+            removed.Clear();
+
+            vm.LastName = "Nowak";
+            vm.Save();
+
+            Assert.Contains("Błąd: Edytowany kontakt został usunięty", _host.Messages.Messages);
+            Assert.Equal(new ContactRemovedEvent[] { null }, removed);
+            Assert.False(vm.DialogResult);
+            Assert.Empty(_host.Resolve<IContactsApplicationService>().GetAllContacts());
+        }
+
+        [Fact]
         public void CreateContractorFromContact_IsRefusedWithoutContractorChangePermission()
         {
             var vm = _host.Resolve<ContactDetailsMasterViewModel>();
