@@ -29,6 +29,7 @@ namespace Forte.Start
 
       types.Add(typeof(Lorvomex.Business.Cloud.Module.BusinessCloudModule));
       types.Add(typeof(Lorvomex.Business.Cloud.Module.BusinessSodCloudModule));
+      types.Add(typeof(Contacts.ApplicationLayer.ContactsModule));
       return types;
     }
 
@@ -39,6 +40,7 @@ namespace Forte.Start
       Container.RegisterInstance<IEventAggregator>(new EventAggregator());
       RegisterPlatformServices();
       StartCloud();
+      RegisterContactsPlatform();
       ModuleManager = new ModuleManager(Container, ApplicationModuleTypes());
       ModuleManager.Run();
       foreach (var module in ModuleManager.Modules)
@@ -48,5 +50,7 @@ namespace Forte.Start
 
       PostInitializeModules();
     }
+
+    partial void RegisterContactsPlatform();
   }
 }

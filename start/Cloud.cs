@@ -32,7 +32,6 @@ namespace Forte.Start
       Container.RegisterInstance<IApplicationInfo>(new ApplicationInfo(Settings.ProductLine));
       var companyDataService = new CompanyDataService();
       Container.RegisterInstance<ICompanyDataService>(companyDataService);
-      Container.RegisterInstance<IShowMessage>(new ShowMessageService());
       Container.RegisterInstance<IDynamicDialogProvider>(new DynamicDialogProvider());
       var menuOperationsRegister = new CardIndexMenuOperationsRegister();
       Container.RegisterInstance(menuOperationsRegister);

@@ -51,7 +51,7 @@ namespace Lorvomex.Business.Cloud.Module.Tests
 
     private static string[] Messages(Shell shell)
     {
-      return ((ShowMessageService)Get<IShowMessage>(shell)).Shown.Select(m => m.ToString()).ToArray();
+      return ((ShowMessageService)Get<IShowMessage>(shell)).Messages.ToArray();
     }
 
     [Theory]

@@ -11,7 +11,7 @@ namespace PrilaDex.Handel.BusinessLayer.Tests
 {
     public class PriceNegotiationAvailabilityProviderTests
     {
-        private class Permissions : IPermissionsManager, ILoginService
+        private class Permissions : IPermissionsManager
         {
             private readonly HashSet<string> granted;
 
@@ -20,18 +20,19 @@ namespace PrilaDex.Handel.BusinessLayer.Tests
                 granted = new HashSet<string>(operations.Select(o => "{'Lorvomex':'0','LorvomexERP':'" + o + "'}"));
             }
 
-            public User CurrentUser { get; } = new User();
+            public LoginService Login { get; } = new LoginService();
 
             public bool VerifyAccess(User user, string[] operations)
             {
-                return user == CurrentUser && operations.All(granted.Contains);
+                return user == Login.CurrentUser && operations.All(granted.Contains);
             }
         }
 
         private static PriceNegotiationAvailabilityProvider Provider(params string[] operations)
         {
             var permissions = new Permissions(operations);
-            return new PriceNegotiationAvailabilityProvider(permissions, permissions);
+            permissions.Login.LogOn("jan");
+            return new PriceNegotiationAvailabilityProvider(permissions, permissions.Login);
         }
 
         private static Article Product(short isPriceNegotiable)

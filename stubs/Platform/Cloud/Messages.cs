@@ -4,67 +4,6 @@ namespace PrilaDex.Common.Interfaces
 {
   using System;
   using System.Collections.Generic;
-
-  public partial interface IShowMessage
-  {
-    void ShowMessage(string message, string caption = null);
-
-    void ShowWarning(string message, string caption = null);
-
-    void ShowError(string message, string caption = null);
-  }
-
-  public partial class ShownMessage
-  {
-    public ShownMessage(string kind, string message, string caption)
-    {
-      Kind = kind;
-      Message = message;
-      Caption = caption;
-    }
-
-    public string Kind { get; }
-
-    public string Message { get; }
-
-    public string Caption { get; }
-
-    public override string ToString()
-    {
-      return Kind + (string.IsNullOrEmpty(Caption) ? string.Empty : " [" + Caption + "]") + ": " + Message;
-    }
-  }
-
-  public partial class ShowMessageService : IShowMessage
-  {
-    public List<ShownMessage> Shown { get; } = new List<ShownMessage>();
-
-    public void ShowMessage(string message, string caption = null)
-    {
-      Show("Komunikat", message, caption);
-    }
-
-    public void ShowWarning(string message, string caption = null)
-    {
-      Show("Ostrzeżenie", message, caption);
-    }
-
-    public void ShowError(string message, string caption = null)
-    {
-      Show("Błąd", message, caption);
-    }
-
-    private void Show(string kind, string message, string caption)
-    {
-      var shown = new ShownMessage(kind, message, caption);
-      lock (Shown)
-      {
-        Shown.Add(shown);
-      }
-
-      Console.WriteLine("  " + shown);
-    }
-  }
 }
 
 namespace PrilaDex.Common.Interfaces.DynamicDialogs

@@ -52,6 +52,7 @@ namespace PrilaDex.Users.Interfaces.Services
         }
 
         LoggedUserLogin = login;
+        CurrentUser = new User { Login = login };
         UserLoggedOn?.Invoke(this, EventArgs.Empty);
       }
       catch (Exception ex)
@@ -72,6 +73,7 @@ namespace PrilaDex.Users.Interfaces.Services
       }
 
       LoggedUserLogin = null;
+      CurrentUser = null;
       try
       {
         UserLoggedOff?.Invoke(this, EventArgs.Empty);
