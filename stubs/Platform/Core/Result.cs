@@ -22,6 +22,8 @@ namespace Lorvomex.Common.Defs
     IList<SCTWarning> Warnings { get; }
 
     IResult Add(Exception exception);
+
+    IResult Check(IResult result);
   }
 
   [Serializable]
@@ -115,6 +117,11 @@ namespace Lorvomex.Common.Defs
     IResult IResult.Add(Exception exception)
     {
       return Add(exception);
+    }
+
+    IResult IResult.Check(IResult result)
+    {
+      return Check(result);
     }
 
     public CResult Add(Exception exception)

@@ -1,0 +1,143 @@
+namespace Forte.Start
+{
+  using System;
+  using System.Collections.Generic;
+  using System.IO;
+  using System.Linq;
+  using System.Reflection;
+  using Lorvomex.Common.Application;
+  using Lorvomex.Common.Defs;
+  using Lorvomex.Modules.Administration;
+  using Lorvomex.Modules.DALPlugin.MSSQL;
+
+  /// <summary>
+  /// Strona administracji: moduły administracyjne zbudowanych części, uporządkowane wg zależności i przygotowane jak
+  /// w aplikacji administracyjnej; polecenia install, upgrade WERSJA, uninstall, logon UŻYTKOWNIK, logoff.
+  /// </summary>
+  public partial class Shell
+  {
+    public List<CModule> AdminModules { get; private set; } = new List<CModule>();
+
+    /// <summary>Klasy modułów administracyjnych (pochodne ForteAdminModule / CModule) w zestawach obok programu.</summary>
+    public static IEnumerable<Type> AdminModuleTypes()
+    {
+      var folder = AppDomain.CurrentDomain.BaseDirectory;
+      foreach (var file in Directory.GetFiles(folder, "*.dll").OrderBy(f => f, StringComparer.Ordinal))
+      {
+        Type[] types;
+        try
+        {
+          types = Assembly.LoadFrom(file).GetTypes();
+        }
+        catch (ReflectionTypeLoadException ex)
+        {
+          types = ex.Types.Where(t => t != null).ToArray();
+        }
+        catch (BadImageFormatException)
+        {
+          continue;
+        }
+
+        foreach (var type in types.Where(t => typeof(CModule).IsAssignableFrom(t) && !t.IsAbstract
+                                              && t != typeof(CModule) && t != typeof(ForteAdminModule) && t.GetConstructor(Type.EmptyTypes) != null))
+        {
+          yield return type;
+        }
+      }
+    }
+
+    partial void StartAdministration()
+    {
+      ForteAdminMSSQLServerDALPlugin.ConnectionString = Settings.ConnectionString ?? ForteAdminMSSQLServerDALPlugin.ConnectionString;
+      FTemporaryOnlineLicencing.Settings.Online = Settings.OnlineLicencing;
+      AdminModules = CModule.OrderByDependencies(AdminModuleTypes().Select(t => (CModule)Activator.CreateInstance(t)));
+      foreach (var module in AdminModules)
+      {
+        PrintResult(module.Prepare());
+      }
+
+      Commands["install"] = args => AdministrationInstall();
+      Commands["upgrade"] = args => AdministrationUpgrade(new Version(args.Length > 0 ? args[0] : "0.0"));
+      Commands["uninstall"] = args => AdministrationUninstall();
+      Commands["logon"] = args => AdministrationLogOn(args.Length > 0 ? args[0] : Environment.UserName);
+      Commands["logoff"] = args => AdministrationLogOff();
+    }
+
+    /// <summary>Instalacja modułów w kolejności zależności: skrypty bazy danych, potem instalacja biznesowa.</summary>
+    public void AdministrationInstall()
+    {
+      foreach (var module in AdminModules)
+      {
+        PrintResult(module.InstallDatabase());
+        PrintResult(module.Install());
+      }
+    }
+
+    /// <summary>Konwersja modułów od podanej wersji do wersji systemu, krok po kroku.</summary>
+    public void AdministrationUpgrade(Version from)
+    {
+      var modules = AdminModules.ToDictionary(m => m.ModuleCode, m => (IModuleDataBaseVersion)new CModuleVersion(m.ModuleCode, from));
+      foreach (var result in FCompany.StartDBAndCompanyUpgrade(modules))
+      {
+        PrintResult(result);
+      }
+
+      foreach (var module in AdminModules)
+      {
+        foreach (var result in module.Upgrade(from))
+        {
+          PrintResult(result);
+        }
+      }
+    }
+
+    /// <summary>Deinstalacja: UninstallModule w odwrotnej kolejności, potem FinishUninstallModule.</summary>
+    public void AdministrationUninstall()
+    {
+      var reversed = Enumerable.Reverse(AdminModules).ToList();
+      foreach (var module in reversed)
+      {
+        PrintResult(module.Uninstall());
+      }
+
+      foreach (var module in reversed)
+      {
+        PrintResult(module.FinishUninstall());
+      }
+    }
+
+    /// <summary>Zalogowanie do firmy: zdarzenie FirmLoggedOn platformy.</summary>
+    public void AdministrationLogOn(string user)
+    {
+      Print("Zalogowano do firmy: " + user);
+      foreach (var result in FApplication.LogOnFirm(user))
+      {
+        PrintResult(result);
+      }
+    }
+
+    public void AdministrationLogOff()
+    {
+      foreach (var result in FApplication.LogOffFirm())
+      {
+        PrintResult(result);
+      }
+
+      Print("Wylogowano z firmy.");
+    }
+
+    public void PrintResult(IResult result)
+    {
+      Print((string.IsNullOrEmpty(result.Name) ? "wynik" : result.Name) + ": " + (result.Success ? "OK" : "BŁĄD"));
+      foreach (var error in result.Errors)
+      {
+        Print("  błąd: " + error.Message);
+      }
+
+      foreach (var warning in result.Warnings)
+      {
+        Print("  ostrzeżenie: " + warning.Message);
+      }
+    }
+  }
+}

@@ -1,0 +1,108 @@
+// Stand-in helper for the Forte platform's own tables in the company database (operations, element kinds, roles,
+// dictionaries, elements, classifications, dimensions, config entries, module versions ...): each is a DataTable in
+// CompanyDatabase.Current.Data, created with its columns on first use (or read from the company XML file).
+namespace Lorvomex.Common.Company
+{
+  using System;
+  using System.Collections.Generic;
+  using System.Data;
+  using System.Globalization;
+  using System.Linq;
+
+  internal static class CompanyTables
+  {
+    /// <summary>Tabela bazy firmy z podanymi kolumnami (brakujące kolumny są dodawane jako tekstowe).</summary>
+    public static DataTable Get(string name, params string[] columns)
+    {
+      var table = CompanyDatabase.Current.Table(name);
+      foreach (var column in columns)
+      {
+        if (!table.Columns.Contains(column))
+        {
+          table.Columns.Add(column, typeof(string));
+        }
+      }
+
+      return table;
+    }
+
+    public static string Str(this DataRow row, string column)
+    {
+      if (!row.Table.Columns.Contains(column) || row.IsNull(column))
+      {
+        return null;
+      }
+
+      var value = row[column];
+      return value is IFormattable formattable ? formattable.ToString(null, CultureInfo.InvariantCulture) : value.ToString();
+    }
+
+    public static Guid GuidOf(this DataRow row, string column)
+    {
+      return Guid.TryParse(row.Str(column), out var guid) ? guid : Guid.Empty;
+    }
+
+    public static int Int(this DataRow row, string column)
+    {
+      return int.TryParse(row.Str(column), NumberStyles.Integer, CultureInfo.InvariantCulture, out var value) ? value : 0;
+    }
+
+    public static bool Bool(this DataRow row, string column)
+    {
+      var text = row.Str(column);
+      return string.Equals(text, "true", StringComparison.OrdinalIgnoreCase) || text == "1";
+    }
+
+    public static void Set(this DataRow row, string column, object value)
+    {
+      if (!row.Table.Columns.Contains(column))
+      {
+        row.Table.Columns.Add(column, typeof(string));
+      }
+
+      if (value == null)
+      {
+        row[column] = DBNull.Value;
+      }
+      else if (row.Table.Columns[column].DataType == typeof(string))
+      {
+        row[column] = value is Guid guid ? guid.ToString("D")
+          : value is IFormattable formattable ? formattable.ToString(null, CultureInfo.InvariantCulture)
+          : value.ToString();
+      }
+      else
+      {
+        row[column] = Convert.ChangeType(value is Guid g ? (object)g.ToString("D") : value, row.Table.Columns[column].DataType, CultureInfo.InvariantCulture);
+      }
+    }
+
+    public static IEnumerable<DataRow> Rows(this DataTable table)
+    {
+      return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToList();
+    }
+
+    public static DataRow FindByGuid(this DataTable table, Guid guid, string column = "Guid")
+    {
+      return guid == Guid.Empty ? null : table.Rows().FirstOrDefault(r => r.GuidOf(column) == guid);
+    }
+
+    public static DataRow FindByInt(this DataTable table, int id, string column = "IntId")
+    {
+      return table.Rows().FirstOrDefault(r => r.Int(column) == id);
+    }
+
+    /// <summary>Następny wolny klucz liczbowy tabeli (jak kolumna IDENTITY).</summary>
+    public static int NextId(this DataTable table, string column = "IntId")
+    {
+      return table.Rows().Select(r => r.Int(column)).DefaultIfEmpty(0).Max() + 1;
+    }
+
+    public static void RemoveWhere(this DataTable table, Func<DataRow, bool> predicate)
+    {
+      foreach (var row in table.Rows().Where(predicate).ToList())
+      {
+        table.Rows.Remove(row);
+      }
+    }
+  }
+}
