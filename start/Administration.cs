@@ -38,11 +38,23 @@ namespace Forte.Start
           continue;
         }
 
-        foreach (var type in types.Where(t => typeof(CModule).IsAssignableFrom(t) && !t.IsAbstract
-                                              && t != typeof(CModule) && t != typeof(ForteAdminModule) && t.GetConstructor(Type.EmptyTypes) != null))
+        foreach (var type in types.Where(IsAdminModule))
         {
           yield return type;
         }
+      }
+    }
+
+    private static bool IsAdminModule(Type type)
+    {
+      try
+      {
+        return typeof(CModule).IsAssignableFrom(type) && !type.IsAbstract && type != typeof(CModule) && type != typeof(ForteAdminModule)
+          && type.GetConstructor(Type.EmptyTypes) != null;
+      }
+      catch (TypeLoadException)
+      {
+        return false;
       }
     }
 

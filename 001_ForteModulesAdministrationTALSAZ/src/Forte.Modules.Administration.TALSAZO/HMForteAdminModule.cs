@@ -167,7 +167,7 @@ namespace Forte.Modules.Administration.TALSAZO
 
         IResult FApplication_FirmLoggedOn(object sender, System.EventArgs args)
         {
-            IResult result = new CResult("TALSAZOForteAdminModule.FApplication_FirmLoggedOff");
+            IResult result = new CResult("TALSAZOForteAdminModule.FApplication_FirmLoggedOn");
             try
             {
                 if (!FTemporaryOnlineLicencing.Settings.Online)

@@ -15,6 +15,11 @@ namespace Lorvomex.Common.Company
     public static DataTable Get(string name, params string[] columns)
     {
       var table = CompanyDatabase.Current.Table(name);
+      if (columns.Any(c => table.Columns.Contains(c) && table.Columns[c].DataType != typeof(string)))
+      {
+        table = AsText(table);
+      }
+
       foreach (var column in columns)
       {
         if (!table.Columns.Contains(column))
@@ -24,6 +29,29 @@ namespace Lorvomex.Common.Company
       }
 
       return table;
+    }
+
+    /// <summary>
+    /// Zamienia tabelę wczytaną z pliku XML (typy kolumn odgadnięte z wartości, np. Byte dla "1") na tabelę kolumn
+    /// tekstowych o tych samych wierszach, jak je przechowują tabele platformy.
+    /// </summary>
+    private static DataTable AsText(DataTable typed)
+    {
+      var text = new DataTable(typed.TableName);
+      foreach (DataColumn column in typed.Columns)
+      {
+        text.Columns.Add(column.ColumnName, typeof(string));
+      }
+
+      foreach (var row in typed.Rows())
+      {
+        text.Rows.Add(typed.Columns.Cast<DataColumn>().Select(c => (object)row.Str(c.ColumnName) ?? DBNull.Value).ToArray());
+      }
+
+      var data = CompanyDatabase.Current.Data;
+      data.Tables.Remove(typed);
+      data.Tables.Add(text);
+      return text;
     }
 
     public static string Str(this DataRow row, string column)

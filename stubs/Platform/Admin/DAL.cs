@@ -188,6 +188,7 @@ namespace Lorvomex.Common.DAL
   {
     internal const string SaveCommand = "SCTReservedCommandSave";
     internal const string DropViewCommand = "SCTReservedCommandDropView";
+    internal const string CreateViewCommand = "SCTReservedCommandCreateView";
 
     private static readonly List<ForteAdminMSSQLServerDALPlugin> plugins = new List<ForteAdminMSSQLServerDALPlugin>();
 
@@ -239,7 +240,7 @@ namespace Lorvomex.Common.DAL
 
     public static IResult CommandExists(string entity, string command, out bool exists)
     {
-      exists = command == SaveCommand || command == DropViewCommand || plugins.Any(p => p.TryGetLocalCommand(command, out _));
+      exists = command == SaveCommand || command == DropViewCommand || command == CreateViewCommand || plugins.Any(p => p.TryGetLocalCommand(command, out _));
       return new CResult("CommandExists");
     }
 
@@ -279,6 +280,17 @@ namespace Lorvomex.Common.DAL
           var view = request.Parameters.FirstOrDefault(p => p.ParameterName == "viewName")?.Value as string;
           CompanyTables.Get("Views", "Name").RemoveWhere(r => r.Str("Name") == view);
           CompanyDatabase.Current.Record("DAL", request.CommandName, "DROP VIEW " + view);
+        }
+        else if (request.CommandName == DALFRegistration.CreateViewCommand)
+        {
+          var view = request.Parameters.FirstOrDefault(p => p.ParameterName == "viewName")?.Value as string;
+          var views = CompanyTables.Get("Views", "Name", "Entity");
+          views.RemoveWhere(r => r.Str("Name") == view);
+          var row = views.NewRow();
+          row.Set("Name", view);
+          row.Set("Entity", request.Table.TableName);
+          views.Rows.Add(row);
+          CompanyDatabase.Current.Record("DAL", request.CommandName, "CREATE VIEW " + view + " (" + request.Table.TableName + ")");
         }
         else
         {

@@ -251,6 +251,11 @@ namespace Lorvomex.Common.Defs
       }
 
       Plugin = plugin;
+      if (plugin is ForteAdminMSSQLServerDALPlugin adminPlugin)
+      {
+        adminPlugin.ModuleCode = ModuleCode;
+      }
+
       result.Check(RegisterEntitiesAndCommands());
       return result;
     }

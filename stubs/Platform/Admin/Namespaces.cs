@@ -34,14 +34,7 @@ namespace PrilaDex.Defs.Validation.Data { internal static class NamespaceMarker 
 namespace PrilaDex.ElementScheme { internal static class NamespaceMarker { } }
 namespace PrilaDex.ElementScheme.Loader { internal static class NamespaceMarker { } }
 namespace PrilaDex.ElementsLib { internal static class NamespaceMarker { } }
-namespace PrilaDex.Forte { internal static class NamespaceMarker { } }
-namespace PrilaDex.Forte.Handel.DataAccessProvider.MSSQL.Common { internal static class NamespaceMarker { } }
 namespace PrilaDex.Functionality.Exceptions { internal static class NamespaceMarker { } }
-namespace PrilaDex.Handel.Common { internal static class NamespaceMarker { } }
-namespace PrilaDex.Handel.Common.Generators { internal static class NamespaceMarker { } }
-namespace PrilaDex.Handel.Common.Logistic { internal static class NamespaceMarker { } }
-namespace PrilaDex.Handel.DAL { internal static class NamespaceMarker { } }
-namespace PrilaDex.HandelDataAccessLayerPlugin { internal static class NamespaceMarker { } }
 namespace PrilaDex.Metadata { internal static class NamespaceMarker { } }
 namespace PrilaDex.Metadata.ElementMetadataContext { internal static class NamespaceMarker { } }
 namespace PrilaDex.PluginsManager { internal static class NamespaceMarker { } }

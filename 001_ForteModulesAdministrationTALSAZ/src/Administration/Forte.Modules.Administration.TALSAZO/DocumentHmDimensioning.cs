@@ -188,7 +188,11 @@ namespace Forte.Modules.Administration.TALSAZO
         {
             CResult result = new CResult("UnprepareHmDimensions");
 
-            List<Guid> dimGuids = new List<Guid>() { Dimensions.JPK_LiczbaGodzinUzywania.Definition.Guid,
+            List<Guid> dimGuids = new List<Guid>() { Dimensions.JPK_MarzaTowary.Definition.Guid,
+                                                     Dimensions.JPK_MarzaTurystyka.Definition.Guid,
+                                                     Dimensions.JPK_TransakcjaTrojstronna.Definition.Guid,
+                                                     Dimensions.JPK_OkresFaKorygowanej.Definition.Guid,
+                                                     Dimensions.JPK_LiczbaGodzinUzywania.Definition.Guid,
                                                      Dimensions.JPK_PrzebiegPojazdu.Definition.Guid,
                                                      Dimensions.JPK_DataDopDoUzytku.Definition.Guid,
                                                      Dimensions.JPK_PrzyczynaZwInna.Definition.Guid,

@@ -308,6 +308,7 @@ namespace Forte.Modules.Administration.TALSAZO
             {
                 IElement element;
                 SCTUtility.Verify(FElements.NewElement(out element));
+                element.Id = new CIdentifier(new Guid("57CE91C6-5916-416B-934C-D14DDD240136"));
                 int d;
                 SCTUtility.Verify(FDicts.GetDictionaryIdFromGuid(Constants.dictFPR, out d));
                 IIdentifier elKind = new CIdentifier(d, Constants.dictFPR);

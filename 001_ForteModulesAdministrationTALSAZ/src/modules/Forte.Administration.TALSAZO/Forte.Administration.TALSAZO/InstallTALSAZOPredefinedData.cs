@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Lorvomex.Common.Dictionaries;
 using Lorvomex.Common.DAL;
 using Lorvomex.Common.StructTree;
+using Struct = Lorvomex.Common.StructTree.Struct;
 
 namespace Forte.Modules.Administration.TALSAZO
 {

@@ -75,7 +75,7 @@ namespace Forte.Modules.Administration.TALSAZO
             }
 
             IIdentifier gGroupId;
-            CResult.Verify(FScalars.GetGroupId("Rozbicia pozycji sprzedaży i zakupu TALSAZO", out gGroupId));
+            CResult.Verify(FScalars.GetGroupId(Classification.DocumentItem.Scalar.Name, out gGroupId));
 
             foreach (double gPart in amountParts)
             {

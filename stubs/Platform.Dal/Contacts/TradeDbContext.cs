@@ -1,0 +1,73 @@
+// Stand-in for the platform's trade unit of work (PrilaDex.Handel.Dal.TradeDbContext, an Entity Framework context over the
+// company's SQL Server database): here the sets are in-memory lists kept per company database (CompanyDatabase.Current),
+// so every context opened on the same company sees the same rows, as it would see the same tables.
+namespace PrilaDex.Handel.Dal
+{
+  using System;
+  using System.Collections;
+  using System.Collections.Generic;
+  using System.Runtime.CompilerServices;
+  using Lorvomex.Common.Company;
+
+  public partial class TradeDbContext : IDisposable
+  {
+    private static readonly ConditionalWeakTable<CompanyDatabase, Dictionary<Type, IList>> Stores =
+      new ConditionalWeakTable<CompanyDatabase, Dictionary<Type, IList>>();
+
+    private readonly Dictionary<Type, IList> store;
+
+    public TradeDbContext() : this(CompanyDatabase.Current)
+    {
+    }
+
+    public TradeDbContext(CompanyDatabase database)
+    {
+      store = Stores.GetValue(database, _ => new Dictionary<Type, IList>());
+    }
+
+    public bool IsDisposed { get; private set; }
+
+    /// <summary>Zbiór wierszy danego typu w bazie firmy (jak DbContext.Set&lt;T&gt;()).</summary>
+    public List<T> Set<T>()
+    {
+      if (IsDisposed)
+      {
+        throw new ObjectDisposedException(nameof(TradeDbContext));
+      }
+
+      lock (store)
+      {
+        if (!store.TryGetValue(typeof(T), out var set))
+        {
+          set = new List<T>();
+          store[typeof(T)] = set;
+        }
+
+        return (List<T>)set;
+      }
+    }
+
+    /// <summary>Kolejny identyfikator dla nowego wiersza zbioru (jak kolumna IDENTITY).</summary>
+    public int NextId<T>(Func<T, int> id)
+    {
+      var set = Set<T>();
+      var max = 0;
+      foreach (var row in set)
+      {
+        max = Math.Max(max, id(row));
+      }
+
+      return max + 1;
+    }
+
+    public int SaveChanges()
+    {
+      return 0;
+    }
+
+    public void Dispose()
+    {
+      IsDisposed = true;
+    }
+  }
+}
