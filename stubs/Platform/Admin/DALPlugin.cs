@@ -99,8 +99,8 @@ namespace Lorvomex.Modules.DALPlugin.MSSQL
     /// <summary>Skrypty jednego kroku konwersji (PreUpgrade, Upgrade, PostUpgrade), potem UpgradeDatabase_AfterScript.</summary>
     protected virtual IResult UpgradeDatabase(DALParameterCollection dalParams)
     {
-      var result = new CResult("Konwersja bazy danych modułu " + ModuleCode);
       var upgradeParams = GetUpgradeParams(dalParams);
+      var result = new CResult("Konwersja bazy danych modułu " + ModuleCode + " " + upgradeParams);
       foreach (var rm in new[] { PreUpgradeResourceManager, UpgradeResourceManager, PostUpgradeResourceManager })
       {
         if (result.Check(InstallResource(rm, key => upgradeParams.UpgradingModuleToVersion(ReleaseVersion(key) ?? new Version(0, 0)))).Error)

@@ -229,7 +229,7 @@ namespace Lorvomex.Common.Defs
 
     protected virtual IResult UpgradeModule(IModuleUpgradeParams args)
     {
-      var result = new CResult("Konwersja modułu " + ModuleCode);
+      var result = new CResult("Konwersja modułu " + ModuleCode + " " + args);
       result.Add(FModulesVersions.RegisterModuleVersion(ModuleCode, args.TargetVersion.Version));
       return result;
     }
