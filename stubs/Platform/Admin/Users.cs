@@ -1,6 +1,29 @@
 // Stand-in for the Forte platform's users and permissions (Lorvomex.Common.Users: operations of element kinds, element
-// kinds, secured element kinds, operation grants, roles, users), kept in the company database's tables ElementKinds,
-// Operations, Grants, Roles, RoleOperations and Users.
+// kinds, secured element kinds, operation grants, roles, users; Lorvomex.Common.StructTree.Struct: IElementKind), kept in
+// the company database's tables ElementKinds, Operations, Grants, Roles, RoleOperations and Users.
+namespace Lorvomex.Common.StructTree.Struct
+{
+  using Lorvomex.Common.Defs;
+
+  public partial interface IElementKind
+  {
+    IIdentifier Id { get; set; }
+
+    string Name { get; set; }
+
+    string Shortcut { get; set; }
+  }
+
+  public partial class CElementKind : IElementKind
+  {
+    public IIdentifier Id { get; set; } = new CIdentifier();
+
+    public string Name { get; set; }
+
+    public string Shortcut { get; set; }
+  }
+}
+
 namespace Lorvomex.Common.Users
 {
   using System;
@@ -9,14 +32,13 @@ namespace Lorvomex.Common.Users
   using System.Linq;
   using Lorvomex.Common.Company;
   using Lorvomex.Common.Defs;
+  using Lorvomex.Common.StructTree.Struct;
 
   public partial interface IOperation
   {
     IIdentifier Id { get; set; }
 
     string Name { get; set; }
-
-    string Shortcut { get; set; }
 
     string Description { get; set; }
 
@@ -50,8 +72,6 @@ namespace Lorvomex.Common.Users
 
     public string Name { get; set; }
 
-    public string Shortcut { get; set; }
-
     public string Description { get; set; }
 
     public IIdentifier ElementKindId { get; set; }
@@ -60,28 +80,6 @@ namespace Lorvomex.Common.Users
     {
       return Shortcut + " (" + Name + ")";
     }
-  }
-
-  public partial interface IElementKind
-  {
-    IIdentifier Id { get; set; }
-
-    string Name { get; set; }
-
-    string Shortcut { get; set; }
-
-    string Owner { get; set; }
-  }
-
-  public partial class CElementKind : IElementKind
-  {
-    public IIdentifier Id { get; set; } = new CIdentifier();
-
-    public string Name { get; set; }
-
-    public string Shortcut { get; set; }
-
-    public string Owner { get; set; }
   }
 
   public partial interface IRole
