@@ -87,6 +87,7 @@ namespace Forte.Start
 
     private void LogOn(string login)
     {
+      AdministrationLogOn(login);
       Print(Describe(LoginService.LogOn(login)));
       Print(RelationsChange(true));
       Print(Describe(LicencingManager.VerifyRequiredLicences()));
@@ -96,6 +97,7 @@ namespace Forte.Start
     {
       Print(Describe(LoginService.LogOff()));
       Print(RelationsChange(true));
+      AdministrationLogOff();
     }
 
     /// <summary>Relacje funkcjonalności z uprawnieniami: dodane i usunięte od poprzedniego wypisania, liczba na funkcjonalność.</summary>

@@ -1,9 +1,11 @@
 namespace PrilaDex.Forte.HM.Module.Tests
 {
   using System;
+  using System.Collections.Generic;
   using System.IO;
   using System.Linq;
   using global::Forte.Start;
+  using Lorvomex.Common.Company;
   using Lorvomex.Common.StructTree.Struct;
   using Lorvomex.Common.Users;
   using OnlineLicencing.Interfaces;
@@ -17,7 +19,7 @@ namespace PrilaDex.Forte.HM.Module.Tests
 
     private Shell StartShell(string productLine)
     {
-      FEKOperations.OperationsCache.Clear();
+      CompanyDatabase.Current = new CompanyDatabase();
       var shell = new Shell(new Settings { ProductLine = productLine, OnlineLicencing = true }, output);
       shell.Start();
       return shell;
@@ -32,8 +34,7 @@ namespace PrilaDex.Forte.HM.Module.Tests
 
     private static void AddCachedOperation(string shortcut, string owner)
     {
-      FEKOperations.OperationsCache.Add(Tuple.Create<IOperation, IElementKind>(new COperation { Shortcut = shortcut },
-        new CElementKind { Owner = owner }));
+      FOPermissions.Install(Guid.NewGuid(), owner, "Rodzaj " + owner, new List<IOperation> { new COperation(shortcut, shortcut, string.Empty) });
     }
 
     [Fact]

@@ -1,6 +1,6 @@
 // Stand-in for the Forte platform's operations (permissions) cache (Lorvomex.Common.Users.FEKOperations, COperation,
 // IOperation, OperationChangedEventArgs; Lorvomex.Common.StructTree.Struct.IElementKind, CElementKind): the operations of
-// the company database with their element kinds, kept in memory; the rest of FEKOperations stands beside it (Admin/).
+// the company database's Operations and ElementKinds tables; the rest of FEKOperations stands beside it (Admin/).
 namespace Lorvomex.Common.StructTree.Struct
 {
   public partial interface IElementKind
@@ -19,6 +19,7 @@ namespace Lorvomex.Common.Users
   using System;
   using System.Collections.Generic;
   using System.Linq;
+  using Lorvomex.Common.Company;
   using Lorvomex.Common.Defs;
   using Lorvomex.Common.StructTree.Struct;
 
@@ -38,14 +39,14 @@ namespace Lorvomex.Common.Users
 
   public static partial class FEKOperations
   {
-    /// <summary>Podręczna lista operacji bazy firmy z ich rodzajami elementów.</summary>
-    public static List<Tuple<IOperation, IElementKind>> OperationsCache { get; } = new List<Tuple<IOperation, IElementKind>>();
-
     public static event ResultEventHandler<OperationChangedEventArgs> OperationChanged;
 
+    /// <summary>Operacje bazy firmy (tabela Operations) z ich rodzajami elementów (tabela ElementKinds).</summary>
     public static IResult GetAllOperationsWithElementKindFromCache(out IEnumerable<Tuple<IOperation, IElementKind>> operations)
     {
-      operations = OperationsCache.ToList();
+      operations = Table.Rows()
+        .Select(row => Tuple.Create<IOperation, IElementKind>(FromRow(row), FElementKind.FromRow(FElementKind.Table.FindByGuid(row.GuidOf("ElementKind"))) ?? new CElementKind()))
+        .ToList();
       return new CResult("GetAllOperationsWithElementKindFromCache");
     }
 
