@@ -111,7 +111,7 @@ namespace Contacts.ApplicationLayer.Tests
             var vm = _host.Resolve<ContactDetailsMasterViewModel>();
             vm.SetNewContact();
             vm.FirstName = "Anna";
-            var attachments = (ContactDetailsAttachmentsViewModel)vm.ContactsViews.Single().ViewModel;
+            var attachments = vm.ContactsViews.Select(x => x.ViewModel).OfType<ContactDetailsAttachmentsViewModel>().Single();
             attachments.Attachments.Add(new ContactAttachment { FileName = "umowa.txt", TemporaryFilePath = file, UserId = 1, AddTime = DateTime.Now, State = ObjectState.New });
             attachments.Attachments.Add(new ContactAttachment { FileName = "zbedny.txt", TemporaryFilePath = file, UserId = 1, AddTime = DateTime.Now, State = ObjectState.New });
             attachments.SelectedAttachments.Add(attachments.Attachments[1]);
@@ -140,7 +140,7 @@ namespace Contacts.ApplicationLayer.Tests
             var vm = _host.Resolve<ContactDetailsMasterViewModel>();
             vm.SetNewContact();
             vm.FirstName = "Anna";
-            var attachments = (ContactDetailsAttachmentsViewModel)vm.ContactsViews.Single().ViewModel;
+            var attachments = vm.ContactsViews.Select(x => x.ViewModel).OfType<ContactDetailsAttachmentsViewModel>().Single();
             attachments.Attachments.Add(new ContactAttachment { FileName = "a.txt", TemporaryFilePath = file, State = ObjectState.New });
             vm.Save();
 

@@ -1,12 +1,20 @@
 using Contacts.ApplicationLayer.ApplicationServices;
+using Contacts.ApplicationLayer.Calendar;
+using Contacts.ApplicationLayer.DevexExtensionHooks;
 using Contacts.ApplicationLayer.Managers;
 using Contacts.ApplicationLayer.Plugins;
 using Contacts.ApplicationLayer.Repositories;
+using Contacts.ApplicationLayer.ViewModels.Calendar;
 using Contacts.ApplicationLayer.ViewModels.Contacts;
+using Contacts.BusinessLayer.Model;
 using Contacts.Interfaces.ApplicationServices;
 using Contacts.Interfaces.Managers;
 using Contacts.Interfaces.Plugins;
 using Contacts.Interfaces.Repositories;
+using Contacts.Interfaces.ViewsInterfaces;
+using DevExpress.Xpf.Scheduler;
+using DevExpress.XtraScheduler.Localization;
+using PrilaDex.App.Interfaces.Commands;
 using Prism.Ioc;
 using Prism.Modularity;
 
@@ -41,10 +49,28 @@ namespace Contacts.ApplicationLayer
             containerRegistry.Register<ChangeOwnerForContactsViewModel, ChangeOwnerForContactsViewModel>();
             containerRegistry.Register<ContactContractorsViewModel, ContactContractorsViewModel>();
             containerRegistry.Register<IContactViewPlugin, ContactViewPlugin<ContactDetailsAttachmentsViewModel>>("ContactAttachments");
+
+            // Kalendarz: czynności, przypomnienia, kalendarz globalny i komendy pasków narzędzi kalendarza.
+            containerRegistry.RegisterSingleton<ICalendarRepository, CalendarRepository>();
+            containerRegistry.Register<ICalendarApplicationService, CalendarApplicationService>();
+            containerRegistry.RegisterSingleton<IReminderManager, ReminderManager>();
+            containerRegistry.RegisterSingleton<CalendarCardIndexViewModel>();
+            containerRegistry.RegisterSingleton<IGlobalCalendar, GlobalCalendar>();
+            containerRegistry.Register<ContactDetailsActivitiesViewModel, ContactDetailsActivitiesViewModel>();
+            containerRegistry.Register<ContractorActivitiesViewModel, ContractorActivitiesViewModel>();
+            containerRegistry.Register<SearchActivitiesViewModel, SearchActivitiesViewModel>();
+            containerRegistry.Register<SearchActivitiesResultViewModel, SearchActivitiesResultViewModel>();
+            containerRegistry.Register<IContactViewPlugin, ContactViewPlugin<ContactDetailsActivitiesViewModel>>("ContactActivities");
+            containerRegistry.Register<ICommandPlugin<SchedulerActivity>, PlanNewActivityCommand>("PlanNewActivityCommand");
+            containerRegistry.Register<ICommandPlugin<SchedulerActivity>, ContractorNewActivityCommand>("ContractorNewActivityCommand");
+            containerRegistry.Register<ICommandPlugin<SchedulerActivity>, ContractorRemoveActivityCommand>("ContractorRemoveActivityCommand");
+            containerRegistry.Register<System.Windows.Input.ICommand, OpenSearchActivityCommand>("OpenSearchActivityCommand");
+            containerRegistry.Register<ICommandPlugin<SearchFormSettingsArgs>, OpenSearchFormCommandPlugin>("OpenSearchFormCommandPlugin");
         }
 
         public void OnInitialized(IContainerProvider containerProvider)
         {
+            SchedulerLocalizer.Active = new CustomSchedulerLocalizer();
         }
     }
 }

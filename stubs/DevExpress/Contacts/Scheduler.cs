@@ -52,7 +52,7 @@ namespace DevExpress.XtraScheduler
   {
     public Appointment CreateAppointment(AppointmentType type)
     {
-      return new Appointment(type);
+      return new DevExpress.XtraScheduler.Internal.Implementations.AppointmentInstance(type);
     }
   }
 }

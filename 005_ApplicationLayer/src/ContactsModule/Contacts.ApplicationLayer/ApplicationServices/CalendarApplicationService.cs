@@ -44,7 +44,7 @@ namespace Contacts.ApplicationLayer.ApplicationServices
 
             var activityAttachments = schedulerActivity
                 .Attachments
-                .Where(x => x.State == ObjectState.Add);
+                .Where(x => x.State == ObjectState.New);
 
             foreach (var attachment in activityAttachments)
             {
@@ -100,7 +100,7 @@ namespace Contacts.ApplicationLayer.ApplicationServices
                     userNames += "; ";
                 }
 
-                schedulerActivity.SchedulerUser = userNames.Substring(0, userNames.Length - 2);
+                schedulerActivity.SchedulerUser = userNames.Length >= 2 ? userNames.Substring(0, userNames.Length - 2) : userNames;
             }
 
             return schedulerActivities;
@@ -150,7 +150,7 @@ namespace Contacts.ApplicationLayer.ApplicationServices
                     userNames += "; ";
                 }
 
-                schedulerActivity.SchedulerUser = userNames.Substring(0, userNames.Length - 2);
+                schedulerActivity.SchedulerUser = userNames.Length >= 2 ? userNames.Substring(0, userNames.Length - 2) : userNames;
             }
 
             return schedulerActivities;
@@ -206,6 +206,11 @@ namespace Contacts.ApplicationLayer.ApplicationServices
 
         public IEnumerable<SchedulerActivityDTO> GetFilteredActivities(List<System.Predicate<SchedulerActivity>> queryList)
         {
+            if (queryList == null)
+            {
+                return Enumerable.Empty<SchedulerActivityDTO>();
+            }
+
             var schedulerActivities = _calendarRepository.GetAllSchedulerActivities();
 
             foreach (var item in queryList)

@@ -40,7 +40,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Contacts
         private readonly IModulePermissionManager _modulePermissionManager;
         private readonly IUnityContainer _container;
         private readonly IEventAggregator _eventAggregator;
-        private readonly Contacts.Interfaces.ViewsInterfaces.IGlobalCalendar _calendar;
+        private readonly global::Contacts.Interfaces.ViewsInterfaces.IGlobalCalendar _calendar;
 
         private ViewModelBase _parentVM;
         private User _currentUser;

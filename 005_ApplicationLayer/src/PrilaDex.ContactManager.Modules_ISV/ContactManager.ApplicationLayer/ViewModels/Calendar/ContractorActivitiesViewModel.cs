@@ -38,6 +38,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Calendar
             _modulePermissionManager = modulePermissionManager;
             _showMessageService = showMessageService;
             _usersService = usersService;
+            _loggedUser = loginService.CurrentUser;
 
             _calendar = globalCalendarHelper.GetGlobalCalendar();
 
@@ -196,7 +197,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Calendar
                     }
                     else //for new appointments
                     {
-                        _calendarApplicationService.RemoveSchedulerActivity(_calendarApplicationService.GetAllSchedulerActivities().Last().Id);
+                        _calendar.Control.Storage.AppointmentStorage.Items.LastOrDefault(x => x.Id == null)?.Delete();
                     }
                     Activities.Remove(appDifference[i]);
                 }
