@@ -1263,7 +1263,7 @@ namespace Forte.Modules.Administration.FKF {
 
                         result.CheckAndVerify(InstallFKFPatch(Resource.ResourceManager.GetString("PATCH2016a_name"), Resource.ResourceManager.GetString("PATCH2016a_firmaversion"), patchSqlResource,""));
                     }
-                    if (CurrentLogicVer == (new Version(Resource.ResourceManager.GetString("PATCH2016b_version"))) && !result.Error)
+                    else if (CurrentLogicVer == (new Version(Resource.ResourceManager.GetString("PATCH2016b_version"))) && !result.Error)
                     {
                         string patchSqlResource = Patches.ResourceManager.GetString(Resource.ResourceManager.GetString("PATCH2016b_resource"), CultureInfo.CurrentCulture);
 
@@ -1464,7 +1464,7 @@ namespace Forte.Modules.Administration.FKF {
                         result.Check(FRoles.AddOperToRole(role.Id, new List<IIdentifier>(newOpers.Select(o => o.Id).ToArray())));
                     }
                 }
-                else if (args.UpgradingModuleToVersion(new Version(21, 30)))
+                if (args.UpgradingModuleToVersion(new Version(21, 30)))
                 {
                     List<IOperation> newOpers = new List<IOperation>();
 
@@ -1504,7 +1504,7 @@ namespace Forte.Modules.Administration.FKF {
                     result.Check(FLoginService.GetCurrentUserId(out currentUser));
                     result.Check(FOPermissions.GrantAccess(currentUser, newOpers, true));
                 }
-                else if (args.UpgradingModuleToVersion(new Version(22, 0)))
+                if (args.UpgradingModuleToVersion(new Version(22, 0)))
                 {
                     var newOpers = new List<IOperation>();
                     IOperation op;
@@ -1526,15 +1526,15 @@ namespace Forte.Modules.Administration.FKF {
                         bool ex;
                         foreach (var item in newOpers)
                         {
-                            FRoles.OperInRole(head_role.Id, item.Id, out ex);
+                            var operInRole = result.Check(FRoles.OperInRole(head_role.Id, item.Id, out ex));
                             //skip if operation exists
-                            if (!result.Success) continue;
+                            if (operInRole.Error) continue;
                             if (!ex)
                                 result.Check(FRoles.AddOperToRole(head_role.Id, new List<IIdentifier> { item.Id }));
                         }
                     }
                 }
-                else if (args.UpgradingModuleToVersion(new Version(22, 20)))
+                if (args.UpgradingModuleToVersion(new Version(22, 20)))
                 {
                     List<IOperation> newOpers = new List<IOperation>();
 
@@ -1570,11 +1570,11 @@ namespace Forte.Modules.Administration.FKF {
                         result.Check(FRoles.AddOperToRole(role.Id, new List<IIdentifier>(newOpers.Select(o => o.Id).ToArray())));
                     }
                 }
-                else if (args.UpgradingModuleToVersion(new Version(23, 0)))
+                if (args.UpgradingModuleToVersion(new Version(23, 0)))
                 {
                     InstallClasificationsViews();
                 }
-                else if (args.UpgradingModuleToVersion(new Version(23, 10)))
+                if (args.UpgradingModuleToVersion(new Version(23, 10)))
                 {
                     IOperation op;
                     result.Check(FEKOperations.GetOperation("DOK_REL", out op));
@@ -1611,28 +1611,28 @@ namespace Forte.Modules.Administration.FKF {
                     }
                     InstallClasificationsViews();
                 }
-                else if (args.UpgradingModuleToVersion(new Version(23, 20))) 
+                if (args.UpgradingModuleToVersion(new Version(23, 20))) 
                 {
                     result.Check(InstallHistoryTriggers(HistoryTriggerInstallationSwitch.InsertUpdate));
                 }
-                else if (args.UpgradingModuleToVersion(new Version(24, 10))) 
+                if (args.UpgradingModuleToVersion(new Version(24, 10))) 
                 {
                     InstallClasificationsViews();
                     result.Check(InstallHistoryTriggers(HistoryTriggerInstallationSwitch.Delete));
                 }
-                else if (args.UpgradingModuleToVersion(new Version(25, 0)))
+                if (args.UpgradingModuleToVersion(new Version(25, 0)))
                 {
                     InstallClasificationsViews();
                 }
-                else if (args.UpgradingModuleToVersion(new Version(25, 10)))
+                if (args.UpgradingModuleToVersion(new Version(25, 10)))
                 {
                     InstallClasificationsViews();
                 }
-                else if (args.UpgradingModuleToVersion(new Version(25, 20)))
+                if (args.UpgradingModuleToVersion(new Version(25, 20)))
                 {
                     InstallClasificationsViews();
                 }
-                else if (args.UpgradingModuleToVersion(new Version(26, 0)))
+                if (args.UpgradingModuleToVersion(new Version(26, 0)))
                 {
                     InstallClasificationsViews();
                 }
