@@ -240,7 +240,7 @@ namespace PrilaDex.Functionality
 
   public enum Functionality
   {
-    Handel
+    Handel, MainCompatibility, AccountantCompatibility
   }
 
   /// <summary>Operacje funkcjonalności licencjonowanych (tabela FunctionalityOperations); nadanie funkcjonalności zależy od licencji.</summary>

@@ -267,7 +267,7 @@ namespace Lorvomex.Common.DAL
       var result = new CDALResult("DAL: " + (request.CommandName ?? "odczyt"));
       try
       {
-        if (request.CommandName == null)
+        if (ExecuteServed(request, result)) { } else if (request.CommandName == null)
         {
           result.ResultDataSet = request.ResultColumns != null ? JoinRead(request) : Read(request);
         }

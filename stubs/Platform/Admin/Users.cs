@@ -309,12 +309,12 @@ namespace Lorvomex.Common.Users
     public static IResult SaveOperation(IOperation operation)
     {
       var result = new CResult("SaveOperation");
-      if (Find(operation.Id) == null)
+      if (Find(operation.Id) == null && FElementKind.Find(operation.ElementKindId) == null)
       {
         return result.Add(new SCTException("Nie odnaleziono operacji {0}.", operation.Shortcut));
       }
 
-      Store(operation, Guid.Empty);
+      Store(operation, FElementKind.Find(operation.ElementKindId)?.GuidOf("Guid") ?? Guid.Empty);
       return result;
     }
 
