@@ -45,6 +45,7 @@ namespace Forte.Modules.Administration.FKF.Tests
         var logged = company.Log.Count;
         var output = company.Run("logon admin");
         Assert.Contains("Instalowanie : Uaktualnienie 2016a", output);
+        Assert.Contains("Skrypt SQL na serwerze", output);
         Assert.DoesNotContain(company.Log.Skip(logged), b => b.Key == "NonQuery_InsertProfileString_FK" || b.Key == "NonQuery_UpdateInfofirmaWersja_FK");
       }
     }
