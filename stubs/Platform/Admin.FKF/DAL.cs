@@ -30,7 +30,7 @@ namespace Lorvomex.Common.DAL
   }
 
   [Serializable]
-  public class DALException : SCTException
+  public partial class DALException : SCTException
   {
     public DALException(string message) : base(message)
     {

@@ -200,7 +200,7 @@ namespace Lorvomex.Common.Subjects.Contractors
 
   public static partial class FContractors
   {
-    public static class OperationsGuids
+    public static partial class OperationsGuids
     {
       public static readonly Guid Access = new Guid("{0C7B6E1A-4F3D-4B8E-9A51-7D2C3E4F5A61}");
       public static readonly Guid View = new Guid("{1D8C7F2B-5A4E-4C9F-8B62-8E3D4F5A6B72}");
@@ -218,7 +218,7 @@ namespace Lorvomex.Common.Subjects.Employees
 
   public static partial class FEmployees
   {
-    public static class OperationsGuids
+    public static partial class OperationsGuids
     {
       public static readonly Guid Access = new Guid("{62D1C470-AF93-41E4-D0B7-D3829EAFB0C7}");
       public static readonly Guid Activity = new Guid("{73E2D581-B0A4-42F5-E1C8-E493AFB0C1D8}");
@@ -233,7 +233,7 @@ namespace Lorvomex.Common.Subjects.Persons
 
   public static partial class FPersons
   {
-    public static class OperationsGuids
+    public static partial class OperationsGuids
     {
       public static readonly Guid Access = new Guid("{9504F7A3-D2C6-4417-83EA-06B5C1D2E3FA}");
     }
@@ -246,7 +246,7 @@ namespace Lorvomex.Common.StructTree.Struct
 
   public static partial class FDicts
   {
-    public static class OperationsGuids
+    public static partial class OperationsGuids
     {
       public static readonly Guid AddDict = new Guid("{A61508B4-E3D7-4528-94FB-17C6D2E3F40B}");
     }
