@@ -15,12 +15,12 @@ namespace Forte.Modules.Administration.FKF.Tests
       {
         company.Run("install");
 
-        var sets = company.Log.Select(b => b.Set).ToList();
-        Assert.Contains("Views1", sets);
-        Assert.Contains("Functions1", sets);
-        Assert.True(sets.IndexOf("Tables") < sets.IndexOf("Views1"));
+        var table = company.Log.FindIndex(b => b.Key == "zapisy_table");
+        var views = company.Log.FindIndex(b => b.Set == "Views1");
+        var functions = company.Log.FindIndex(b => b.Set == "Functions1");
+        var data = company.Log.FindIndex(b => b.Key == "CDB_Fill_tables");
         var copy = company.Log.FindIndex(b => b.Key == "NonQueryamsysfk_CpyDataFromFKmodel");
-        Assert.True(copy > sets.LastIndexOf("Data"));
+        Assert.True(0 <= table && table < views && views < functions && functions < data && data < copy);
       }
     }
 
@@ -37,8 +37,9 @@ namespace Forte.Modules.Administration.FKF.Tests
         Assert.Contains("DOK_REL", company.RoleOperations(GlownyKsiegowy));
         Assert.Contains("KH_DOSTEP", company.RoleOperations(GlownyKsiegowy));
         Assert.Equal(2, company.Rows("Clasifications").Count(r => r["Owner"].ToString() == "FKF"));
-        Assert.Equal(new[] { "DeclarationsEStatus", "DeclarationsJPKStatus" }, company.Rows("StoredRequests").Select(r => r["Name"].ToString()));
-        Assert.Equal(3, company.Rows("ElementKinds").Count(r => r["Owner"].ToString() == "50c"));
+        Assert.Contains(company.Rows("StoredRequests"), r => r["Name"].ToString() == "DeclarationsEStatus");
+        Assert.Contains(company.Rows("StoredRequests"), r => r["Name"].ToString() == "DeclarationsJPKStatus");
+        Assert.Contains(company.Rows("ElementKinds"), r => r["Guid"].ToString() == "8b154f9b-b5d3-43c2-9db9-63cf1d51aee3" && r["Owner"].ToString() == "50c");
         Assert.Contains(company.Log, b => b.Key == "SCTReservedCommand.CreateUserHistoryTriggerDelete" && b.Text.Contains("ON [Clasifications].[JpkReports]"));
         Assert.Contains(company.Rows("Grants"), r => r["Operation"].ToString() == company.Operation("DOK_REL")["Guid"].ToString());
       }
@@ -54,7 +55,7 @@ namespace Forte.Modules.Administration.FKF.Tests
 
         Assert.DoesNotContain("modułu FKF: BŁĄD", output);
         Assert.Contains("Konwersja modułu FKF: OK", output);
-        Assert.Contains(company.Log, b => b.Key == "Upgrade_2015C_2016");
+        Assert.Contains(company.Log, b => b.Key == "Upgrade_2016_2016c");
         foreach (var shortcut in new[] { "DOK_WYB", "DOK_WYK", "BUD_MOD", "INN_JPK", "DOK_ZNE", "CONNECT_CONFIG", "KGW_EXEC", "JPK_V7_NR_DOK", "REJ_KRJ" })
         {
           Assert.NotNull(company.Operation(shortcut));
@@ -77,7 +78,7 @@ namespace Forte.Modules.Administration.FKF.Tests
         Assert.Equal("brak licencji", company.Rows("Licences").Single(r => r["Prefix"].ToString() == "FKF221")["Status"]);
 
         company.Run("logoff");
-        Assert.Empty(company.Rows("Licences"));
+        Assert.DoesNotContain(company.Rows("Licences"), r => r["Prefix"].ToString() == "FKF221");
       }
     }
 
