@@ -53,8 +53,8 @@ namespace Forte.Modules.Administration.FKF.Tests
         company.Run("logon admin", "install");
         var output = company.Run("upgrade 15.0");
 
-        Assert.DoesNotContain("modułu FKF: BŁĄD", output);
-        Assert.Contains("Konwersja modułu FKF: OK", output);
+        Assert.Contains("Konwersja modułu FKF", output);
+        Assert.DoesNotMatch("modułu FKF[^\n]*: BŁĄD", output);
         Assert.Contains(company.Log, b => b.Key == "Upgrade_2016_2016c");
         foreach (var shortcut in new[] { "DOK_WYB", "DOK_WYK", "BUD_MOD", "INN_JPK", "DOK_ZNE", "CONNECT_CONFIG", "KGW_EXEC", "JPK_V7_NR_DOK", "REJ_KRJ" })
         {

@@ -11,6 +11,7 @@ namespace Lorvomex.Common.Users
   using Lorvomex.Common.Application;
   using Lorvomex.Common.Company;
   using Lorvomex.Common.Defs;
+  using Lorvomex.Common.StructTree.Struct;
 
   public partial class CRole
   {
