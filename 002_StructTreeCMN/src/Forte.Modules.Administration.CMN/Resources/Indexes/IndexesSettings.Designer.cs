@@ -1,0 +1,42 @@
+namespace Forte.Modules.Administration.CMN.Resources.Indexes {
+    using System.Globalization;
+    using System.Resources;
+
+    [System.CodeDom.Compiler.GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [System.Diagnostics.DebuggerNonUserCode()]
+    internal class IndexesSettings {
+
+        private static ResourceManager resourceMan;
+
+        private static CultureInfo resourceCulture;
+
+        internal IndexesSettings() {
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static ResourceManager ResourceManager {
+            get {
+                if (resourceMan == null) {
+                    resourceMan = new ResourceManager("Forte.Modules.Administration.CMN.Resources.Indexes.IndexesSettings", typeof(IndexesSettings).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+
+        internal static string Common_IndexesSettings {
+            get {
+                return ResourceManager.GetString("Common_IndexesSettings", resourceCulture);
+            }
+        }
+    }
+}
