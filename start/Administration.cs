@@ -88,7 +88,7 @@ namespace Forte.Start
     /// <summary>Konwersja modułów od podanej wersji do wersji systemu, krok po kroku.</summary>
     public void AdministrationUpgrade(Version from)
     {
-      var modules = AdminModules.ToDictionary(m => m.ModuleCode, m => (IModuleDataBaseVersion)new CModuleVersion(m.ModuleCode, from));
+      var modules = AdminModules.GroupBy(m => m.ModuleCode).ToDictionary(g => g.Key, g => (IModuleDataBaseVersion)new CModuleVersion(g.Key, from));
       foreach (var result in FCompany.StartDBAndCompanyUpgrade(modules))
       {
         PrintResult(result);

@@ -109,7 +109,7 @@ namespace Lorvomex.Common.Defs
   public static partial class FModulesVersions
   {
     /// <summary>Wersja systemu (aplikacji administracyjnej): ostatnia wersja, do której konwertuje się moduły.</summary>
-    public static Version SystemVersion { get; set; } = new Version(22, 10, 2, 0);
+    public static Version SystemVersion { get; set; } = new Version(26, 10);
 
     public static IResult GetRegisteredModuleVersion(string code, Version systemVersion, out IRegisteredModuleVersion version)
     {

@@ -1,6 +1,7 @@
 using PrilaDex;
 using Lorvomex.Common.Defs;
 using Lorvomex.Common.StructTree;
+using Struct = Lorvomex.Common.StructTree.Struct;
 
 namespace Forte.Modules.Administration.CMN
 {
