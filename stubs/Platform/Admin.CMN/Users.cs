@@ -8,6 +8,7 @@ namespace Lorvomex.Common.Users
   using System.Linq;
   using Lorvomex.Common.Company;
   using Lorvomex.Common.Defs;
+  using Lorvomex.Common.StructTree.Struct;
 
   public static partial class FElementKind
   {
