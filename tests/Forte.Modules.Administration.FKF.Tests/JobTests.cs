@@ -74,11 +74,11 @@ namespace Forte.Modules.Administration.FKF.Tests
         company.Run("install");
         var output = company.Run("logon admin");
 
-        Assert.Contains("Brak licencji modułu FKF221.", output);
-        Assert.Equal("brak licencji", company.Rows("Licences").Single(r => r["Prefix"].ToString() == "FKF221")["Status"]);
+        Assert.Contains("Brak licencji modułu FKF261.", output);
+        Assert.Equal("brak licencji", company.Rows("Licences").Single(r => r["Prefix"].ToString() == "FKF261")["Status"]);
 
         company.Run("logoff");
-        Assert.DoesNotContain(company.Rows("Licences"), r => r["Prefix"].ToString() == "FKF221");
+        Assert.DoesNotContain(company.Rows("Licences"), r => r["Prefix"].ToString() == "FKF261");
       }
     }
 

@@ -128,7 +128,7 @@ namespace Forte.Modules.Administration.TALSAZO.Tests
                 try
                 {
                     var logOn = FApplication.LogOnFirm("jan").Single();
-                    Assert.Contains(logOn.Errors, e => e.Message == "Brak licencji modułu TALSAZO221.");
+                    Assert.Contains(logOn.Errors, e => e.Message == "Brak licencji modułu TALSAZO261.");
                     Assert.Equal("brak licencji", company.Rows("Licences").Single()["Status"]);
 
                     Assert.True(FApplication.LogOffFirm().Single().Success);

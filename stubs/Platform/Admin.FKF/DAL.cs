@@ -14,11 +14,6 @@ namespace Lorvomex.Common.DAL
   using Lorvomex.Common.StructTree.Struct;
   using Lorvomex.Modules.DALPlugin.MSSQL;
 
-  public enum ResultSetModifiers
-  {
-    None
-  }
-
   public enum SSJoinType
   {
     Inner
@@ -140,13 +135,6 @@ namespace Lorvomex.Common.DAL
                        IOrderedCol[] orderedColumns, object groupBy, object having, object top)
       : this(commandName, table, resultColumns, joins, conditions, orderedColumns, groupBy, having)
     {
-    }
-
-    public CDALRequest(string commandName, DataTable table, CResultColumn[] resultColumns, IJoinCriteria[] joins, CCondition[] conditions,
-                       DALParameter[] parameters, ResultSetModifiers modifiers)
-      : this(commandName, table, resultColumns, joins, conditions, null, null, null)
-    {
-      Parameters.AddRange(parameters ?? new DALParameter[0]);
     }
 
     /// <summary>Żądanie odczytu kolumn (do zapamiętania pod nazwą, <see cref="DALFExec.StoreRequest"/>).</summary>

@@ -103,22 +103,6 @@ namespace Lorvomex.Common.Users
 
   public static partial class FElementKind
   {
-    public static IResult NewElementKind(out IElementKind elementKind)
-    {
-      elementKind = new CElementKind();
-      return new CResult("NewElementKind");
-    }
-
-    public static IResult SaveElementKind(IElementKind elementKind)
-    {
-      var row = Ensure(elementKind.Id.GuidId, elementKind.Name, elementKind.Shortcut, elementKind.Owner);
-      row.Set("Name", elementKind.Name);
-      row.Set("Shortcut", elementKind.Shortcut);
-      row.Set("Owner", elementKind.Owner);
-      elementKind.Id = new CIdentifier(row.Int("IntId"), row.GuidOf("Guid"));
-      return new CResult("Zapis rodzaju elementu " + elementKind.Shortcut);
-    }
-
     public static IResult GetElementKindByShortcut(string shortcut, out IElementKind elementKind)
     {
       elementKind = FromRow(Table.Rows().FirstOrDefault(r => r.Str("Shortcut") == shortcut));
