@@ -1,0 +1,174 @@
+// Stand-in for the Forte platform's card-index data access (PrilaDex.Common.SQL.DAL, PrilaDex.App.Interfaces.DynamicDataAccess,
+// PrilaDex.App.Interfaces.Repositories): a card index reads its company SQL view; here each view is the company database's
+// table of the same name (Lorvomex.Common.Company.CompanyDatabase.Current.Data), its rows queried through LINQ.
+namespace PrilaDex.App.Interfaces.DynamicDataAccess
+{
+  using System;
+  using System.Data;
+  using System.Linq;
+  using Lorvomex.Common.Company;
+
+  public partial class ColumnDescriptionDTO
+  {
+    public string FieldName { get; set; }
+
+    public Type FieldType { get; set; }
+
+    public string FieldTypeName { get; set; }
+
+    public bool IsVisible { get; set; }
+
+    public string HeaderText { get; set; }
+
+    public bool IncludeInSerachPanel { get; set; }
+  }
+
+  public partial interface IDynamicDataRepository
+  {
+    IQueryable<DataRow> GetRows(string viewName);
+  }
+
+  /// <summary>Wiersze widoku SQL firmy: tabela bazy firmy o nazwie widoku.</summary>
+  public partial class DynamicDataRepository : IDynamicDataRepository
+  {
+    public IQueryable<DataRow> GetRows(string viewName)
+    {
+      return CompanyDatabase.Current.Table(viewName).Rows.Cast<DataRow>().AsQueryable();
+    }
+  }
+}
+
+namespace PrilaDex.App.Interfaces.Repositories
+{
+  using System;
+  using System.Collections.Generic;
+  using System.Data;
+  using System.Linq;
+  using Lorvomex.Common.Company;
+  using PrilaDex.App.Interfaces.DynamicDataAccess;
+
+  public partial interface IColumnDescriptionNavigator
+  {
+    List<ColumnDescriptionDTO> GetColumnsDescriptions(string viewName, Guid additionalFieldsClasificationDefinitionGuid,
+      Guid additionalFieldsClasificationGuid);
+  }
+
+  /// <summary>Opisy kolumn widoku: kolumny tabeli widoku w bazie firmy (nagłówek = podpis kolumny).</summary>
+  public partial class ColumnDescriptionNavigator : IColumnDescriptionNavigator
+  {
+    public List<ColumnDescriptionDTO> GetColumnsDescriptions(string viewName, Guid additionalFieldsClasificationDefinitionGuid,
+      Guid additionalFieldsClasificationGuid)
+    {
+      return CompanyDatabase.Current.Table(viewName).Columns.Cast<DataColumn>()
+        .Select(c => new ColumnDescriptionDTO
+        {
+          FieldName = c.ColumnName,
+          FieldType = c.DataType,
+          FieldTypeName = c.DataType.AssemblyQualifiedName,
+          IsVisible = true,
+          HeaderText = c.Caption,
+          IncludeInSerachPanel = true
+        }).ToList();
+    }
+  }
+}
+
+namespace PrilaDex.Common.SQL.DAL
+{
+  using System;
+  using System.Collections.Generic;
+  using System.Data;
+  using System.Linq;
+  using System.Linq.Expressions;
+  using PrilaDex.App.Interfaces.DynamicDataAccess;
+  using PrilaDex.App.Interfaces.Repositories;
+  using PrilaDex.Common.Interfaces.CardIndex;
+
+  /// <summary>Źródło kartoteki nad widokiem SQL: opisy kolumn (z polami dodatkowymi klasyfikacji) i zapytanie o wiersze.</summary>
+  public partial class CardIndexQueryableSource<T> : ICardIndexQueryableSource<T>
+  {
+    protected readonly ICardIndexFeaturesSwitch cardIndexFeaturesSwitch;
+    protected List<ColumnDescriptionDTO> columnsDescriptions;
+    private readonly IDynamicDataRepository dynamicDataRepository;
+
+    public CardIndexQueryableSource(IDynamicDataRepository dynamicDataRepository, IColumnDescriptionNavigator columnDescriptionNavigator,
+      ICardIndexFeaturesSwitch cardIndexFeaturesSwitch, string viewName, Guid additionalFieldsClasificationDefinitionGuid,
+      Guid additionalFieldsClasificationGuid)
+    {
+      this.dynamicDataRepository = dynamicDataRepository;
+      this.cardIndexFeaturesSwitch = cardIndexFeaturesSwitch;
+      ViewName = viewName;
+      columnsDescriptions = columnDescriptionNavigator.GetColumnsDescriptions(viewName, additionalFieldsClasificationDefinitionGuid,
+        additionalFieldsClasificationGuid);
+      PrepareColumnsDescriptions();
+    }
+
+    public string ViewName { get; }
+
+    public IList<ColumnDescriptionDTO> ColumnsDescriptions => columnsDescriptions;
+
+    public virtual IQueryable Query => dynamicDataRepository.GetRows(ViewName);
+
+    protected virtual void PrepareColumnsDescriptions()
+    {
+    }
+  }
+
+  public static partial class QueryableExtensions
+  {
+    /// <summary>
+    /// Dokłada warunek zapisany na typie <typeparamref name="TCondition"/> do zapytania o wiersze widoku:
+    /// właściwości typu warunku są czytane z kolumn wiersza o tej samej nazwie.
+    /// </summary>
+    public static IQueryable AddCondition<TCondition>(this IQueryable query, Expression<Func<TCondition, bool>> condition)
+    {
+      var row = Expression.Parameter(typeof(DataRow), "row");
+      var body = new ColumnBinder(condition.Parameters[0], row).Visit(condition.Body);
+      var predicate = Expression.Lambda<Func<DataRow, bool>>(body, row);
+      return ((IQueryable<DataRow>)query).Where(predicate);
+    }
+
+    public static TValue Column<TValue>(DataRow row, string name)
+    {
+      var value = row.Table.Columns.Contains(name) ? row[name] : DBNull.Value;
+      return value == DBNull.Value ? default(TValue) : (TValue)Convert.ChangeType(value, typeof(TValue));
+    }
+
+    private class ColumnBinder : ExpressionVisitor
+    {
+      private readonly ParameterExpression conditionParameter;
+      private readonly ParameterExpression row;
+
+      public ColumnBinder(ParameterExpression conditionParameter, ParameterExpression row)
+      {
+        this.conditionParameter = conditionParameter;
+        this.row = row;
+      }
+
+      protected override Expression VisitMember(MemberExpression node)
+      {
+        if (node.Expression == conditionParameter)
+        {
+          var column = typeof(QueryableExtensions).GetMethod(nameof(Column)).MakeGenericMethod(node.Type);
+          return Expression.Call(column, row, Expression.Constant(node.Member.Name));
+        }
+
+        return base.VisitMember(node);
+      }
+    }
+  }
+
+  /// <summary>Odświeżanie widoku SQL kartoteki po zmianie pól dodatkowych klasyfikacji.</summary>
+  public partial class CardIndexSQLViewRefresher
+  {
+    public string ViewName { get; private set; }
+
+    public Guid AdditionalFieldsClasificationDefinitionGuid { get; private set; }
+
+    public void Init(string viewName, Guid additionalFieldsClasificationDefinitionGuid)
+    {
+      ViewName = viewName;
+      AdditionalFieldsClasificationDefinitionGuid = additionalFieldsClasificationDefinitionGuid;
+    }
+  }
+}

@@ -1,0 +1,164 @@
+// Stand-in for the Forte platform's WPF card-index controls (PrilaDex.Common.Controls.*, PrilaDex.Common.Wpf.Services,
+// PrilaDex.Common.Business.ViewLayer.HtmlPreview): the grid control's selection and copy, the context menu built from
+// the registered menu operations, the global resources and the HTML preview. WPF does not run under Mono: these are
+// reached only from a WPF window (see README).
+namespace PrilaDex.Common.Controls
+{
+  using System.Collections.Generic;
+  using System.Linq;
+  using System.Windows.Controls;
+  using PrilaDex.Common.Interfaces.CardIndex;
+
+  public partial class CardIndexControl : Control
+  {
+    public List<object> Rows { get; } = new List<object>();
+
+    public List<object> SelectedRows { get; } = new List<object>();
+
+    public void SelectAll()
+    {
+      SelectedRows.Clear();
+      SelectedRows.AddRange(Rows);
+    }
+
+    public void ReverseSelection()
+    {
+      var reversed = Rows.Except(SelectedRows).ToList();
+      SelectedRows.Clear();
+      SelectedRows.AddRange(reversed);
+    }
+
+    public void CopyToClipboard()
+    {
+      System.Windows.Clipboard.SetText(string.Join("\r\n", SelectedRows));
+    }
+  }
+
+  public partial class CommandButton : Button
+  {
+  }
+
+  public partial class CardIndexNavigator<TView> : ICardIndexNavigator<TView>
+  {
+  }
+}
+
+namespace PrilaDex.Common.Controls.Helpers
+{
+  using System.Windows;
+  using System.Windows.Media;
+
+  public static partial class EnsureExtensions
+  {
+    /// <summary>Obiekt jako <typeparamref name="T"/> albo najbliższy taki przodek w drzewie wizualnym.</summary>
+    public static T Ensure<T>(this object source) where T : class
+    {
+      var current = source;
+      while (current != null && !(current is T))
+      {
+        current = current is Visual visual ? VisualTreeHelper.GetParent(visual) : null;
+      }
+
+      return current as T;
+    }
+  }
+}
+
+namespace PrilaDex.Common.Controls.Commands
+{
+  using System.Windows.Input;
+
+  public static partial class CardIndexGridControlCommands
+  {
+    public static readonly RoutedUICommand Refresh = new RoutedUICommand("Odśwież", "Refresh", typeof(CardIndexGridControlCommands));
+  }
+}
+
+namespace PrilaDex.Common.Controls.Views
+{
+  using System.Collections.Generic;
+  using System.Linq;
+  using PrilaDex.Common.Interfaces;
+  using PrilaDex.Common.Interfaces.CardIndex;
+
+  /// <summary>Menu kartoteki zbudowane z operacji zarejestrowanych przez moduły; każda operacja dostaje swój parametr.</summary>
+  public partial class CardIndexContextMenu
+  {
+    private readonly IList<CardIndexMenuOperation> operations;
+
+    public CardIndexContextMenu(ICardIndexMenuOperationsRegister register, string cardIndexName, string menuName)
+    {
+      CardIndexName = cardIndexName;
+      MenuName = menuName;
+      operations = register.GetMenuOperations(cardIndexName);
+      foreach (var operation in operations.Where(o => o.CommandParameter == null))
+      {
+        operation.CommandParameter = new CardIndexOperationCommandParam(operation);
+      }
+    }
+
+    public string CardIndexName { get; }
+
+    public string MenuName { get; }
+
+    public CardIndexMenuOperation GetSpecificMenuItem(string cardIndexName, string header)
+    {
+      return cardIndexName == CardIndexName ? operations.FirstOrDefault(o => o.Header == header) : null;
+    }
+  }
+}
+
+namespace PrilaDex.Common.Wpf.Services
+{
+  using System.Collections.Generic;
+  using System.Windows;
+
+  public partial class GlobalResourcesManager
+  {
+    private static readonly List<object> Registered = new List<object>();
+
+    public void RegisterResourceDictionary(ResourceDictionary resourceDictionary)
+    {
+      if (Application.Current != null)
+      {
+        Application.Current.Resources.MergedDictionaries.Add(resourceDictionary);
+      }
+      else
+      {
+        Registered.Add(resourceDictionary);
+      }
+    }
+  }
+}
+
+namespace PrilaDex.Common.Business.ViewLayer.HtmlPreview
+{
+  using System.Linq;
+  using System.Net;
+  using System.Windows.Input;
+  using PrilaDex.Common.Interfaces.CardIndex;
+  using Unity;
+
+  /// <summary>Podgląd HTML bieżącego wiersza kartoteki (panel podglądu okna).</summary>
+  public static partial class HtmlPreviewCommandHelper
+  {
+    public static string LastHtml { get; private set; }
+
+    public static void CanExecute<T>(CanExecuteRoutedEventArgs e, IUnityContainer container)
+    {
+      e.CanExecute = (e.Parameter as CardIndexCommandParam)?.CurrentItem != null;
+    }
+
+    public static void Execute<T>(ExecutedRoutedEventArgs e, IUnityContainer container)
+    {
+      var item = (e.Parameter as CardIndexCommandParam)?.CurrentItem;
+      if (item == null)
+      {
+        return;
+      }
+
+      LastHtml = "<table>" + string.Concat(item.GetType().GetProperties().Select(p =>
+        "<tr><th>" + WebUtility.HtmlEncode(p.Name) + "</th><td>" + WebUtility.HtmlEncode(p.GetValue(item)?.ToString()) + "</td></tr>")) + "</table>";
+    }
+  }
+}
