@@ -17,6 +17,7 @@ namespace Forte.Start
     public List<Type> ApplicationModuleTypes()
     {
       var types = new List<Type>();
+      types.Add(typeof(PrilaDex.Forte.Purchase.Module.PurchaseModule));
       return types;
     }
 
@@ -25,11 +26,16 @@ namespace Forte.Start
       Container = new UnityContainer();
       Container.RegisterInstance(Container);
       Container.RegisterInstance<IEventAggregator>(new EventAggregator());
+      RegisterPurchasePlatform();
       ModuleManager = new ModuleManager(Container, ApplicationModuleTypes());
       ModuleManager.Run();
       foreach (var module in ModuleManager.Modules)
       {
         Print("Moduł " + ModuleManager.GetModuleName(module.GetType()) + " załadowany.");
+        if (ModuleManager.InitializationErrors.TryGetValue(module, out var error))
+        {
+          Print("  OnInitialized przerwane: " + error.GetType().Name + ": " + error.Message);
+        }
       }
     }
   }

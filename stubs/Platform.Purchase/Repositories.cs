@@ -18,6 +18,11 @@ namespace PrilaDex.Handel.Interfaces.DTO
     public DocumentTypeEnum Type { get; set; }
 
     public bool Active { get; set; }
+
+    public override string ToString()
+    {
+      return Name + " (" + Code + ")";
+    }
   }
 }
 

@@ -57,6 +57,9 @@ namespace Prism.Modularity
 
     public IReadOnlyList<IModule> Modules => modules;
 
+    /// <summary>Moduły, których OnInitialized przerwał wyjątek (np. typ WPF, którego nie ma pod Mono), z tym wyjątkiem.</summary>
+    public Dictionary<IModule, Exception> InitializationErrors { get; } = new Dictionary<IModule, Exception>();
+
     public static string GetModuleName(Type type)
     {
       return type.GetCustomAttribute<ModuleAttribute>()?.ModuleName ?? type.Name;
@@ -76,7 +79,15 @@ namespace Prism.Modularity
 
       foreach (var module in created)
       {
-        module.OnInitialized(registry);
+        try
+        {
+          module.OnInitialized(registry);
+        }
+        catch (Exception ex)
+        {
+          InitializationErrors[module] = ex;
+        }
+
         modules.Add(module);
       }
     }

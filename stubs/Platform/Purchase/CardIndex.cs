@@ -18,6 +18,18 @@ namespace PrilaDex.Common.Interfaces
     void ShowWarning(string message, string caption = null);
   }
 
+  /// <summary>Komunikaty dla użytkownika: tu wypisywane i zachowane.</summary>
+  public partial class ShowMessageService : IShowMessage
+  {
+    public List<string> Warnings { get; } = new List<string>();
+
+    public void ShowWarning(string message, string caption = null)
+    {
+      Warnings.Add(message);
+      Console.WriteLine("  Ostrzeżenie: " + message);
+    }
+  }
+
   public partial interface IExport
   {
     void ExportGridDataToExcel();

@@ -1,6 +1,7 @@
 // Stand-in for the Forte platform's card-index data access (PrilaDex.Common.SQL.DAL, PrilaDex.App.Interfaces.DynamicDataAccess,
 // PrilaDex.App.Interfaces.Repositories): a card index reads its company SQL view; here each view is the company database's
-// table of the same name (Lorvomex.Common.Company.CompanyDatabase.Current.Data), its rows queried through LINQ.
+// table of the same name (Lorvomex.Common.Company.CompanyDatabase.Current.Data), its rows queried through LINQ; the column
+// descriptions are the company's table OpisyKolumn.
 namespace PrilaDex.App.Interfaces.DynamicDataAccess
 {
   using System;
@@ -53,21 +54,28 @@ namespace PrilaDex.App.Interfaces.Repositories
       Guid additionalFieldsClasificationGuid);
   }
 
-  /// <summary>Opisy kolumn widoku: kolumny tabeli widoku w bazie firmy (nagłówek = podpis kolumny).</summary>
+  /// <summary>Opisy kolumn widoku z tabeli OpisyKolumn bazy firmy (Widok, Kolumna, Naglowek); typ z kolumny tabeli widoku.</summary>
   public partial class ColumnDescriptionNavigator : IColumnDescriptionNavigator
   {
     public List<ColumnDescriptionDTO> GetColumnsDescriptions(string viewName, Guid additionalFieldsClasificationDefinitionGuid,
       Guid additionalFieldsClasificationGuid)
     {
-      return CompanyDatabase.Current.Table(viewName).Columns.Cast<DataColumn>()
-        .Select(c => new ColumnDescriptionDTO
+      var view = CompanyDatabase.Current.Table(viewName);
+      return CompanyDatabase.Current.Table("OpisyKolumn").Rows.Cast<DataRow>()
+        .Where(r => (string)r["Widok"] == viewName)
+        .Select(r =>
         {
-          FieldName = c.ColumnName,
-          FieldType = c.DataType,
-          FieldTypeName = c.DataType.AssemblyQualifiedName,
-          IsVisible = true,
-          HeaderText = c.Caption,
-          IncludeInSerachPanel = true
+          var name = (string)r["Kolumna"];
+          var type = view.Columns.Contains(name) ? view.Columns[name].DataType : typeof(string);
+          return new ColumnDescriptionDTO
+          {
+            FieldName = name,
+            FieldType = type,
+            FieldTypeName = type.AssemblyQualifiedName,
+            IsVisible = true,
+            HeaderText = (string)r["Naglowek"],
+            IncludeInSerachPanel = true
+          };
         }).ToList();
     }
   }

@@ -45,21 +45,12 @@ namespace PrilaDex.Common.Controls
 
 namespace PrilaDex.Common.Controls.Helpers
 {
-  using System.Windows;
-  using System.Windows.Media;
-
   public static partial class EnsureExtensions
   {
-    /// <summary>Obiekt jako <typeparamref name="T"/> albo najbliższy taki przodek w drzewie wizualnym.</summary>
+    /// <summary>Nadawca polecenia jako kontrolka <typeparamref name="T"/> (albo null, gdy polecenie przyszło skądinąd).</summary>
     public static T Ensure<T>(this object source) where T : class
     {
-      var current = source;
-      while (current != null && !(current is T))
-      {
-        current = current is Visual visual ? VisualTreeHelper.GetParent(visual) : null;
-      }
-
-      return current as T;
+      return source as T;
     }
   }
 }
@@ -113,20 +104,14 @@ namespace PrilaDex.Common.Wpf.Services
   using System.Collections.Generic;
   using System.Windows;
 
+  /// <summary>Słowniki zasobów wspólne dla okien aplikacji (tu tylko zachowane: nie ma okien).</summary>
   public partial class GlobalResourcesManager
   {
-    private static readonly List<object> Registered = new List<object>();
+    public static readonly List<object> Registered = new List<object>();
 
     public void RegisterResourceDictionary(ResourceDictionary resourceDictionary)
     {
-      if (Application.Current != null)
-      {
-        Application.Current.Resources.MergedDictionaries.Add(resourceDictionary);
-      }
-      else
-      {
-        Registered.Add(resourceDictionary);
-      }
+      Registered.Add(resourceDictionary);
     }
   }
 }

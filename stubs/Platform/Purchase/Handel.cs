@@ -22,11 +22,6 @@ namespace PrilaDex.Users.Interfaces.Services
   using Lorvomex.Common.Company;
   using PrilaDex.Users.Interfaces.DTO;
 
-  public partial interface ILoginService
-  {
-    User CurrentUser { get; }
-  }
-
   /// <summary>Zalogowany użytkownik: wiersz tabeli Uzytkownicy (Id, Login, Dzial) bazy firmy.</summary>
   public partial class LoginService : ILoginService
   {

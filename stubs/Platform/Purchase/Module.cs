@@ -26,6 +26,32 @@ namespace Lorvomex.Common.PrismLayer
   }
 }
 
+namespace PrilaDex.Common.Application
+{
+  using Unity;
+  using Unity.Lifetime;
+
+  public static partial class OurPolicyRegistration
+  {
+    public static IUnityContainer RegisterTypeWithOurPolicy<TFrom, TTo>(this IUnityContainer container) where TTo : TFrom
+    {
+      return container.RegisterType<TFrom, TTo>();
+    }
+
+    public static IUnityContainer RegisterTypeWithOurPolicy<TFrom, TTo>(this IUnityContainer container, ITypeLifetimeManager lifetimeManager)
+      where TTo : TFrom
+    {
+      return container.RegisterType<TFrom, TTo>(lifetimeManager);
+    }
+
+    public static IUnityContainer RegisterTypeWithOurPolicy<TFrom, TTo>(this IUnityContainer container, string name,
+      ITypeLifetimeManager lifetimeManager) where TTo : TFrom
+    {
+      return container.RegisterType<TFrom, TTo>(name, lifetimeManager);
+    }
+  }
+}
+
 namespace PrilaDex.Common.Module.Helpers
 {
   using System;
@@ -33,8 +59,8 @@ namespace PrilaDex.Common.Module.Helpers
   using System.Windows;
   using System.Windows.Input;
   using PrilaDex.App.Interfaces;
+  using PrilaDex.Common.Interfaces.CardIndex;
   using Unity;
-  using Unity.Lifetime;
 
   /// <summary>Wtyczka kartoteki (panel boczny albo przycisk polecenia) zarejestrowana dla typu wiersza.</summary>
   public partial class CardIndexPlugin
@@ -63,23 +89,6 @@ namespace PrilaDex.Common.Module.Helpers
 
   public static partial class ContainerRegistrationHelpers
   {
-    public static IUnityContainer RegisterTypeWithOurPolicy<TFrom, TTo>(this IUnityContainer container) where TTo : TFrom
-    {
-      return container.RegisterType<TFrom, TTo>();
-    }
-
-    public static IUnityContainer RegisterTypeWithOurPolicy<TFrom, TTo>(this IUnityContainer container, ITypeLifetimeManager lifetimeManager)
-      where TTo : TFrom
-    {
-      return container.RegisterType<TFrom, TTo>(lifetimeManager);
-    }
-
-    public static IUnityContainer RegisterTypeWithOurPolicy<TFrom, TTo>(this IUnityContainer container, string name,
-      ITypeLifetimeManager lifetimeManager) where TTo : TFrom
-    {
-      return container.RegisterType<TFrom, TTo>(name, lifetimeManager);
-    }
-
     public static void RegisterFiltersSideBar<T>(this IUnityContainer container)
     {
       AddPlugin<T>(container, "Filtry", "Filtry", null, null);
@@ -92,7 +101,7 @@ namespace PrilaDex.Common.Module.Helpers
       AddPlugin<T>(container, "Rodzaje", code, null, null).IsVisible = canSet;
       var commands = container.Resolve<CommandRegistry>();
       commands.Add(typeof(T).Name + "." + code + ".NowyRodzaj", (s, p) => canSave(), (s, p) => openNewKind());
-      commands.Add(typeof(T).Name + "." + code + ".EdytujRodzaj", (s, p) => canSave(), (s, p) => openEditKind(Convert.ToInt32(p)));
+      commands.Add(typeof(T).Name + "." + code + ".EdytujRodzaj", (s, p) => canSave(), (s, p) => openEditKind((p as CardIndexCommandParam)?.CurrentItemId ?? 0));
     }
 
     /// <summary>Panel katalogów: otwarcie katalogu w nowym oknie wolno tylko z prawem zapisu katalogów.</summary>
@@ -101,7 +110,7 @@ namespace PrilaDex.Common.Module.Helpers
     {
       AddPlugin<T>(container, "Katalogi", code, null, null).IsVisible = canSet;
       container.Resolve<CommandRegistry>().Add(typeof(T).Name + "." + code + ".NoweOkno", (s, p) => canSave(),
-        (s, p) => newWindow(p as string));
+        (s, p) => newWindow((p as CardIndexCommandParam)?.CurrentItem as string));
     }
 
     public static void RegisterCommandPlugin<T>(this IUnityContainer container, string caption, string icon, ICommand command)

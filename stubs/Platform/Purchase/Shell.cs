@@ -109,13 +109,27 @@ namespace PrilaDex.App.Interfaces
 
   public static partial class ShellNavigatorExtensions
   {
-    /// <summary>Rejestruje obsługę polecenia routowanego w rejestrze poleceń powłoki.</summary>
+    /// <summary>Rejestruje obsługę polecenia routowanego w rejestrze poleceń powłoki (wywołanie z parametrem polecenia).</summary>
     public static void RegisterCommand(this IShellNavigator shellNavigator, RoutedCommand command,
       ExecutedRoutedEventHandler executed, CanExecuteRoutedEventHandler canExecute)
     {
       ((ShellNavigator)shellNavigator).CommandRegistry.Add(command.Name,
-        (sender, e) => { canExecute(sender, (CanExecuteRoutedEventArgs)e); return ((CanExecuteRoutedEventArgs)e).CanExecute; },
-        (sender, e) => executed(sender, (ExecutedRoutedEventArgs)e));
+        (sender, parameter) =>
+        {
+          var e = (CanExecuteRoutedEventArgs)CreateArgs(typeof(CanExecuteRoutedEventArgs), command, sender, parameter);
+          canExecute(sender, e);
+          return e.CanExecute;
+        },
+        (sender, parameter) => executed(sender, (ExecutedRoutedEventArgs)CreateArgs(typeof(ExecutedRoutedEventArgs), command, sender, parameter)));
+    }
+
+    /// <summary>Argumenty polecenia routowanego, jak je tworzy WPF (konstruktor wewnętrzny), ze źródłem: nadawcą.</summary>
+    private static System.Windows.RoutedEventArgs CreateArgs(Type type, ICommand command, object sender, object parameter)
+    {
+      var e = (System.Windows.RoutedEventArgs)Activator.CreateInstance(type,
+        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { command, parameter }, null);
+      e.Source = sender;
+      return e;
     }
   }
 }

@@ -1,0 +1,150 @@
+namespace PrilaDex.Forte.Purchase.Module.Tests
+{
+  using System.Data;
+  using System.IO;
+  using System.Linq;
+  using global::Forte.Start;
+  using Lorvomex.Common.Company;
+  using PrilaDex.App.Interfaces;
+  using PrilaDex.Common.Controls;
+  using PrilaDex.Common.Interfaces;
+  using PrilaDex.Common.Interfaces.CardIndex;
+  using PrilaDex.Common.Module.Helpers;
+  using PrilaDex.Forte.Handel.Purchase.Interfaces.DTO;
+  using PrilaDex.Handel.ApplicationLayer.Services;
+  using PrilaDex.Handel.Interfaces.TalsazoInterop;
+  using PrilaDex.Navigation.Interfaces;
+  using Unity;
+  using Xunit;
+
+  /// <summary>Moduł zakupu tak, jak go ładuje start, na firmie z Firma.xml (dokumenty dwóch użytkowników).</summary>
+  public class PurchaseModuleTests
+  {
+    private readonly StringWriter output = new StringWriter();
+    private readonly Shell shell;
+
+    public PurchaseModuleTests()
+    {
+      CompanyDatabase.Current = CompanyDatabase.Load("Firma.xml");
+      shell = new Shell(new Settings(), output);
+      shell.Start();
+      Run("logon anna");
+    }
+
+    [Fact]
+    public void PurchaseListNavigationItemIsHiddenWhileTheLicenceGrantsNothing()
+    {
+      Run("nav", "open Dokumenty/Zakup");
+
+      Assert.Contains("Dokumenty/Zakup (PurchaseNavigationElement, 29) - ukryta", output.ToString());
+      Assert.Contains("Pozycja Dokumenty/Zakup jest niedostępna.", output.ToString());
+    }
+
+    [Fact]
+    public void PurchaseListSourceReturnsOnlyTheCurrentUsersDocuments()
+    {
+      Assert.Equal(new[] { 1, 3 }, PurchaseIds());
+
+      Run("logon piotr");
+
+      Assert.Equal(new[] { 2, 4 }, PurchaseIds());
+    }
+
+    [Fact]
+    public void KsefColumnsAreShownOnlyWithTheKsefIntegration()
+    {
+      Assert.DoesNotContain(PurchaseSource().ColumnsDescriptions, c => c.HeaderText.Contains("KSeF"));
+      Assert.False(PurchaseSource().ColumnsDescriptions.Single(c => c.FieldName == "UserId").IsVisible);
+
+      CompanyDatabase.Current.Table("KonfiguracjaFirmy").Select("Klucz = 'IntegracjaKSeF'")[0]["Wartosc"] = "true";
+
+      Assert.Contains(PurchaseSource().ColumnsDescriptions, c => c.HeaderText == "Numer KSeF");
+    }
+
+    [Fact]
+    public void PositionsListIsRefusedAndItsSourceHasNoUserFilter()
+    {
+      Run("run ShowPurchasePositionsCardIndex 1");
+
+      Assert.Contains("Polecenie ShowPurchasePositionsCardIndex jest niedostępne.", output.ToString());
+      var positions = shell.Container.Resolve<ICardIndexQueryableSource<PurchasePositionsCardIndexDTO>>().Query.Cast<DataRow>();
+      Assert.Equal(new[] { 1, 1, 2 }, positions.Select(r => System.Convert.ToInt32(r["Super"])));
+    }
+
+    [Fact]
+    public void SideBarsAreRegisteredAndTheirKindOperationsAreRefused()
+    {
+      Run("run PurchaseCardIndexDTO.DK.NowyRodzaj", "run PurchaseCardIndexDTO.XT.NoweOkno");
+
+      var plugins = shell.Container.Resolve<CardIndexPlugins>().Plugins;
+      Assert.Equal(new[] { "Filtry", "Filtry", "DK", "XT" }, plugins.Where(p => p.Kind != "Polecenie" && p.Kind != "Menu"
+        && p.Kind != "Separator" && p.Kind != "Przełącznik").Select(p => p.Caption));
+      Assert.Contains("Polecenie PurchaseCardIndexDTO.DK.NowyRodzaj jest niedostępne.", output.ToString());
+      Assert.Contains("Polecenie PurchaseCardIndexDTO.XT.NoweOkno jest niedostępne.", output.ToString());
+      Assert.Empty(((TalsazoNavigator)shell.Container.Resolve<ITalsazoNavigator>()).Opened);
+    }
+
+    [Fact]
+    public void NewMenuListsTheActivePurchaseTypesAndNeedsADepartment()
+    {
+      var operations = shell.Container.Resolve<ICardIndexMenuOperationsRegister>().GetMenuOperations("Zakup");
+      Assert.Equal(new[] { "Nowy~/!Faktura zakupu (FZ)", "Nowy~/!Przyjęcie zewnętrzne (PZ)" },
+        operations.Where(o => o.Header.StartsWith("Nowy~/!") && o.Command != null).Select(o => o.Header));
+
+      Run("run Zakup:Nowy~/!Faktura zakupu (FZ)", "logon piotr", "run Zakup:Nowy~/!Faktura zakupu (FZ)");
+
+      Assert.Equal(new[] { "Dokument zakupu: nowy Faktura zakupu (FZ)" }, shell.Container.Resolve<NewDocumentHelper>().Opened);
+      Assert.Contains("Nie wybrano działu", ((ShowMessageService)shell.Container.Resolve<IShowMessage>()).Warnings);
+    }
+
+    [Fact]
+    public void ExcelExportIsRefusedWithAWarning()
+    {
+      Run("run Zakup:Eksport~/!E_ksport do excela");
+
+      Assert.Equal(new[] { "Użytkownik anna nie ma prawa do przeprowadzania operacji importu lub eksportu danych." },
+        ((ShowMessageService)shell.Container.Resolve<IShowMessage>()).Warnings);
+    }
+
+    [Fact]
+    public void DocumentCommandsAnswerThroughThePermissionsAndOpenHandelForms()
+    {
+      Run("run ViewPurchaseDocument 1", "run EditPurchase 1", "run PurchaseDocumentAttribution 3");
+      shell.Container.Resolve<ICardIndexFormsNavigator>().OpenForm(new OpenEditFormArgs("Dokument zakupu", FormState.Edit, new object[] { 4 }));
+      shell.Container.Resolve<ICardIndexFormsNavigator>().OpenForm(new OpenEditFormArgs("Dokument sprzedaży", FormState.Edit, new object[] { 5 }));
+
+      Assert.Equal(new[] { "Użytkownik 'anna' nie ma prawa przeglądania danych dokumentów zakupu." },
+        ((ShowMessageService)shell.Container.Resolve<IShowMessage>()).Warnings);
+      Assert.Equal(new[] { "Dekretacje dokumentu 3 (ekran 2)", "Dokument zakupu 4" }, ((TalsazoNavigator)shell.Container.Resolve<ITalsazoNavigator>()).Opened);
+    }
+
+    [Fact]
+    public void GridUtilitiesWorkOnTheGridThatSentTheCommand()
+    {
+      var grid = new CardIndexControl();
+      grid.Rows.AddRange(new object[] { 1, 2, 3 });
+      grid.SelectedRows.Add(2);
+      var commands = shell.Container.Resolve<CommandRegistry>();
+
+      commands.Find("ReverseSelection").Execute(grid, null);
+      Assert.Equal(new object[] { 1, 3 }, grid.SelectedRows);
+      commands.Find("SelectAll").Execute(grid, null);
+      Assert.Equal(new object[] { 1, 2, 3 }, grid.SelectedRows);
+    }
+
+    private ICardIndexQueryableSource<PurchaseCardIndexDTO> PurchaseSource()
+    {
+      return shell.Container.Resolve<ICardIndexQueryableSource<PurchaseCardIndexDTO>>();
+    }
+
+    private int[] PurchaseIds()
+    {
+      return PurchaseSource().Query.Cast<DataRow>().Select(r => System.Convert.ToInt32(r["Id"])).ToArray();
+    }
+
+    private void Run(params string[] commands)
+    {
+      shell.Run(new StringReader(string.Join("\n", commands)));
+    }
+  }
+}
