@@ -109,11 +109,12 @@ namespace PrilaDex.Forte.Purchase.Module.Tests
     [Fact]
     public void DocumentCommandsAnswerThroughThePermissionsAndOpenHandelForms()
     {
-      Run("run ViewPurchaseDocument 1", "run EditPurchase 1", "run PurchaseDocumentAttribution 3");
+      Run("run ViewPurchaseDocument 1", "run ViewPurchaseDocumentFromPositionCardIndex 11", "run EditPurchase 1",
+        "run PurchaseDocumentAttribution 3");
       shell.Container.Resolve<ICardIndexFormsNavigator>().OpenForm(new OpenEditFormArgs("Dokument zakupu", FormState.Edit, new object[] { 4 }));
       shell.Container.Resolve<ICardIndexFormsNavigator>().OpenForm(new OpenEditFormArgs("Dokument sprzedaży", FormState.Edit, new object[] { 5 }));
 
-      Assert.Equal(new[] { "Użytkownik 'anna' nie ma prawa przeglądania danych dokumentów zakupu." },
+      Assert.Equal(Enumerable.Repeat("Użytkownik 'anna' nie ma prawa przeglądania danych dokumentów zakupu.", 2),
         ((ShowMessageService)shell.Container.Resolve<IShowMessage>()).Warnings);
       Assert.Equal(new[] { "Dekretacje dokumentu 3 (ekran 2)", "Dokument zakupu 4" }, ((TalsazoNavigator)shell.Container.Resolve<ITalsazoNavigator>()).Opened);
     }

@@ -682,7 +682,7 @@ namespace PrilaDex.Forte.Purchase.Module
 		{
 			if (!VerifyAccess("{'Lorvomex':'2358','LorvomexERP':'TALSAZO2358'}"))
 			{
-				showMessage.Value.ShowWarning($"Użytkownik '{loginService.CurrentUser.Login}' nie ma prawa przeglądania danych dokumentów sprzedaży.", null);
+				showMessage.Value.ShowWarning($"Użytkownik '{loginService.CurrentUser.Login}' nie ma prawa przeglądania danych dokumentów zakupu.", null);
 				return;
 			}
 
