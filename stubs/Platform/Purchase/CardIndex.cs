@@ -35,14 +35,12 @@ namespace PrilaDex.Common.Interfaces
     void ExportGridDataToExcel();
   }
 
+  /// <summary>Operacja menu kartoteki (skrót klawiszowy obsługuje menu okna WPF, tu go nie ma).</summary>
   public partial class CardIndexMenuOperation
   {
-    private readonly object gesture;
-
     public CardIndexMenuOperation(string header, KeyGesture gesture, ICommand command, int order, object tag, int group)
     {
       Header = header;
-      this.gesture = gesture;
       Command = command;
       Order = order;
       Tag = tag;
@@ -66,8 +64,6 @@ namespace PrilaDex.Common.Interfaces
     public int Group { get; }
 
     public object CommandParameter { get; set; }
-
-    public bool HasGesture => gesture != null;
   }
 
   public partial class MenuOperationsNeededEventArgs : EventArgs
