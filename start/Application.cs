@@ -30,6 +30,7 @@ namespace Forte.Start
       types.Add(typeof(Lorvomex.Business.Cloud.Module.BusinessCloudModule));
       types.Add(typeof(Lorvomex.Business.Cloud.Module.BusinessSodCloudModule));
       types.Add(typeof(Contacts.ApplicationLayer.ContactsModule));
+      types.Add(typeof(PrilaDex.Forte.Purchase.Module.PurchaseModule));
       return types;
     }
 
@@ -41,11 +42,16 @@ namespace Forte.Start
       RegisterPlatformServices();
       StartCloud();
       RegisterContactsPlatform();
+      RegisterPurchasePlatform();
       ModuleManager = new ModuleManager(Container, ApplicationModuleTypes());
       ModuleManager.Run();
       foreach (var module in ModuleManager.Modules)
       {
         Print("Moduł " + ModuleManager.GetModuleName(module.GetType()) + " załadowany.");
+        if (ModuleManager.InitializationErrors.TryGetValue(module, out var error))
+        {
+          Print("  OnInitialized przerwane: " + error.GetType().Name + ": " + error.Message);
+        }
       }
 
       PostInitializeModules();

@@ -53,15 +53,19 @@ namespace PrilaDex.Common.Interfaces.CardIndex
     }
   }
 
+  /// <summary>
+  /// Operacja menu kartoteki: ścieżka "Grupa~/!Nazwa", polecenie, znacznik (np. typ dokumentu pozycji "Nowy") i parametr
+  /// polecenia, który nadaje menu kartoteki (skrót klawiszowy obsługuje menu okna WPF, tu go nie ma).
+  /// </summary>
   public partial class CardIndexMenuOperation
   {
-    public CardIndexMenuOperation(string name, KeyGesture gesture, ICommand command, int iconNumber, object commandParameter, int priority)
+    public CardIndexMenuOperation(string name, KeyGesture gesture, ICommand command, int iconNumber, object tag, int priority)
     {
       Name = name;
       Gesture = gesture;
       Command = command;
       IconNumber = iconNumber;
-      CommandParameter = commandParameter;
+      Tag = tag;
       Priority = priority;
     }
 
@@ -78,7 +82,9 @@ namespace PrilaDex.Common.Interfaces.CardIndex
 
     public int IconNumber { get; }
 
-    public object CommandParameter { get; }
+    public object Tag { get; }
+
+    public object CommandParameter { get; set; }
 
     public int Priority { get; }
   }
@@ -98,6 +104,8 @@ namespace PrilaDex.Common.Interfaces.CardIndex
   public partial interface ICardIndexMenuOperationsRegister
   {
     event EventHandler<MenuOperationsNeededEventArgs> MenuOperationsNeeded;
+
+    IList<CardIndexMenuOperation> GetMenuOperations(string cardIndexName);
   }
 
   public partial class CardIndexMenuOperationsRegister : ICardIndexMenuOperationsRegister

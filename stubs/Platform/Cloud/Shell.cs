@@ -1,6 +1,7 @@
 // Stand-in for the Forte desktop shell (PrilaDex.App.Interfaces.IShellNavigator / IAppNavigator,
 // PrilaDex.Navigation.Interfaces.INavigationRegistry): the navigation items and command bindings the modules register,
-// run as the shell runs them on a click, and the views they open. Nothing is drawn: views are created and named.
+// run as the shell runs them on a click, and the views they open. Nothing is drawn: views are created and named (a WPF
+// view that cannot be created under Mono is named only).
 namespace PrilaDex.App.Interfaces.DTO
 {
   public partial class OpenViewParams
@@ -81,6 +82,8 @@ namespace PrilaDex.App.Interfaces
   {
     public string Title { get; set; }
 
+    public string ViewType { get; set; }
+
     public object View { get; set; }
   }
 
@@ -89,6 +92,10 @@ namespace PrilaDex.App.Interfaces
     public List<NavigationItem> NavigationItems { get; } = new List<NavigationItem>();
 
     public List<CommandBinding> CommandBindings { get; } = new List<CommandBinding>();
+
+    /// <summary>Powiązane polecenia: nazwa polecenia routowanego, nazwa typu, który je deklaruje, i polecenie.</summary>
+    public IEnumerable<Tuple<string, string, ICommand>> BoundCommands =>
+      CommandBindings.Select(b => Tuple.Create(b.Command.Name, b.Command.OwnerType?.Name, (ICommand)b.Command));
 
     public List<OpenedView> OpenedViews { get; } = new List<OpenedView>();
 
@@ -122,11 +129,16 @@ namespace PrilaDex.App.Interfaces
       Console.WriteLine("  Nawigacja odświeżona, widoczne: " + string.Join(", ", VisibleAfterRefresh));
     }
 
+    public NavigationItem FindItem(string path)
+    {
+      return NavigationItems.FirstOrDefault(i => string.Equals(i.Path, path, StringComparison.OrdinalIgnoreCase));
+    }
+
     /// <summary>Kliknięcie pozycji nawigacji: tylko widoczna pozycja daje się uruchomić.</summary>
     public bool Open(string path)
     {
-      var item = Visible().FirstOrDefault(i => string.Equals(i.Path, path, StringComparison.OrdinalIgnoreCase));
-      if (item == null || !item.Command.CanExecute(null))
+      var item = FindItem(path);
+      if (item == null || (item.IsVisible != null && !item.IsVisible()) || !item.Command.CanExecute(null))
       {
         return false;
       }
@@ -138,32 +150,50 @@ namespace PrilaDex.App.Interfaces
 
     public Task<T> ShowViewAsync<T>(Func<T> createView, OpenViewParams openViewParams)
     {
-      var view = createView();
-      OpenedViews.Add(new OpenedView { Title = openViewParams?.Title, View = view });
+      var view = default(T);
+      try
+      {
+        view = createView();
+      }
+      catch (Exception ex)
+      {
+        Console.WriteLine("  Widok WPF nie powstaje tutaj: " + (ex.InnerException ?? ex).Message);
+      }
+
+      OpenedViews.Add(new OpenedView { Title = openViewParams?.Title, ViewType = openViewParams?.ViewType, View = view });
       Console.WriteLine("  Otwarto widok: " + openViewParams?.Title + " (" + openViewParams?.ViewType + ")");
       return Task.FromResult(view);
     }
 
     /// <summary>
     /// Uruchamia polecenie jak powłoka: pierwsze powiązanie polecenia decyduje, czy wolno, i je wykonuje; potem
-    /// dyspozytor wykonuje to, co polecenie zleciło. Zwraca false, gdy polecenie nie jest dostępne.
+    /// dyspozytor wykonuje to, co polecenie zleciło. Polecenie bez powiązania (np. operacji menu) wykonuje się samo.
+    /// Nadawca to kontrolka, z której przyszło polecenie (domyślnie powłoka). Zwraca false, gdy polecenie nie jest dostępne.
     /// </summary>
-    public bool Execute(ICommand command, object parameter)
+    public bool Execute(ICommand command, object parameter, object sender = null)
     {
+      sender = sender ?? this;
       var binding = CommandBindings.FirstOrDefault(b => b.Command == command);
       if (binding == null)
       {
-        return false;
+        if (command is RoutedCommand || !command.CanExecute(parameter))
+        {
+          return false;
+        }
+
+        command.Execute(parameter);
+        DoEvents();
+        return true;
       }
 
-      var canExecute = (CanExecuteRoutedEventArgs)CreateArgs(typeof(CanExecuteRoutedEventArgs), command, parameter);
-      binding.CanExecute?.Invoke(this, canExecute);
+      var canExecute = (CanExecuteRoutedEventArgs)CreateArgs(typeof(CanExecuteRoutedEventArgs), command, parameter, sender);
+      binding.CanExecute?.Invoke(sender, canExecute);
       if (binding.CanExecute != null && !canExecute.CanExecute)
       {
         return false;
       }
 
-      binding.Executed(this, (ExecutedRoutedEventArgs)CreateArgs(typeof(ExecutedRoutedEventArgs), command, parameter));
+      binding.Executed(sender, (ExecutedRoutedEventArgs)CreateArgs(typeof(ExecutedRoutedEventArgs), command, parameter, sender));
       DoEvents();
       return true;
     }
@@ -177,10 +207,13 @@ namespace PrilaDex.App.Interfaces
       Dispatcher.PushFrame(frame);
     }
 
-    private static object CreateArgs(Type type, ICommand command, object parameter)
+    /// <summary>Argumenty polecenia routowanego, jak je tworzy WPF (konstruktor wewnętrzny), ze źródłem: nadawcą.</summary>
+    private static object CreateArgs(Type type, ICommand command, object parameter, object sender)
     {
-      return Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.NonPublic, null,
+      var e = (System.Windows.RoutedEventArgs)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.NonPublic, null,
         new[] { command, parameter }, null);
+      e.Source = sender;
+      return e;
     }
   }
 }

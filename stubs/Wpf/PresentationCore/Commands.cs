@@ -6,6 +6,10 @@ namespace System.Windows
   public class RoutedEventArgs : EventArgs
   {
     public bool Handled { get; set; }
+
+    public object Source { get; set; }
+
+    public object OriginalSource => Source;
   }
 }
 

@@ -28,7 +28,7 @@ namespace System.Windows
 
 namespace System.Windows.Controls
 {
-  public class Control
+  public class Control : FrameworkElement
   {
   }
 }
