@@ -3,17 +3,21 @@ namespace Forte.Start
   using System;
   using System.Collections;
   using System.Collections.Generic;
+  using System.Data;
   using System.Linq;
   using System.Windows.Input;
   using PrilaDex.App.Interfaces;
+  using PrilaDex.App.Interfaces.DynamicDataAccess;
   using PrilaDex.Common.Controls.Helpers;
   using PrilaDex.Common.Interfaces.CardIndex;
   using PrilaDex.Common.Module.Helpers;
   using Unity;
 
   /// <summary>
-  /// Polecenia powłoki: nav (pozycje nawigacji), open ŚCIEŻKA (kliknięcie pozycji), commands (polecenia kartotek) i
-  /// run NAZWA [NUMERY WIERSZY] (kliknięcie polecenia kartoteki przy zaznaczonych wierszach).
+  /// Polecenia powłoki: nav (pozycje nawigacji), open ŚCIEŻKA (kliknięcie pozycji; otwarta kartoteka pokazuje swoje wiersze),
+  /// commands (przyciski kartotek z ich menu, polecenia powłoki i operacje menu kartotek) i run, jak kliknięcie:
+  /// run NAZWA [ID] - polecenie powłoki albo operacja menu "Kartoteka:Grupa~/!Operacja" dla dokumentu o identyfikatorze ID;
+  /// run TEKST [NUMERY WIERSZY] - przycisk kartoteki (albo pozycja jego menu) przy zaznaczonych wierszach jej źródła.
   /// </summary>
   public partial class Shell
   {
@@ -24,15 +28,25 @@ namespace Forte.Start
       {
         foreach (var item in shellNavigator.NavigationItems.OrderBy(i => i.Order))
         {
-          Print(item.Path + (item.IsVisible == null || item.IsVisible() ? string.Empty : " (ukryta)"));
+          Print(item.Path + " (" + item.Name + ", " + item.Order + ")" + (item.IsVisible == null || item.IsVisible() ? string.Empty : " - ukryta"));
         }
       };
       Commands["open"] = args =>
       {
         var path = string.Join(" ", args);
-        if (!shellNavigator.Open(path))
+        var opened = shellNavigator.OpenedViews.Count;
+        if (shellNavigator.FindItem(path) == null)
         {
-          Print("Pozycja nawigacji niedostępna: " + path);
+          Print("Nie ma pozycji nawigacji " + path + ".");
+        }
+        else if (!shellNavigator.Open(path))
+        {
+          Print("Pozycja " + path + " jest niedostępna.");
+        }
+
+        foreach (var view in shellNavigator.OpenedViews.Skip(opened).ToList())
+        {
+          PrintCardIndex(view.ViewType?.Split('.').Last(), null);
         }
       };
       Commands["commands"] = args =>
@@ -45,15 +59,40 @@ namespace Forte.Start
             : ": " + string.Join(", ", MenuItems(menuOperations, plugin).Select(o => o.Name.Substring(plugin.NavigationCommandName.Length + 3)));
           Print(plugin.DtoType.Name + " | " + plugin.CommandText + menu);
         }
+
+        foreach (var name in NamedCommands().Select(c => c.Item1).Distinct(StringComparer.OrdinalIgnoreCase))
+        {
+          Print(name);
+        }
       };
       Commands["run"] = args =>
       {
+        var named = NamedCommands().ToList();
+        var count = Enumerable.Range(1, args.Length).Reverse()
+          .FirstOrDefault(n => named.Any(c => string.Equals(c.Item1, string.Join(" ", args.Take(n)), StringComparison.OrdinalIgnoreCase)));
+        if (count > 0)
+        {
+          var command = named.First(c => string.Equals(c.Item1, string.Join(" ", args.Take(count)), StringComparison.OrdinalIgnoreCase));
+          var argument = args.Skip(count).FirstOrDefault();
+          var parameter = command.Item3 == null ? new CardIndexCommandParam() : new CardIndexOperationCommandParam(command.Item3);
+          parameter.CurrentItem = argument;
+          if (int.TryParse(argument, out var id))
+          {
+            parameter.CurrentItemId = id;
+            parameter.CurrentItem = null;
+            parameter.SetSources(new object[] { id });
+          }
+
+          RunCommand(command.Item1, command.Item2, parameter);
+          return;
+        }
+
         var rows = args.Reverse().TakeWhile(a => a.All(char.IsDigit)).Select(int.Parse).Reverse().ToList();
         var name = string.Join(" ", args.Take(args.Length - rows.Count));
         var found = FindCardIndexCommand(name);
         if (found == null)
         {
-          Print("Nieznane polecenie kartoteki: " + name);
+          Print("Nie ma polecenia " + string.Join(" ", args) + ".");
           return;
         }
 
@@ -61,14 +100,45 @@ namespace Forte.Start
         var source = Container.Resolve(sourceType);
         var grid = new CardIndexGrid(() => (IEnumerable)sourceType.GetProperty("Query").GetValue(source));
         grid.Select(rows);
-        PrintRows(grid);
-        if (!shellNavigator.Execute(found.Item2, new CardIndexCommandParam(grid)))
+        for (var i = 0; i < grid.Rows.Count; i++)
         {
-          Print("Polecenie niedostępne: " + name);
+          Print((grid.Selected.Contains(grid.Rows[i]) ? " [x] " : " [ ] ") + (i + 1) + ". " + RowText(grid.Rows[i], null));
         }
 
+        RunCommand(name, found.Item2, found.Item3 == null ? new CardIndexCommandParam(grid) : new CardIndexOperationCommandParam(found.Item3, grid));
         Print("Zaznaczonych wierszy: " + grid.SelectedRowsCount);
       };
+    }
+
+    private void RunCommand(string name, ICommand command, CardIndexCommandParam parameter)
+    {
+      Print(Container.Resolve<ShellNavigator>().Execute(command, parameter)
+        ? "Polecenie " + name + " wykonane."
+        : "Polecenie " + name + " jest niedostępne.");
+    }
+
+    /// <summary>
+    /// Polecenia pod nazwą: polecenia powiązane w powłoce (nazwa polecenia routowanego; gdy kilka modułów ma polecenie
+    /// o tej samej nazwie, z nazwą typu, który je deklaruje, np. "PurchaseUICommands.SelectAll") i operacje menu kartotek
+    /// zarejestrowanych z nazwą jako ICardIndexNavigator ("Kartoteka:Grupa~/!Operacja").
+    /// </summary>
+    private IEnumerable<Tuple<string, ICommand, CardIndexMenuOperation>> NamedCommands()
+    {
+      var bound = Container.Resolve<ShellNavigator>().BoundCommands.ToList();
+      foreach (var command in bound)
+      {
+        var name = bound.Count(c => c.Item1 == command.Item1) == 1 ? command.Item1 : command.Item2 + "." + command.Item1;
+        yield return Tuple.Create(name, command.Item3, (CardIndexMenuOperation)null);
+      }
+
+      var register = Container.Resolve<ICardIndexMenuOperationsRegister>();
+      foreach (var cardIndex in Container.Registrations.Where(r => r.RegisteredType == typeof(ICardIndexNavigator) && r.Name != null))
+      {
+        foreach (var operation in register.GetMenuOperations(cardIndex.Name).Where(o => o.Command != null))
+        {
+          yield return Tuple.Create(cardIndex.Name + ":" + operation.Name, operation.Command, operation);
+        }
+      }
     }
 
     private static IEnumerable<CardIndexMenuOperation> MenuItems(CardIndexMenuOperationsRegister register, CardIndexCommandPlugin plugin)
@@ -77,8 +147,8 @@ namespace Forte.Start
         .Where(o => o.Name.StartsWith(plugin.NavigationCommandName + "~/!", StringComparison.Ordinal));
     }
 
-    /// <summary>Polecenie kartoteki po tekście przycisku albo pozycji jego menu: (typ wiersza, polecenie).</summary>
-    private Tuple<Type, ICommand> FindCardIndexCommand(string name)
+    /// <summary>Polecenie kartoteki po tekście przycisku albo pozycji jego menu: (typ wiersza, polecenie, operacja menu).</summary>
+    private Tuple<Type, ICommand, CardIndexMenuOperation> FindCardIndexCommand(string name)
     {
       Func<string, string> plain = text => text.Replace("_", string.Empty).ToLowerInvariant();
       var register = Container.Resolve<CardIndexMenuOperationsRegister>();
@@ -86,7 +156,7 @@ namespace Forte.Start
       {
         if (plugin.Command != null && plain(plugin.CommandText) == plain(name))
         {
-          return Tuple.Create(plugin.DtoType, plugin.Command);
+          return Tuple.Create(plugin.DtoType, plugin.Command, (CardIndexMenuOperation)null);
         }
 
         if (plugin.NavigationSideBarName != null)
@@ -94,7 +164,7 @@ namespace Forte.Start
           var operation = MenuItems(register, plugin).FirstOrDefault(o => o.Command != null && plain(o.Name.Split('!').Last()) == plain(name));
           if (operation != null)
           {
-            return Tuple.Create(plugin.DtoType, operation.Command);
+            return Tuple.Create(plugin.DtoType, operation.Command, operation);
           }
         }
       }
@@ -102,14 +172,53 @@ namespace Forte.Start
       return null;
     }
 
-    private void PrintRows(CardIndexGrid grid)
+    /// <summary>Wypisuje wiersze źródła kartoteki zarejestrowanego dla widoku SQL o podanej nazwie (w opisanych kolumnach).</summary>
+    public void PrintCardIndex(string viewName, Func<object, bool> filter)
     {
-      for (var i = 0; i < grid.Rows.Count; i++)
+      foreach (var registration in Container.Registrations.Where(r => r.RegisteredType.IsGenericType
+        && r.RegisteredType.GetGenericTypeDefinition() == typeof(ICardIndexQueryableSource<>)))
       {
-        var row = grid.Rows[i];
-        var values = row.GetType().GetProperties().Select(p => p.Name + "=" + p.GetValue(row));
-        Print((grid.Selected.Contains(row) ? " [x] " : " [ ] ") + (i + 1) + ". " + string.Join("; ", values));
+        var source = Container.Resolve(registration.RegisteredType);
+        if ((string)registration.RegisteredType.GetProperty("ViewName").GetValue(source) != viewName)
+        {
+          continue;
+        }
+
+        var columns = ((IList<ColumnDescriptionDTO>)registration.RegisteredType
+          .GetProperty("ColumnsDescriptions").GetValue(source)).Where(c => c.IsVisible).ToList();
+        var rows = ((IQueryable)registration.RegisteredType.GetProperty("Query").GetValue(source)).Cast<object>()
+          .Where(r => filter == null || filter(r)).ToList();
+        if (columns.Count > 0)
+        {
+          Print("  " + string.Join(" | ", columns.Select(c => c.HeaderText)));
+        }
+
+        foreach (var row in rows)
+        {
+          Print("  " + RowText(row, columns));
+        }
+
+        Print("  wierszy: " + rows.Count);
+        return;
       }
+
+      Print("  Brak źródła kartoteki dla widoku " + viewName + ".");
+    }
+
+    /// <summary>Wiersz kartoteki: wartości opisanych kolumn, a bez opisów wszystkie pola (kolumny widoku albo właściwości).</summary>
+    private static string RowText(object row, IList<ColumnDescriptionDTO> columns)
+    {
+      var dataRow = row as DataRow;
+      Func<string, object> value = name => dataRow != null ? dataRow[name] : row.GetType().GetProperty(name)?.GetValue(row);
+      if (columns != null && columns.Count > 0)
+      {
+        return string.Join(" | ", columns.Select(c => value(c.FieldName)));
+      }
+
+      var names = dataRow != null
+        ? dataRow.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)
+        : row.GetType().GetProperties().Select(p => p.Name);
+      return string.Join("; ", names.Select(n => n + "=" + value(n)));
     }
   }
 }

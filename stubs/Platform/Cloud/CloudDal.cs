@@ -76,8 +76,12 @@ namespace Lorvomex.Business.Cloud.DAL.Repositories.Sod
 
 namespace Lorvomex.Business.Cloud.DAL.Sources.KSeF
 {
+  using System;
+  using System.Collections.Generic;
   using System.Linq;
   using Lorvomex.Business.Cloud.Interfaces.Repositories;
+  using PrilaDex.App.Interfaces.DynamicDataAccess;
+  using PrilaDex.App.Interfaces.Repositories;
   using PrilaDex.Common.Interfaces.CardIndex;
 
   public partial class KSeFCardIndexQueryableSource<T> : ICardIndexQueryableSource<T>
@@ -89,14 +93,23 @@ namespace Lorvomex.Business.Cloud.DAL.Sources.KSeF
       this.repository = repository;
     }
 
+    public string ViewName => "KSeFCardIndexView";
+
+    public IList<ColumnDescriptionDTO> ColumnsDescriptions =>
+      new ColumnDescriptionNavigator().GetColumnsDescriptions(ViewName, Guid.Empty, Guid.Empty);
+
     public IQueryable Query => repository.GetRows().OfType<T>().AsQueryable();
   }
 }
 
 namespace Lorvomex.Business.Cloud.DAL.Sources.Sod
 {
+  using System;
+  using System.Collections.Generic;
   using System.Linq;
   using Lorvomex.Business.Cloud.Interfaces.Repositories;
+  using PrilaDex.App.Interfaces.DynamicDataAccess;
+  using PrilaDex.App.Interfaces.Repositories;
   using PrilaDex.Common.Interfaces.CardIndex;
 
   public partial class SodCloudCardIndexQueryableSource<T> : ICardIndexQueryableSource<T>
@@ -107,6 +120,11 @@ namespace Lorvomex.Business.Cloud.DAL.Sources.Sod
     {
       this.repository = repository;
     }
+
+    public string ViewName => "SodCloudCardIndexView";
+
+    public IList<ColumnDescriptionDTO> ColumnsDescriptions =>
+      new ColumnDescriptionNavigator().GetColumnsDescriptions(ViewName, Guid.Empty, Guid.Empty);
 
     public IQueryable Query => repository.GetRows().OfType<T>().AsQueryable();
   }

@@ -52,7 +52,7 @@ namespace PrilaDex.Users.Interfaces.Services
         }
 
         LoggedUserLogin = login;
-        CurrentUser = new User { Login = login };
+        CurrentUser = ReadUser(login);
         UserLoggedOn?.Invoke(this, EventArgs.Empty);
       }
       catch (Exception ex)
