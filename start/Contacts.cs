@@ -2,7 +2,10 @@ namespace Forte.Start
 {
   using System;
   using PrilaDex.Common.Interfaces;
+  using Contacts.Interfaces.Managers;
+  using PrilaDex.App.Interfaces.BasUpdate;
   using PrilaDex.Common.Licencing;
+  using PrilaDex.Handel.Interfaces.Services.Documents;
   using PrilaDex.Users.Interfaces.DTO;
   using PrilaDex.Users.Interfaces.Services;
   using Unity;
@@ -14,6 +17,12 @@ namespace Forte.Start
     {
       Container.RegisterInstance<IShowMessage>(new ShowMessageService(output));
       Container.RegisterInstance<IModuleLicence>(new ModuleLicence());
+      Container.RegisterInstance<IBasUpdateSubscription>(new BasUpdateSubscription());
+      Container.RegisterInstance<IDocumentNoticesService>(new DocumentNoticesService());
+      Container.RegisterInstance<IDocumentAttachmentsService>(new DocumentAttachmentsService());
+      Container.RegisterInstance<IVatCalculator>(new VatCalculator());
+      Container.RegisterInstance<ICurrencyManager>(new CurrencyManager());
+      Container.RegisterInstance<IOfferArticleCalculatorService>(new OfferArticleCalculatorService());
     }
   }
 }

@@ -20,6 +20,8 @@ namespace Prism.Ioc
 
     IContainerRegistry RegisterSingleton<T>();
 
+    IContainerRegistry RegisterSingleton<TFrom, TTo>(string name) where TTo : TFrom;
+
     IContainerRegistry Register<TFrom, TTo>() where TTo : TFrom;
 
     IContainerRegistry Register<TFrom, TTo>(string name) where TTo : TFrom;
@@ -45,6 +47,12 @@ namespace Prism.Ioc
     public IContainerRegistry RegisterSingleton<TFrom, TTo>() where TTo : TFrom
     {
       Instance.RegisterType<TFrom, TTo>(new ContainerControlledLifetimeManager());
+      return this;
+    }
+
+    public IContainerRegistry RegisterSingleton<TFrom, TTo>(string name) where TTo : TFrom
+    {
+      Instance.RegisterType<TFrom, TTo>(name, new ContainerControlledLifetimeManager());
       return this;
     }
 

@@ -2,11 +2,15 @@ using System;
 using System.Linq;
 using Contacts.ApplicationLayer;
 using Contacts.BusinessLayer.Model;
+using Contacts.Interfaces.Managers;
 using Lorvomex.Common.Company;
+using PrilaDex.App.Interfaces.BasUpdate;
 using PrilaDex.Common.Application;
 using PrilaDex.Common.Interfaces;
 using PrilaDex.Common.Licencing;
+using PrilaDex.Company.Interfaces.Services;
 using PrilaDex.Handel.Dal;
+using PrilaDex.Handel.Interfaces.Services.Documents;
 using PrilaDex.HandelBusinessLayer.Entities;
 using PrilaDex.Users.Interfaces.DTO;
 using PrilaDex.Users.Interfaces.Services;
@@ -36,6 +40,13 @@ namespace Contacts.ApplicationLayer.Tests
             Container.RegisterInstance<ILoginService>(login);
             Container.RegisterInstance<IShowMessage>(Messages);
             Container.RegisterInstance<IModuleLicence>(new ModuleLicence());
+            Container.RegisterInstance<IBasUpdateSubscription>(BasUpdate);
+            Container.RegisterInstance<ICompanyDataService>(new CompanyDataService());
+            Container.RegisterInstance<IDocumentNoticesService>(new DocumentNoticesService());
+            Container.RegisterInstance<IDocumentAttachmentsService>(new DocumentAttachmentsService());
+            Container.RegisterInstance<IVatCalculator>(new VatCalculator());
+            Container.RegisterInstance<ICurrencyManager>(new CurrencyManager());
+            Container.RegisterInstance<IOfferArticleCalculatorService>(new OfferArticleCalculatorService());
             new ContactsModule().RegisterTypes(new UnityContainerExtension(Container));
 
             var db = Db;
@@ -50,6 +61,8 @@ namespace Contacts.ApplicationLayer.Tests
         public IUnityContainer Container { get; }
 
         public EventAggregator Events { get; } = new EventAggregator();
+
+        public BasUpdateSubscription BasUpdate { get; } = new BasUpdateSubscription();
 
         public ShowMessageService Messages { get; } = new ShowMessageService(null);
 

@@ -1,12 +1,18 @@
+using System.Windows.Input;
 using Contacts.ApplicationLayer.ApplicationServices;
+using Contacts.ApplicationLayer.Commands;
 using Contacts.ApplicationLayer.Managers;
 using Contacts.ApplicationLayer.Plugins;
 using Contacts.ApplicationLayer.Repositories;
+using Contacts.ApplicationLayer.Managers.Interfaces;
 using Contacts.ApplicationLayer.ViewModels.Contacts;
+using Contacts.ApplicationLayer.ViewModels.Offers;
+using Contacts.ApplicationLayer.ViewModels.Offers.Reports;
 using Contacts.Interfaces.ApplicationServices;
 using Contacts.Interfaces.Managers;
 using Contacts.Interfaces.Plugins;
 using Contacts.Interfaces.Repositories;
+using Contacts.Interfaces.Sources;
 using Prism.Ioc;
 using Prism.Modularity;
 
@@ -41,6 +47,37 @@ namespace Contacts.ApplicationLayer
             containerRegistry.Register<ChangeOwnerForContactsViewModel, ChangeOwnerForContactsViewModel>();
             containerRegistry.Register<ContactContractorsViewModel, ContactContractorsViewModel>();
             containerRegistry.Register<IContactViewPlugin, ContactViewPlugin<ContactDetailsAttachmentsViewModel>>("ContactAttachments");
+
+            // Oferty klasyczne.
+            containerRegistry.RegisterSingleton<IOfferHistoryRepository, OfferHistoryRepository>();
+            containerRegistry.RegisterSingleton<IOfferArticleService, OfferArticleService>();
+            containerRegistry.RegisterSingleton<IPaymentTypeService, PaymentTypeService>();
+            containerRegistry.RegisterSingleton<IPaymentRegisterService, PaymentRegisterService>();
+            containerRegistry.RegisterSingleton<IPriceTypeService, PriceTypeService>();
+            containerRegistry.RegisterSingleton<ITownService, AddressDictionaryService>();
+            containerRegistry.RegisterSingleton<ICountryService, AddressDictionaryService>();
+            containerRegistry.RegisterSingleton<IProvinceService, AddressDictionaryService>();
+            containerRegistry.RegisterSingleton<IOfferCurrencyDictionaryService, OfferCurrencyDictionaryService>();
+            containerRegistry.RegisterSingleton<IOrderService, OrderService>();
+            containerRegistry.RegisterSingleton<IOfferArticleQuantityCompletedService, OrderService>();
+            containerRegistry.RegisterSingleton<OfferPrintObjectsGenerator>();
+            containerRegistry.RegisterSingleton<IReportTemplateService, ReportTemplateService>();
+            containerRegistry.Register<IOfferApplicationService, OfferApplicationService>();
+            containerRegistry.Register<IOfferStatusService, OfferStatusService>();
+            containerRegistry.Register<IOfferHistoryApplicationService, OfferHistoryApplicationService>();
+            containerRegistry.Register<IOfferSearchQueryBuilder, OfferSearchQueryBuilder>();
+            containerRegistry.Register<IOffersListQueryableSource, OffersListQueryableSource>();
+            containerRegistry.RegisterSingleton<ICommand, PrintPreviewCommand>("PrintPreviewCommand");
+            containerRegistry.RegisterSingleton<ICommand, CopyOfferCommand>("CopyOfferCommand");
+            containerRegistry.Register<OfferDetailsMasterViewModel, OfferDetailsMasterViewModel>();
+            containerRegistry.Register<OfferDetailsHistoryViewModel, OfferDetailsHistoryViewModel>();
+            containerRegistry.Register<OffersCardIndexViewModel, OffersCardIndexViewModel>();
+            containerRegistry.Register<SearchOffersViewModel, SearchOffersViewModel>();
+            containerRegistry.Register<OfferNumberTemplateViewModel, OfferNumberTemplateViewModel>();
+            containerRegistry.Register<StatusOfCopiedOfferViewModel, StatusOfCopiedOfferViewModel>();
+            containerRegistry.Register<PrintOfferViewModel, PrintOfferViewModel>();
+            containerRegistry.Register<PrintPreviewViewModel, PrintPreviewViewModel>();
+            containerRegistry.Register<EditReportTemplateViewModel, EditReportTemplateViewModel>();
         }
 
         public void OnInitialized(IContainerProvider containerProvider)

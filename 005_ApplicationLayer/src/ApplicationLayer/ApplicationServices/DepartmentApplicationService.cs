@@ -35,12 +35,12 @@ namespace Contacts.ApplicationLayer.ApplicationServices
 
         public string GetDepartmentCode(int departmentId)
         {
-            return _departmentRepository.GetById(departmentId).Shortcut;
+            return _departmentRepository.GetById(departmentId).Code;
         }
 
         public string GetDepartmentIdName(int departmentId)
         {
-            return _departmentRepository.GetById(departmentId).Code;
+            return _departmentRepository.GetById(departmentId).Shortcut;
         }
 
         public string GetDepartmentIdShortcut(int departmentId)

@@ -31,7 +31,17 @@ namespace Contacts.ApplicationLayer.ApplicationServices
                 Name = x.Name,
                 Shortcut = x.Shortcut,
                 Active = x.Active,
-                EvidenceNumber = x.NIP
+                EvidenceNumber = x.NIP,
+                DefaultPriceType = string.IsNullOrEmpty(x.SalesPriceType) ? (int?)null : "ABCD".IndexOf(x.SalesPriceType[0]) + 1,
+                IsGrossPrice = x.SalesPriceKind == "Brutto" ? true : x.SalesPriceKind == "Netto" ? false : (bool?)null,
+                RegistryId = x.Registry,
+                PaymentFormId = x.PaymentFormId > 0 ? x.PaymentFormId.ToString() : null,
+                Street = x.Street,
+                HouseNumber = x.HouseNumber,
+                FlatNumber = x.FlatNumber,
+                PostalCode = x.PostalCode,
+                Town = x.City,
+                Country = x.Country
             });
         }
 
@@ -40,6 +50,14 @@ namespace Contacts.ApplicationLayer.ApplicationServices
             using (var ctxt = new WorkingContext())
             {
                 return GetContractorsQueryable(ctxt).SingleOrDefault(x => x.Id == id);
+            }
+        }
+
+        public int GetIDFkById(int id)
+        {
+            using (var ctxt = new WorkingContext())
+            {
+                return ctxt.DbContext.Set<Contractor>().Where(x => x.Id == id).Select(x => x.IdFK).FirstOrDefault();
             }
         }
 

@@ -63,7 +63,8 @@ namespace Contacts.BusinessLayer.Model
         Phone,
         WorkPhone,
         Mobile,
-        Email
+        Email,
+        PhoneNumber = Phone
     }
 
     public partial class Address

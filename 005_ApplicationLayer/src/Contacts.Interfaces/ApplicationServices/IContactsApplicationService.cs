@@ -63,6 +63,7 @@ namespace Contacts.Interfaces.ApplicationServices
         IQueryable<ContractorDTO> GetContractorsQueryable(WorkingContext workingContext);
         ContractorDTO GetContractor(int id);
         string GetContractorName(int id);
+        int GetIDFkById(int id);
         int CreateNewContractor(Contact contact);
         void ShowContarctorPreview(int? contractorId, bool canEdit);
     }

@@ -133,5 +133,104 @@ namespace Contacts.Interfaces.Consts {
                 return ResourceManager.GetString("TooBigFileNameMessage", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wybierz dział oferty..
+        /// </summary>
+        public static string WrongOfferDepartmentMessage {
+            get {
+                return ResourceManager.GetString("WrongOfferDepartmentMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Pozycja jest realizowana przez zamówienie. Czy na pewno usunąć pozycję z oferty?.
+        /// </summary>
+        public static string DeleteArticleQuestion {
+            get {
+                return ResourceManager.GetString("DeleteArticleQuestion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Pozycje są realizowane przez zamówienia. Czy na pewno usunąć pozycje z oferty?.
+        /// </summary>
+        public static string DeleteArticlesQuestion {
+            get {
+                return ResourceManager.GetString("DeleteArticlesQuestion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wybierz walutę, aby pobrać jej kurs..
+        /// </summary>
+        public static string CurrencyMustBeSpecifiedMessage {
+            get {
+                return ResourceManager.GetString("CurrencyMustBeSpecifiedMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Waluta.
+        /// </summary>
+        public static string Currency {
+            get {
+                return ResourceManager.GetString("Currency", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Data ważności oferty jest pusta albo wcześniejsza niż data oferty..
+        /// </summary>
+        public static string WrongOfferDateMessage {
+            get {
+                return ResourceManager.GetString("WrongOfferDateMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wybierz rejestr i formę płatności oferty..
+        /// </summary>
+        public static string WrongOfferPaymentMessage {
+            get {
+                return ResourceManager.GetString("WrongOfferPaymentMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Podaj kurs waluty oferty..
+        /// </summary>
+        public static string WrongOfferCurrencyRateMessage {
+            get {
+                return ResourceManager.GetString("WrongOfferCurrencyRateMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wybierz walutę oferty..
+        /// </summary>
+        public static string WrongOfferCurrencyMessage {
+            get {
+                return ResourceManager.GetString("WrongOfferCurrencyMessage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Pozycja oferty nie ma nazwy artykułu..
+        /// </summary>
+        public static string WrongOfferArticleName {
+            get {
+                return ResourceManager.GetString("WrongOfferArticleName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Pozycja oferty ma cenę zerową..
+        /// </summary>
+        public static string WrongOfferArticlePrice {
+            get {
+                return ResourceManager.GetString("WrongOfferArticlePrice", resourceCulture);
+            }
+        }
     }
 }

@@ -55,3 +55,44 @@ namespace Contacts.Interfaces.Repositories
         UserTeleContact GetById(int id);
     }
 }
+
+namespace Contacts.Interfaces.Repositories
+{
+    using System;
+    using Contacts.Interfaces.Events;
+
+    public partial interface IOfferRepository
+    {
+        int SaveOffer(Offer offer);
+        Offer GetOfferById(int id);
+        IQueryable<Offer> GetAllOffersIQueryable(WorkingContext workingContext);
+        List<Offer> GetAllOffersWithDependantEntities();
+        IEnumerable<Offer> GetOffersForContractor(OfferForContractorSearchedEvent searchedEvent);
+        int GetLastOfferNumber(int year);
+        bool CheckIfOfferNumberFromTemplateUsed(int offerId, string offerNumberFromTemplate);
+        string GetOfferNumberTemplate();
+        void SaveOfferNumberTemplate(string numberTemplate);
+        void SaveOfferStatuses(List<OfferStatus> offerStatuses);
+        List<StatusOfferStatusValue> GetStatusOfferStatusValues();
+        StatusOfferStatusValue GetStatusOfferStatusValueById(int id);
+        bool IsOfferStatusUsedByOffer(int id);
+        List<OfferStatus> GetOfferStatuses();
+        List<OfferStatus> GetOfferStatusesForCopy();
+        void SetOfferStatus(int offerId, int statusId);
+        OfferStatus GetOfferStatusById(int id);
+        void SaveOfferPositionsWithOrderPositions(List<OfferArticle> orderDtoArticles);
+        List<int> GetOffersIdWithArticleId(int articleId);
+        List<int> GetOffersIdWithArticleCode(string code);
+        List<int> GetOffersWithValue(decimal? valueFrom, decimal? valueTo);
+        void RemoveOffers(IEnumerable<int> ids);
+        void RemoveOffer(int id);
+        void SaveNewTags(List<dynamic> tags);
+        List<string> GetAllTags();
+        List<int> GetOrderPositionForOfferPosition(int offerId, int offerPositionId);
+    }
+
+    public partial interface IOfferHistoryRepository
+    {
+        OfferHistoryDTO GetOfferChangeSets(int offerId);
+    }
+}

@@ -6,6 +6,7 @@ namespace PrilaDex.Handel.BusinessLayer.Enums
         Added = 1,
         Modified = 2,
         Deleted = 3,
-        Untouched = Unchanged
+        Untouched = Unchanged,
+        New = Added
     }
 }

@@ -155,7 +155,7 @@ namespace Contacts.ApplicationLayer.Managers
                     OrdinalNumber = article.OrdinalNumber,
                     Id = article.Id,
                     UnitOfMeasurement = article.UnitOfMeasurement,
-                    DiscountAmount = article.DiscountPercent ?? 0,
+                    DiscountAmount = article.DiscountAmount,
                     VatRateName = article.VatRateId.ToString()
                 };
                 positions.Add(position);

@@ -194,13 +194,13 @@ namespace Contacts.ApplicationLayer.ViewModels.Offers
             "NonCatalogArticleName",
             "Quantity",
             "ValueAfterDiscount",
-            "ValueBeforeDiscount",
+            "ValueBeforDiscount",
             "PriceType",
             "ValueNet",
             "ValueGross",
             "ValueVat",
             "OrdinalNumber",
-            "PlanedCompletionDate"
+            "PlannedCompletionDate"
         }).ToArray();
 
         public IList<string> TownsSource { get; private set; }
@@ -2146,17 +2146,17 @@ namespace Contacts.ApplicationLayer.ViewModels.Offers
             }).ToList();
         }
 
-        private ObjectState MapState(Contacts.BusinessLayer.Common.ObjectState state)
+        private ObjectState MapState(global::Contacts.BusinessLayer.Common.ObjectState state)
         {
             switch (state)
             {
-                case Contacts.BusinessLayer.Common.ObjectState.Unchanged:
+                case global::Contacts.BusinessLayer.Common.ObjectState.Unchanged:
                     return ObjectState.Unchanged;
-                case Contacts.BusinessLayer.Common.ObjectState.New:
+                case global::Contacts.BusinessLayer.Common.ObjectState.New:
                     return ObjectState.New;
-                case Contacts.BusinessLayer.Common.ObjectState.Modified:
+                case global::Contacts.BusinessLayer.Common.ObjectState.Modified:
                     return ObjectState.Modified;
-                case Contacts.BusinessLayer.Common.ObjectState.Deleted:
+                case global::Contacts.BusinessLayer.Common.ObjectState.Deleted:
                     return ObjectState.Deleted;
                 default:
                     throw new ArgumentException();
@@ -2532,11 +2532,11 @@ namespace Contacts.ApplicationLayer.ViewModels.Offers
                 OfferAttachment selectedAttachment = SelectedAttachments.FirstOrDefault();
                 if (_selectedRowDescription != selectedAttachment.Description)
                 {
-                    if (selectedAttachment.State == Contacts.BusinessLayer.Common.ObjectState.Unchanged)
+                    if (selectedAttachment.State == global::Contacts.BusinessLayer.Common.ObjectState.Unchanged)
                     {
                         if (!String.IsNullOrEmpty(_selectedRowDescription) || !String.IsNullOrEmpty(selectedAttachment.Description))
                         {
-                            selectedAttachment.State = Contacts.BusinessLayer.Common.ObjectState.Modified;
+                            selectedAttachment.State = global::Contacts.BusinessLayer.Common.ObjectState.Modified;
                             RefreshAttachmentsGrid();
                         }
                     }
@@ -2608,11 +2608,11 @@ namespace Contacts.ApplicationLayer.ViewModels.Offers
                 {
                     foreach (OfferAttachment file in SelectedAttachments)
                     {
-                        file.State = Contacts.BusinessLayer.Common.ObjectState.Deleted;
+                        file.State = global::Contacts.BusinessLayer.Common.ObjectState.Deleted;
                     }
                     for (int i = Attachments.Count - 1; i >= 0; i--)
                     {
-                        if (Attachments[i].State == Contacts.BusinessLayer.Common.ObjectState.Deleted &&
+                        if (Attachments[i].State == global::Contacts.BusinessLayer.Common.ObjectState.Deleted &&
                             Attachments[i].Id == 0)
                         {
                             Attachments.Remove(Attachments[i]);
@@ -2741,7 +2741,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Offers
                         TemporaryFilePath = fileName,
                         UserId = _loginService.CurrentUser.Id,
                         UserInfo = _usersService.GetUserLoginById(_loginService.CurrentUser.Id) ?? "",
-                        State = Contacts.BusinessLayer.Common.ObjectState.New
+                        State = global::Contacts.BusinessLayer.Common.ObjectState.New
                     };
                     Attachments.Add(attachment);
                     IsDirty = true;

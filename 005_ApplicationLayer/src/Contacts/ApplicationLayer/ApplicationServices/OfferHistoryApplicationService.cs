@@ -141,12 +141,12 @@ namespace Contacts.ApplicationLayer.ApplicationServices
             {
                 if (!string.IsNullOrWhiteSpace(fieldChangeDto.NewValue))
                 {
-                    fieldChangeDto.NewValue = int.Parse(fieldChangeDto.NewValue) > 0 ? "Nie" : "Tak";
+                    fieldChangeDto.NewValue = int.Parse(fieldChangeDto.NewValue) > 0 ? "Tak" : "Nie";
                 }
 
                 if (!string.IsNullOrWhiteSpace(fieldChangeDto.OldValue))
                 {
-                    fieldChangeDto.OldValue = int.Parse(fieldChangeDto.OldValue) > 0 ? "Nie" : "Tak";
+                    fieldChangeDto.OldValue = int.Parse(fieldChangeDto.OldValue) > 0 ? "Tak" : "Nie";
                 }
 
                 return;

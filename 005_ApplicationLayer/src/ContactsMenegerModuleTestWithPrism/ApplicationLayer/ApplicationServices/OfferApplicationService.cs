@@ -113,8 +113,7 @@ namespace Contacts.ApplicationLayer.ApplicationServices
             }
             catch (Exception e)
             {
-                HandleUpdateException(offer, e);
-                id = offer.Id;
+                id = HandleUpdateException(offer, e);
             }
 
             foreach (var attachment in offer.Attachments.Where(x => x.State == PrilaDex.Handel.BusinessLayer.Enums.ObjectState.Added))
@@ -143,7 +142,7 @@ namespace Contacts.ApplicationLayer.ApplicationServices
             return id;
         }
 
-        private void HandleUpdateException(Offer offer, Exception ex, int counter = 0)
+        private int HandleUpdateException(Offer offer, Exception ex, int counter = 0)
         {
             DbUpdateException dbException = ex as DbUpdateException;
             if (dbException == null || dbException.InnerException == null ||
@@ -170,13 +169,15 @@ namespace Contacts.ApplicationLayer.ApplicationServices
 
                 try
                 {
-                    _offerRepository.SaveOffer(offer);
+                    return _offerRepository.SaveOffer(offer);
                 }
                 catch (Exception e)
                 {
-                    HandleUpdateException(offer, e, counter);
+                    return HandleUpdateException(offer, e, counter);
                 }
             }
+
+            return offer.Id;
         }
 
 
@@ -591,9 +592,9 @@ namespace Contacts.ApplicationLayer.ApplicationServices
             switch (state)
             {
                 case PrilaDex.Handel.BusinessLayer.Enums.ObjectState.Untouched:
-                    return ObjectState.Untouched;
+                    return ObjectState.Unchanged;
                 case PrilaDex.Handel.BusinessLayer.Enums.ObjectState.Added:
-                    return ObjectState.Added;
+                    return ObjectState.New;
                 case PrilaDex.Handel.BusinessLayer.Enums.ObjectState.Deleted:
                     return ObjectState.Deleted;
                 case PrilaDex.Handel.BusinessLayer.Enums.ObjectState.Modified:

@@ -18,7 +18,7 @@ namespace Contacts.ApplicationLayer.ViewModels.NewOffers.Reports
             return offerDocumentDataSourceService.GetOfferDocumentReportDataSource(DocumentId, AdditionalData);
         }
 
-        protected override ReportTemplateDocumentType ReportTemplateDocumentType => ReportTemplateDocumentType.NewOffer;
+        protected override ReportTemplateDocumentType ReportTemplateDocumentType => ReportTemplateDocumentType.CommercialOffer;
 
         public override bool IsValidTemplateChosen(object dataSource, string templateName)
         {
