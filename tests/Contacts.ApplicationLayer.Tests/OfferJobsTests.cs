@@ -18,6 +18,7 @@ using Contacts.Interfaces.Managers;
 using Contacts.Interfaces.Repositories;
 using DevExpress.XtraReports.UI;
 using Lorvomex.Common.Company;
+using PrilaDex.App.Interfaces.BasUpdate;
 using PrilaDex.Common.Interfaces;
 using PrilaDex.Handel.Dal;
 using Prism.Events;
@@ -178,15 +179,17 @@ namespace Contacts.ApplicationLayer.Tests
         }
 
         [Fact]
-        public void CopyOffer_OpensCopyWithNewNumberAndPositionsAndSavesItAsNewOffer()
+        public void CopyOffer_OpensCopyWithNewNumberInitialStatusAndPositionsAndSavesItAsNewOffer()
         {
             var id = SaveNewOffer();
+            host.Resolve<IOfferStatusService>().SetOfferStatus(id, 2);
             var command = (CopyOfferCommand)host.Container.Resolve<ICommand>("CopyOfferCommand");
             OfferDetailsMasterViewModel copy = null;
             command.Opened += x => copy = x;
             command.Execute(id);
 
             Assert.Equal("OF/2/CEN/" + year, copy.OfferNumberFromTemplate);
+            Assert.Equal(1, copy.OfferStatusId);
             Assert.Empty(copy.Attachments);
             Assert.Equal(180m, copy.Articles.Single().ValueNet);
             copy.IsLoaded = true;
@@ -373,6 +376,22 @@ namespace Contacts.ApplicationLayer.Tests
 
             vm.Articles.Single().PlannedCompletionDate = DateTime.Today.AddDays(7);
             Assert.True(vm.IsDirty);
+        }
+
+        [Fact]
+        public void OrderGeneratedForOpenOffer_RefreshesQuantityCompleted()
+        {
+            var vm = NewOfferWindow();
+            vm.SetOfferById(SaveNewOffer(), null);
+            vm.SubscribeEvents();
+            var position = vm.Articles.Single();
+            host.Db.Set<OfferOrderPosition>().Add(new OfferOrderPosition { OrderId = 7, OrderPositionId = 70, OfferId = vm.Id.Value, OfferPositionId = position.Id.Value, Quantity = 1.5m });
+            host.BasUpdate.Publish("ZO", new BasUpdateInfoEx(OperationType.Add, 7, false));
+            vm.UnsubscribeEvents();
+
+            Assert.Equal(1.5m, position.QuantityCompleted);
+            Assert.True(vm.IsOrderGenerated);
+            Assert.False(position.CanEditPrice);
         }
 
         [Fact]

@@ -1,7 +1,9 @@
 using System;
+using System.Linq;
 using System.Windows.Input;
 using Contacts.ApplicationLayer.ViewModels.Offers;
 using Contacts.ApplicationLayer.ViewModels.Offers.Reports;
+using Contacts.Interfaces.ApplicationServices;
 using Unity;
 
 namespace Contacts.ApplicationLayer.Commands
@@ -59,17 +61,22 @@ namespace Contacts.ApplicationLayer.Commands
     }
 
     /// <summary>
-    /// "CopyOfferCommand": nowe okno oferty z kopią oferty (bez załączników, z dzisiejszą datą i nowym numerem).
+    /// "CopyOfferCommand": nowe okno oferty z kopią oferty (bez załączników, z dzisiejszą datą, nowym numerem i statusem
+    /// początkowym, jak nowa oferta).
     /// </summary>
     public class CopyOfferCommand : OfferWindowCommand<OfferDetailsMasterViewModel>
     {
-        public CopyOfferCommand(IUnityContainer container) : base(container)
+        private readonly IOfferStatusService offerStatusService;
+
+        public CopyOfferCommand(IUnityContainer container, IOfferStatusService offerStatusService) : base(container)
         {
+            this.offerStatusService = offerStatusService;
         }
 
         protected override void Initialize(OfferDetailsMasterViewModel viewModel, int offerId)
         {
-            viewModel.SetOfferById(offerId, null, true);
+            var initialStatus = offerStatusService.GetOfferStatuses().FirstOrDefault(x => x.IsInitial);
+            viewModel.SetOfferById(offerId, initialStatus?.Id, true);
         }
     }
 }
