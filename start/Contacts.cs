@@ -10,7 +10,7 @@ namespace Forte.Start
   using PrilaDex.Users.Interfaces.Services;
   using Unity;
 
-  /// <summary>Usługi platformy, których potrzebuje moduł CRM (Contacts): logowanie, komunikaty, licencja modułu.</summary>
+  /// <summary>Usługi platformy, których potrzebuje moduł CRM (Contacts): logowanie, komunikaty, licencja modułu, kanał BasUpdate, notatki i załączniki dokumentów, kalkulatory ofert.</summary>
   public partial class Shell
   {
     partial void RegisterContactsPlatform()

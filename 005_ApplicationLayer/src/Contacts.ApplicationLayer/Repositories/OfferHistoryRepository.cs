@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml.Serialization;
 using Contacts.BusinessLayer.Model;
 using Contacts.Interfaces.Repositories;
@@ -99,24 +97,6 @@ namespace Contacts.ApplicationLayer.Repositories
                 default:
                     return Convert.ToString(value, CultureInfo.InvariantCulture);
             }
-        }
-
-        /// <summary>
-        /// Błąd serwera SQL o podanym numerze (np. 2601: naruszenie indeksu unikalnego), jak go zgłasza baza firmy.
-        /// </summary>
-        internal static SqlException CreateSqlException(int number, string message)
-        {
-            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            var errorCtor = typeof(SqlError).GetConstructors(flags).OrderByDescending(x => x.GetParameters().Length).First();
-            var error = errorCtor.Invoke(errorCtor.GetParameters().Select(p => p.Name == "infoNumber" ? number
-                : p.ParameterType == typeof(string) ? (p.Name == "errorMessage" ? message : string.Empty)
-                : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray());
-            var errors = (SqlErrorCollection)typeof(SqlErrorCollection).GetConstructors(flags).First().Invoke(null);
-            typeof(SqlErrorCollection).GetMethod("Add", flags).Invoke(errors, new[] { error });
-            var create = typeof(SqlException).GetMethods(BindingFlags.NonPublic | BindingFlags.Static)
-                .Where(x => x.Name == "CreateException").OrderBy(x => x.GetParameters().Length).First();
-            return (SqlException)create.Invoke(null, create.GetParameters().Select(p => p.ParameterType == typeof(SqlErrorCollection) ? errors
-                : p.ParameterType == typeof(string) ? (object)"" : null).ToArray());
         }
     }
 }

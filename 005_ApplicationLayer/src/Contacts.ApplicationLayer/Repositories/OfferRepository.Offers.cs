@@ -36,7 +36,7 @@ namespace Contacts.ApplicationLayer.Repositories
                 if (offers.Any(x => x.Id != offer.Id && x.OfferNumberFromTemplate == offer.OfferNumberFromTemplate))
                 {
                     throw new DbUpdateException("Błąd zapisu oferty.", new UpdateException("Błąd zapisu oferty.",
-                        OfferHistoryRepository.CreateSqlException(UniqueIndexViolation, "Cannot insert duplicate key row in object 'CM.Offers' with unique index 'IX_OfferNumberFromTemplate'.")));
+                        SqlServerError.Create(UniqueIndexViolation, "Cannot insert duplicate key row in object 'CM.Offers' with unique index 'IX_OfferNumberFromTemplate'.")));
                 }
 
                 var stored = Copy(offer);
