@@ -14,6 +14,7 @@ namespace Forte.Start
     {
       Container.RegisterInstance<IShowMessage>(new ShowMessageService(output));
       Container.RegisterInstance<IModuleLicence>(new ModuleLicence());
+      PrilaDex.Handel.ApplicationLayer.TradeDocumentsPlatform.Register(Container);
     }
   }
 }

@@ -2,11 +2,16 @@ using Contacts.ApplicationLayer.ApplicationServices;
 using Contacts.ApplicationLayer.Managers;
 using Contacts.ApplicationLayer.Plugins;
 using Contacts.ApplicationLayer.Repositories;
+using Contacts.ApplicationLayer.Managers.Interfaces;
 using Contacts.ApplicationLayer.ViewModels.Contacts;
+using Contacts.ApplicationLayer.ViewModels.NewOffers;
+using Contacts.ApplicationLayer.ViewModels.NewOffers.Reports;
 using Contacts.Interfaces.ApplicationServices;
+using Contacts.Interfaces.ApplicationServices.NewOffer;
 using Contacts.Interfaces.Managers;
 using Contacts.Interfaces.Plugins;
 using Contacts.Interfaces.Repositories;
+using Contacts.Interfaces.Repositories.NewOffer;
 using Prism.Ioc;
 using Prism.Modularity;
 
@@ -41,6 +46,20 @@ namespace Contacts.ApplicationLayer
             containerRegistry.Register<ChangeOwnerForContactsViewModel, ChangeOwnerForContactsViewModel>();
             containerRegistry.Register<ContactContractorsViewModel, ContactContractorsViewModel>();
             containerRegistry.Register<IContactViewPlugin, ContactViewPlugin<ContactDetailsAttachmentsViewModel>>("ContactAttachments");
+
+            // Oferty (nowe): dokument oferty, rodzaje ofert, filtr kartoteki, wydruki.
+            containerRegistry.RegisterSingleton<INewOfferRepository, NewOfferRepository>();
+            containerRegistry.RegisterSingleton<IOfferKindsRepository, OfferKindsRepository>();
+            containerRegistry.RegisterSingleton<IOfferArticleService, OfferArticleService>();
+            containerRegistry.RegisterSingleton<IOffersCardIndexCustomFiltersService, OffersCardIndexCustomFiltersService>();
+            containerRegistry.Register<INewOfferService, NewOfferService>();
+            containerRegistry.Register<IOfferDataSourceService, OfferDocumentDataSourceService>();
+            containerRegistry.Register<OfferDocumentDetailsMasterViewModel, OfferDocumentDetailsMasterViewModel>();
+            containerRegistry.Register<OfferDocumentPositionsViewModel, OfferDocumentPositionsViewModel>();
+            containerRegistry.Register<OfferKindViewModel, OfferKindViewModel>();
+            containerRegistry.Register<OffersCustomFiltersViewModel, OffersCustomFiltersViewModel>();
+            containerRegistry.Register<OfferEditReportTemplateViewModel, OfferEditReportTemplateViewModel>();
+            containerRegistry.Register<OfferPrintReportInstanceViewModel, OfferPrintReportInstanceViewModel>();
         }
 
         public void OnInitialized(IContainerProvider containerProvider)

@@ -74,7 +74,7 @@ namespace PrilaDex.Common.Interfaces.CardIndex
 
     public KeyGesture Gesture { get; }
 
-    public ICommand Command { get; }
+    public ICommand Command { get; set; }
 
     public int IconNumber { get; }
 

@@ -7,7 +7,6 @@ using Contacts.BusinessLayer;
 using Contacts.BusinessLayer.DTOs.NewOffer.Report;
 using Contacts.BusinessLayer.Model;
 using Contacts.BusinessLayer.Model.ImportDataDto;
-using Contacts.BusinessLayer.Model.Offer;
 using Contacts.BusinessLayer.Model.Order;
 using Contacts.Interfaces.ApplicationServices;
 using Contacts.Interfaces.Consts;
@@ -192,7 +191,6 @@ namespace Contacts.ApplicationLayer.Managers
                 contractorDtoForReport.HouseNumber = offer.OfferContractorAndReceiver.ReceiverHouseNumber;
                 contractorDtoForReport.Name = offer.OfferContractorAndReceiver.ReceiverName;
                 contractorDtoForReport.NIP = offer.OfferContractorAndReceiver.ReceiverNIP;
-                contractorDtoForReport.PostalCode = offer.OfferContractorAndReceiver.ReceiverPostalCode;
                 contractorDtoForReport.Street = offer.OfferContractorAndReceiver.ReceiverStreet;
 
                 return contractorDtoForReport;
@@ -267,7 +265,6 @@ namespace Contacts.ApplicationLayer.Managers
                 contractorDtoForReport.HouseNumber = offer.OfferContractorAndReceiver.ContractorHouseNumber;
                 contractorDtoForReport.Name = offer.OfferContractorAndReceiver.ContractorName;
                 contractorDtoForReport.NIP = offer.OfferContractorAndReceiver.ContractorNIP;
-                contractorDtoForReport.PostalCode = offer.OfferContractorAndReceiver.ContractorPostalCode;
                 contractorDtoForReport.Street = offer.OfferContractorAndReceiver.ContractorStreet;
 
                 return contractorDtoForReport;

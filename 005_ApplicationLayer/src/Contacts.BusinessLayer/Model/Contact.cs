@@ -63,7 +63,9 @@ namespace Contacts.BusinessLayer.Model
         Phone,
         WorkPhone,
         Mobile,
-        Email
+        Email,
+        CellPhoneNumber = Mobile,
+        StationaryPhoneNumber = Phone
     }
 
     public partial class Address

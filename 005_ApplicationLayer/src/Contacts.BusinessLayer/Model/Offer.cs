@@ -9,7 +9,7 @@ namespace Contacts.BusinessLayer.Model
     {
         public int Id { get; set; }
         public string OfferNumber { get; set; }
-        public DateTime OfferDate { get; set; }
+        public DateTime? OfferDate { get; set; }
         public int? ContactId { get; set; }
         public Contact Contact { get; set; }
         public int? ContractorId { get; set; }

@@ -18,7 +18,7 @@ namespace Contacts.Interfaces.DTO
 
         public int Id { get; set; }
         public string OfferNumber { get; set; }
-        public DateTime OfferDate { get; set; }
+        public DateTime? OfferDate { get; set; }
         public int DepartmentId { get; set; }
         public string DepartmentName { get; set; }
         public string ContactOrContractor { get; set; }

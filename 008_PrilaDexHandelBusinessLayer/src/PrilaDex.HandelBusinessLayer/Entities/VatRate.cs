@@ -8,5 +8,9 @@ namespace PrilaDex.HandelBusinessLayer.Entities
         public int Id { get; set; }
 
         public double Value { get; set; }
+
+        public string Name { get; set; }
+
+        public int OrderNumber { get; set; }
     }
 }

@@ -1,7 +1,7 @@
 namespace Contacts.ApplicationLayer.ViewModels.NewOffers
 {
-    using Contacts.BusinessLayer.DTOs.NewOffer;
-    using Contacts.BusinessLayer.Model;
+    using global::Contacts.BusinessLayer.DTOs.NewOffer;
+    using global::Contacts.BusinessLayer.Model;
     using PrilaDex.Common.Wpf.Validation.ErrorInformation;
     using PrilaDex.Forte.Handel.Sale.ViewModels.Common.Details;
     using PrilaDex.Handel.Interfaces.DTO.Positions;

@@ -5,8 +5,8 @@ namespace Contacts.ApplicationLayer.ViewModels.NewOffers
     using System.Collections.ObjectModel;
     using System.Linq;
     using System.Windows.Input;
-    using Contacts.BusinessLayer.Model;
-    using Contacts.Interfaces.Repositories;
+    using global::Contacts.BusinessLayer.Model;
+    using global::Contacts.Interfaces.Repositories;
     using Prism.Commands;
     using PrilaDex.Common.Application;
     using PrilaDex.Common.Interfaces;

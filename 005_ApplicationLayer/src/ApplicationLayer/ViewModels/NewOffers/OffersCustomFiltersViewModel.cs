@@ -3,10 +3,10 @@ namespace Contacts.ApplicationLayer.ViewModels.NewOffers
     using System.Collections.ObjectModel;
     using System.Linq;
     using System.Windows.Input;
-    using Contacts.BusinessLayer.Common;
-    using Contacts.BusinessLayer.DTOs;
-    using Contacts.Interfaces.ApplicationServices;
-    using Contacts.Interfaces.Managers;
+    using global::Contacts.BusinessLayer.Common;
+    using global::Contacts.BusinessLayer.DTOs;
+    using global::Contacts.Interfaces.ApplicationServices;
+    using global::Contacts.Interfaces.Managers;
     using DevExpress.Mvvm;
 
     public class OffersCustomFiltersViewModel : PrilaDex.Common.Wpf.ViewModel.ViewModelBase

@@ -504,10 +504,13 @@ namespace Contacts.ApplicationLayer.ViewModels.NewOffers
 
                 foreach (OfferDocumentPositionViewModel selectedPosition in this.SelectedPositions)
                 {
-                    OfferDocumentPositionViewModel itemToDelete = this.Positions.First(p => p.ProductId == selectedPosition.ProductId);
+                    OfferDocumentPositionViewModel itemToDelete = selectedPosition;
                     int index = this.Positions.IndexOf(itemToDelete);
                     indexes.Add(index);
                 }
+                List<OfferDocumentPositionViewModel> removed = indexes.OrderByDescending(x => x).Select(x => this.Positions[x]).ToList();
+                removed.ForEach(x => this.Positions.Remove(x));
+                this.OnPositionsRemoved(removed);
                 success = true;
             }
             int j = 1;

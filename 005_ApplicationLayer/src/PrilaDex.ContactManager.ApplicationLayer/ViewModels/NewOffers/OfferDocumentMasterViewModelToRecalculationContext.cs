@@ -57,7 +57,7 @@ namespace Contacts.ApplicationLayer.ViewModels.NewOffers
 
         public int? ReceiverId
         {
-            get { return masterViewModel.ContractorData.ContractorId; }
+            get { return masterViewModel.ContractorData.ReceiverId; }
         }
 
         public int DepartmentId

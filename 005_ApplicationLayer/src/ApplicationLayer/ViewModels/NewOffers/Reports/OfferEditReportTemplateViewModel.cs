@@ -1,7 +1,7 @@
 namespace Contacts.ApplicationLayer.ViewModels.NewOffers.Reports
 {
     using System.Collections.Generic;
-    using Contacts.ApplicationLayer.Managers.Interfaces;
+    using global::Contacts.ApplicationLayer.Managers.Interfaces;
     using PrilaDex.App.Interfaces.Commands;
     using PrilaDex.Common.Interfaces;
     using PrilaDex.Handel.ApplicationLayer.ViewModels;

@@ -1,19 +1,19 @@
 namespace Contacts.ApplicationLayer.ViewModels.NewOffers
 {
-    using Contacts.ApplicationLayer.Constants;
-    using Contacts.ApplicationLayer.Managers;
-    using Contacts.ApplicationLayer.ViewModels.Offers;
-    using Contacts.ApplicationLayer.ViewModels.Offers.Models;
-    using Contacts.BusinessLayer.DTOs;
-    using Contacts.BusinessLayer.DTOs.NewOffer;
-    using Contacts.BusinessLayer.Enums;
-    using Contacts.BusinessLayer.Model;
-    using Contacts.Interfaces.ApplicationServices;
-    using Contacts.Interfaces.ApplicationServices.NewOffer;
-    using Contacts.Interfaces.Events;
-    using Contacts.Interfaces.Repositories;
-    using Contacts.Interfaces.Repositories.NewOffer;
-    using Contacts.Interfaces.ViewModelsInterfaces;
+    using global::Contacts.ApplicationLayer.Constants;
+    using global::Contacts.ApplicationLayer.Managers;
+    using global::Contacts.ApplicationLayer.ViewModels.Offers;
+    using global::Contacts.ApplicationLayer.ViewModels.Offers.Models;
+    using global::Contacts.BusinessLayer.DTOs;
+    using global::Contacts.BusinessLayer.DTOs.NewOffer;
+    using global::Contacts.BusinessLayer.Enums;
+    using global::Contacts.BusinessLayer.Model;
+    using global::Contacts.Interfaces.ApplicationServices;
+    using global::Contacts.Interfaces.ApplicationServices.NewOffer;
+    using global::Contacts.Interfaces.Events;
+    using global::Contacts.Interfaces.Repositories;
+    using global::Contacts.Interfaces.Repositories.NewOffer;
+    using global::Contacts.Interfaces.ViewModelsInterfaces;
     using Prism.Commands;
     using Prism.Events;
     using PrilaDex.App.Interfaces;
@@ -851,7 +851,7 @@ namespace Contacts.ApplicationLayer.ViewModels.NewOffers
 
         public int InventoryId { get; set; }
 
-        public ReservationType DocumentReservationType { get; set; }
+        public PrilaDex.HandelBusinessLayer.Enums.ReservationType DocumentReservationType { get; set; }
 
         public List<object> SelectedTags
         {
@@ -1409,6 +1409,15 @@ namespace Contacts.ApplicationLayer.ViewModels.NewOffers
         {
             ToolbarCommands = new ObservableCollection<ICommand>(offerDocumentCommands);
             showCurrencyCommand = new DelegateCommand(() => ShowCurrency());
+            saveInBufferCommand = new DelegateCommand(() => SaveInBuffer());
+            contractorPreviewCommand = new DelegateCommand(() => talsazoNavigator.ShowContractor(ContractorData.ContractorId));
+            receiverPreviewCommand = new DelegateCommand(() => talsazoNavigator.ShowContractor(ContractorData.ReceiverId));
+            removeDocumentPositionsCommand = new DelegateCommand(() => positionsViewModel.AskAndRemovePositions());
+            useIncidentalContractorDataCommand = new DelegateCommand(() => ContractorData.IsIncidentalContractor = true);
+            useIncidentalDeliveryDataCommand = new DelegateCommand(() => ContractorData.IsIncidentalReceiver = true);
+            contractorAddCommand = new DelegateCommand(() => talsazoNavigator.AddContractor(LinkClient, id => ContractorData.ContractorId = id));
+            receiverAddCommand = new DelegateCommand(() => talsazoNavigator.AddContractor(LinkClient, id => ContractorData.ReceiverId = id));
+            initializePositionCommand = new DelegateCommand<OfferDocumentPositionViewModel>(p => positionsViewModel.InitializePosition(p));
         }
 
         public ICommand SaveInBufferCommand
@@ -2045,7 +2054,7 @@ namespace Contacts.ApplicationLayer.ViewModels.NewOffers
 
             if (recalculations)
             {
-                this.PositionsViewModel.FireRecalculatePositionsTask(this, positionsToRecalculate: null, allPositionsRecalculation: true);
+                this.PositionsViewModel.FireRecalculatePositionsTask(this, condition: null, contractorChanged: true);
             }
 
             if (canAskForContratorAddress == true)
@@ -2124,7 +2133,7 @@ namespace Contacts.ApplicationLayer.ViewModels.NewOffers
 
             if (recalculations)
             {
-                this.PositionsViewModel.FireRecalculatePositionsTask(this, positionsToRecalculate: null, allPositionsRecalculation: true);
+                this.PositionsViewModel.FireRecalculatePositionsTask(this, condition: null, contractorChanged: true);
             }
         }
 
@@ -2175,13 +2184,13 @@ namespace Contacts.ApplicationLayer.ViewModels.NewOffers
                 IsRecalculatingHeader = false;
             }
 
-            PositionsViewModel.FireRecalculatePositionsTask(this, positionsToRecalculate: p =>
+            PositionsViewModel.FireRecalculatePositionsTask(this, condition: p =>
             {
                 if (recalculateAll) return true;
 
                 return p.PositionSellingPriceTypeId == newSellingPriceTypeId;
 
-            }, allPositionsRecalculation: false);
+            }, brutto2netto: false);
 
         }
 
