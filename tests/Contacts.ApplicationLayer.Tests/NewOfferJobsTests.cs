@@ -85,13 +85,17 @@ namespace Contacts.ApplicationLayer.Tests
             Assert.Equal(new[] { 49.20m, 9.20m, 40.00m }, new[] { vm.GrossValue, vm.VatValue, vm.NetValue });
             Assert.Equal("OF/" + DateTime.Today.Year, vm.OfferNumber);
             vm.Subject = "Kawa dla biura";
-            Ui(() => vm.ContractorData.ContractorId = 10);
+            vm.SelectedTags = new List<object> { "VIP", "Hurt", "VIP" };
+            var contact = _host.AddContact("Anna", 1, 10);
+            Ui(() => vm.SetContact(contact.ContactId));
+            Assert.Equal(10, vm.ContractorData.ContractorId);
 
             Assert.True(Ui(vm.SaveDocument));
 
             var loaded = _host.Resolve<OfferDocumentDetailsMasterViewModel>();
             loaded.Edit(vm.Id.Value);
-            Assert.Equal(new object[] { "Kawa dla biura", 10, 5, 49.20m, "Oferta: OF/" + DateTime.Today.Year }, new object[] { loaded.Subject, loaded.ContractorData.ContractorId, loaded.PaymentFormId, loaded.GrossValue, loaded.HeaderInfo });
+            Assert.Equal(new object[] { "Kawa dla biura", contact.ContactId, 10, 5, 49.20m, "Oferta: OF/" + DateTime.Today.Year }, new object[] { loaded.Subject, loaded.ContactId, loaded.ContractorData.ContractorId, loaded.PaymentFormId, loaded.GrossValue, loaded.HeaderInfo });
+            Assert.Equal(new object[] { "VIP", "Hurt" }, loaded.SelectedTags);
             var loadedPosition = Assert.Single(loaded.PositionsViewModel.Positions);
             Assert.Equal(new object[] { 100, "KAW", 2m, 49.20m }, new object[] { loadedPosition.ProductId, loadedPosition.ProductCode, loadedPosition.Quantity, loadedPosition.ValueGross });
             Assert.True(loaded.IsReadOnly);

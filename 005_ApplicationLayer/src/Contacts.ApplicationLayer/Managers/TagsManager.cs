@@ -13,7 +13,7 @@ namespace Contacts.ApplicationLayer.Managers
 
         public static List<object> ClearTags(List<object> tags)
         {
-            return tags.Select(x => x?.ToString().Trim()).Where(x => !string.IsNullOrEmpty(x)).Distinct().Cast<object>().ToList();
+            return (tags ?? new List<object>()).Select(x => x?.ToString().Trim()).Where(x => !string.IsNullOrEmpty(x)).Distinct().Cast<object>().ToList();
         }
 
         public static string ConnectTags(List<object> tags)
