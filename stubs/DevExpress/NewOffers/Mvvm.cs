@@ -28,7 +28,7 @@ namespace DevExpress.Mvvm
 
 namespace DevExpress.XtraPrinting
 {
-  internal static class NamespaceMarker
+  internal static class NewOffersNamespaceMarker
   {
   }
 }
