@@ -203,11 +203,15 @@ namespace Contacts.ApplicationLayer.Tests
         }
 
         [Fact]
-        public void RemovePositionsCommand_RemovesSelectedPositionsAndRecalculatesHeader()
+        public void AddManyItemsAndRemovePositionsCommand_ChosenProductsAddedSelectedRemovedHeaderRecalculated()
         {
             var vm = NewOffer(out var coffee, 100, 1);
-            var tea = AddPosition(vm, 101, 1);
-            var coffee2 = AddPosition(vm, 100, 1);
+            ((TalsazoNavigator)_host.Resolve<ITalsazoNavigator>()).NextChosenProducts = new ChosenProducts { Items = { 101, 100 } };
+            vm.LinkClient = new object();
+            Ui(() => vm.AddManyItemsCommand.Execute(null));
+            var tea = vm.PositionsViewModel.Positions[1];
+            var coffee2 = vm.PositionsViewModel.Positions[2];
+            Assert.Equal(new object[] { "HER", 1m, "KAW" }, new object[] { tea.ProductCode, tea.Quantity, coffee2.ProductCode });
             vm.PositionsViewModel.SelectedPositions.Add(coffee2);
 
             Ui(() => vm.RemoveDocumentPositionsCommand.Execute(null));

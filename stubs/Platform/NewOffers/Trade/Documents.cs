@@ -675,8 +675,12 @@ namespace PrilaDex.Handel.ApplicationLayer.ViewModels
         return null;
       }
 
-      var priceTypes = new WorkingContext().DbContext.Set<PrilaDex.Handel.BusinessLayer.Entities.Pricing.SellingPriceType>();
-      var priceType = priceTypes.FirstOrDefault(x => x.Symbol == contractor.SalesPriceType);
+      PrilaDex.Handel.BusinessLayer.Entities.Pricing.SellingPriceType priceType;
+      using (var ctxt = new WorkingContext())
+      {
+        priceType = ctxt.DbContext.Set<PrilaDex.Handel.BusinessLayer.Entities.Pricing.SellingPriceType>().FirstOrDefault(x => x.Symbol == contractor.SalesPriceType);
+      }
+
       return new DocumentContractorInfoDTO
       {
         Id = contractor.Id,
