@@ -10,7 +10,7 @@ namespace Forte.Start
   using PrilaDex.Users.Interfaces.Services;
   using Unity;
 
-  /// <summary>Usługi platformy, których potrzebuje moduł CRM (Contacts): logowanie, komunikaty, licencja modułu, kanał BasUpdate, notatki i załączniki dokumentów, kalkulatory ofert.</summary>
+  /// <summary>Usługi platformy, których potrzebuje moduł CRM (Contacts): logowanie, komunikaty, licencja modułu, kanał BasUpdate, notatki i załączniki dokumentów, kalkulatory ofert, platforma dokumentów handlowych (oferty nowego typu).</summary>
   public partial class Shell
   {
     partial void RegisterContactsPlatform()
@@ -23,6 +23,7 @@ namespace Forte.Start
       Container.RegisterInstance<IVatCalculator>(new VatCalculator());
       Container.RegisterInstance<ICurrencyManager>(new CurrencyManager());
       Container.RegisterInstance<IOfferArticleCalculatorService>(new OfferArticleCalculatorService());
+      PrilaDex.Handel.ApplicationLayer.TradeDocumentsPlatform.Register(Container);
     }
   }
 }

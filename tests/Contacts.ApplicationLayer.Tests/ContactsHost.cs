@@ -7,6 +7,7 @@ using Lorvomex.Common.Company;
 using PrilaDex.App.Interfaces.BasUpdate;
 using PrilaDex.Common.Application;
 using PrilaDex.Common.Interfaces;
+using PrilaDex.Handel.ApplicationLayer;
 using PrilaDex.Common.Licencing;
 using PrilaDex.Company.Interfaces.Services;
 using PrilaDex.Handel.Dal;
@@ -47,6 +48,7 @@ namespace Contacts.ApplicationLayer.Tests
             Container.RegisterInstance<IVatCalculator>(new VatCalculator());
             Container.RegisterInstance<ICurrencyManager>(new CurrencyManager());
             Container.RegisterInstance<IOfferArticleCalculatorService>(new OfferArticleCalculatorService());
+            TradeDocumentsPlatform.Register(Container);
             new ContactsModule().RegisterTypes(new UnityContainerExtension(Container));
 
             var db = Db;

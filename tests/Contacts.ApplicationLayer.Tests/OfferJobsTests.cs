@@ -24,8 +24,10 @@ using PrilaDex.Handel.Dal;
 using Prism.Events;
 using Unity;
 using Xunit;
+using CashRegistry = PrilaDex.Handel.BusinessLayer.Entities.CashRegistry;
 using Contractor = PrilaDex.HandelBusinessLayer.Entities.Contractor;
 using Currency = PrilaDex.HandelBusinessLayer.Entities.Currency;
+using PaymentForm = PrilaDex.Handel.BusinessLayer.Entities.PaymentForm;
 using VatRate = PrilaDex.HandelBusinessLayer.Entities.VatRate;
 
 namespace Contacts.ApplicationLayer.Tests

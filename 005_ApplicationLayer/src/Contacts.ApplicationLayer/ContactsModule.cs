@@ -9,13 +9,17 @@ using Contacts.ApplicationLayer.Plugins;
 using Contacts.ApplicationLayer.Repositories;
 using Contacts.ApplicationLayer.ViewModels.Calendar;
 using Contacts.ApplicationLayer.ViewModels.Contacts;
+using Contacts.ApplicationLayer.ViewModels.NewOffers;
+using Contacts.ApplicationLayer.ViewModels.NewOffers.Reports;
 using Contacts.ApplicationLayer.ViewModels.Offers;
 using Contacts.ApplicationLayer.ViewModels.Offers.Reports;
 using Contacts.BusinessLayer.Model;
 using Contacts.Interfaces.ApplicationServices;
+using Contacts.Interfaces.ApplicationServices.NewOffer;
 using Contacts.Interfaces.Managers;
 using Contacts.Interfaces.Plugins;
 using Contacts.Interfaces.Repositories;
+using Contacts.Interfaces.Repositories.NewOffer;
 using Contacts.Interfaces.Sources;
 using Contacts.Interfaces.ViewsInterfaces;
 using DevExpress.Xpf.Scheduler;
@@ -103,6 +107,19 @@ namespace Contacts.ApplicationLayer
             containerRegistry.Register<PrintOfferViewModel, PrintOfferViewModel>();
             containerRegistry.Register<PrintPreviewViewModel, PrintPreviewViewModel>();
             containerRegistry.Register<EditReportTemplateViewModel, EditReportTemplateViewModel>();
+
+            // Oferty (nowe): dokument oferty, rodzaje ofert, filtr kartoteki, wydruki.
+            containerRegistry.RegisterSingleton<INewOfferRepository, NewOfferRepository>();
+            containerRegistry.RegisterSingleton<IOfferKindsRepository, OfferKindsRepository>();
+            containerRegistry.RegisterSingleton<IOffersCardIndexCustomFiltersService, OffersCardIndexCustomFiltersService>();
+            containerRegistry.Register<INewOfferService, NewOfferService>();
+            containerRegistry.Register<IOfferDataSourceService, OfferDocumentDataSourceService>();
+            containerRegistry.Register<OfferDocumentDetailsMasterViewModel, OfferDocumentDetailsMasterViewModel>();
+            containerRegistry.Register<OfferDocumentPositionsViewModel, OfferDocumentPositionsViewModel>();
+            containerRegistry.Register<OfferKindViewModel, OfferKindViewModel>();
+            containerRegistry.Register<OffersCustomFiltersViewModel, OffersCustomFiltersViewModel>();
+            containerRegistry.Register<OfferEditReportTemplateViewModel, OfferEditReportTemplateViewModel>();
+            containerRegistry.Register<OfferPrintReportInstanceViewModel, OfferPrintReportInstanceViewModel>();
         }
 
         public void OnInitialized(IContainerProvider containerProvider)

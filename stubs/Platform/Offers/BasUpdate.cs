@@ -1,6 +1,7 @@
 // Stand-in for the platform's BasUpdate channel (PrilaDex.App.Interfaces.BasUpdate): the host tells the open windows that
 // records of a channel ("ZO" orders, "ZZ" departments/registers...) were added, modified or erased, locally or at another
 // workstation. Here the subscription is an in-process hub: Publish hands the notice to every handler of its channel.
+// One implementation for the classic offers and the new-style offer documents (005).
 namespace PrilaDex.App.Interfaces.BasUpdate
 {
   using System;
@@ -44,9 +45,9 @@ namespace PrilaDex.App.Interfaces.BasUpdate
       return Data.TryGetValue(field, out var value) ? int.Parse(value, CultureInfo.InvariantCulture) : 0;
     }
 
-    public int FieldToInt(string field)
+    public int? FieldToInt(string field)
     {
-      return ToInt(field);
+      return Data.ContainsKey(field) ? ToInt(field) : (int?)null;
     }
   }
 
@@ -82,7 +83,7 @@ namespace PrilaDex.App.Interfaces.BasUpdate
     }
   }
 
-  public partial interface IBasUpdateHelper
+  public partial interface IBasUpdateHelper : IDisposable
   {
     void Subscribe(Action<BasUpdateInfoEx> handler, string channel);
 

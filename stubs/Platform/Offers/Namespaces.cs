@@ -6,6 +6,4 @@ namespace PrilaDex.Handel.Documents.Configuration.Extended { internal static cla
 namespace PrilaDex.Handel.Sale.Mapping { internal static class NamespaceMarker { } }
 namespace PrilaDex.Common.Interfaces.Interfaces { internal static class NamespaceMarker { } }
 namespace PrilaDex.Handel.Core.Interfaces.Services.Documents { internal static class NamespaceMarker { } }
-namespace PrilaDex.Handel.Interfaces.Repositories { internal static class NamespaceMarker { } }
-namespace PrilaDex.Handel.Interfaces.Services { internal static class NamespaceMarker { } }
 namespace PrilaDex.Common.Wpf.Commands { internal static class NamespaceMarker { } }

@@ -1,8 +1,8 @@
 // Stand-in for the Forte trade platform services the purchase module calls (PrilaDex.Users.Interfaces.Services.ILoginService,
 // PrilaDex.Handel.Interfaces.*, PrilaDex.Handel.ApplicationLayer.*): the logged-on user, the permissions cache, the
-// legacy trade (Talsazo) forms and context, the card-index feature switches and the purchase commands. Users, their
-// permissions and the company configuration are read from the company database; the legacy forms are a host program,
-// here each opening is kept and written out. The licence behind the permissions grants nothing (see README).
+// purchase commands. Users and their permissions are read from the company database. The legacy trade (Talsazo) forms
+// and context and the card-index feature switches are one stand-in with the offer documents' (stubs/Platform/NewOffers/
+// Trade, built into Forte.Platform.Dal). The licence behind the permissions grants nothing (see README).
 namespace PrilaDex.Users.Interfaces.DTO
 {
   public partial class User
@@ -126,118 +126,6 @@ namespace PrilaDex.Handel.Interfaces.Commands.Purchase
   }
 }
 
-namespace PrilaDex.Handel.Interfaces.TalsazoInterop
-{
-  using System;
-  using System.Collections.Generic;
-  using PrilaDex.Users.Interfaces.Services;
-
-  public enum DocumentEkranSkad
-  {
-    EkranZakup = 2
-  }
-
-  public partial interface ITalsazoNavigator
-  {
-    void OpenDocumentAttribution(int documentId, int ekranSkad);
-
-    void OpenPurchaseDocumentsKind(int kindId);
-
-    void NewPurchaseDocumentsKind();
-
-    void OpenPurchaseDocument(int documentId);
-  }
-
-  /// <summary>Formularze Handlu (Talsazo): każde otwarcie jest zapisane i wypisane.</summary>
-  public partial class TalsazoNavigator : ITalsazoNavigator
-  {
-    public List<string> Opened { get; } = new List<string>();
-
-    public void OpenDocumentAttribution(int documentId, int ekranSkad)
-    {
-      Open("Dekretacje dokumentu " + documentId + " (ekran " + ekranSkad + ")");
-    }
-
-    public void OpenPurchaseDocumentsKind(int kindId)
-    {
-      Open("Rodzaj dokumentów zakupu " + kindId);
-    }
-
-    public void NewPurchaseDocumentsKind()
-    {
-      Open("Nowy rodzaj dokumentów zakupu");
-    }
-
-    public void OpenPurchaseDocument(int documentId)
-    {
-      Open("Dokument zakupu " + documentId);
-    }
-
-    private void Open(string form)
-    {
-      Opened.Add(form);
-      Console.WriteLine("  Talsazo: " + form);
-    }
-  }
-
-  public partial interface ITalsazoContextManager
-  {
-    int GetSelectedDepartment();
-  }
-
-  /// <summary>Dział wybrany w Handlu: dział zalogowanego użytkownika.</summary>
-  public partial class TalsazoContextManager : ITalsazoContextManager
-  {
-    private readonly ILoginService loginService;
-
-    public TalsazoContextManager(ILoginService loginService)
-    {
-      this.loginService = loginService;
-    }
-
-    public int GetSelectedDepartment()
-    {
-      return loginService.CurrentUser?.Department ?? 0;
-    }
-  }
-}
-
-namespace PrilaDex.Handel.Interfaces.Providers
-{
-  using System;
-  using System.Data;
-  using System.Linq;
-  using Lorvomex.Common.Company;
-  using PrilaDex.Common.Interfaces.CardIndex;
-
-  public partial interface IHMFCardIndexFeaturesSwitch : ICardIndexFeaturesSwitch
-  {
-    bool IsKSefIntegrationAvailable { get; }
-  }
-
-  /// <summary>Przełączniki funkcji kartotek z konfiguracji firmy (tabela KonfiguracjaFirmy: Klucz, Wartosc).</summary>
-  public partial class HMFCardIndexFeaturesSwitch : IHMFCardIndexFeaturesSwitch, ICardIndexViewSelector
-  {
-    public bool NewFormsCardIndexAvailable => Setting("NoweFormularzeKartotek") == "true";
-
-    public bool IsKSefIntegrationAvailable => Setting("IntegracjaKSeF") == "true";
-
-    public CardIndexViewVisibility GetViewVisibility(string cardIndexName)
-    {
-      return Enum.TryParse(Setting("WidokKartoteki." + cardIndexName), true, out CardIndexViewVisibility visibility)
-        ? visibility
-        : CardIndexViewVisibility.Hidden;
-    }
-
-    private static string Setting(string key)
-    {
-      var row = CompanyDatabase.Current.Table("KonfiguracjaFirmy").Rows.Cast<DataRow>()
-        .FirstOrDefault(r => string.Equals(r["Klucz"] as string, key, StringComparison.OrdinalIgnoreCase));
-      return (row?["Wartosc"] as string)?.Trim().ToLowerInvariant();
-    }
-  }
-}
-
 namespace PrilaDex.Handel.Interfaces.Repositories.Purchases
 {
   public partial interface IPurchaseDocumentRepository
@@ -245,18 +133,12 @@ namespace PrilaDex.Handel.Interfaces.Repositories.Purchases
   }
 }
 
-namespace PrilaDex.Handel.Interfaces.Repositories.WorkParameters
-{
-  public partial interface IWorkParametersRepository
-  {
-  }
-}
-
-namespace PrilaDex.Handel.Core.Interfaces.Repositories.Orders
+namespace PrilaDex.Common.Interfaces.CardIndex
 {
   using System.Collections.Generic;
   using System.Threading.Tasks;
 
+  /// <summary>Ostatnio oglądane pozycje kartotek (zakupy, kontrahenci oferty).</summary>
   public partial interface ICardIndexLastViewedItemsRepository
   {
     Task SaveLastViewedItemsAsync(string cardIndexName, int itemId);

@@ -8,8 +8,10 @@ using Contacts.Interfaces.ApplicationServices;
 using Contacts.Interfaces.Repositories;
 using Contacts.Interfaces.Sources;
 using PrilaDex.Common.Application;
+using CashRegistry = PrilaDex.Handel.BusinessLayer.Entities.CashRegistry;
 using Contractor = PrilaDex.HandelBusinessLayer.Entities.Contractor;
 using Currency = PrilaDex.HandelBusinessLayer.Entities.Currency;
+using PaymentForm = PrilaDex.Handel.BusinessLayer.Entities.PaymentForm;
 using VatRate = PrilaDex.HandelBusinessLayer.Entities.VatRate;
 
 namespace Contacts.ApplicationLayer.ApplicationServices
@@ -170,7 +172,7 @@ namespace Contacts.ApplicationLayer.ApplicationServices
 
         private static PaymentRegisterDTO Map(CashRegistry x)
         {
-            return new PaymentRegisterDTO { Id = x.Id, RegisterName = x.Name, RegistryType = x.RegistryType };
+            return new PaymentRegisterDTO { Id = x.Id, RegisterName = x.Name, RegistryType = x.RegistryType ?? 0 };
         }
     }
 

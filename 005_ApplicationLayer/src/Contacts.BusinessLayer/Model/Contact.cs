@@ -64,7 +64,9 @@ namespace Contacts.BusinessLayer.Model
         WorkPhone,
         Mobile,
         Email,
-        PhoneNumber = Phone
+        PhoneNumber = Phone,
+        CellPhoneNumber = Mobile,
+        StationaryPhoneNumber = Phone
     }
 
     public partial class Address

@@ -6,6 +6,7 @@ using Contacts.BusinessLayer.Model;
 using Contacts.Interfaces.DTO;
 using Contacts.Interfaces.Events;
 using PrilaDex.Common.Application;
+using CashRegistry = PrilaDex.Handel.BusinessLayer.Entities.CashRegistry;
 
 namespace Contacts.Interfaces.ApplicationServices
 {
@@ -124,28 +125,5 @@ namespace Contacts.Interfaces.ApplicationServices
     {
         int GetOfferId(int orderId);
         List<int> MapOrdersForOffer(int offerId);
-    }
-}
-
-namespace Contacts.BusinessLayer.Model
-{
-    /// <summary>
-    /// Rejestr płatności (kasa / rachunek bankowy) z przypisanym kontem bankowym.
-    /// </summary>
-    public partial class CashRegistry
-    {
-        public int Id { get; set; }
-        public string Name { get; set; }
-        public int RegistryType { get; set; }
-        public int BankAccountId { get; set; }
-        public bool IsDefault { get; set; }
-    }
-
-    public partial class PaymentForm
-    {
-        public int Id { get; set; }
-        public string Name { get; set; }
-        public int RegistryType { get; set; }
-        public bool IsDefault { get; set; }
     }
 }
