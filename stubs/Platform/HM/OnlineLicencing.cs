@@ -228,6 +228,12 @@ namespace Lorvomex.Common.Licencing
       OleModules.AddRange(modules);
       return new CResult("RegisterOLEModules");
     }
+
+    /// <summary>Czy funkcjonalność, której wymaga operacja, jest licencjonowana: serwer licencji żadnej nie przyznaje.</summary>
+    public static bool IsOperationLicenced(string operation)
+    {
+      return false;
+    }
   }
 }
 

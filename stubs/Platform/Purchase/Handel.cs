@@ -72,13 +72,7 @@ namespace PrilaDex.Handel.Interfaces
 
       var granted = CompanyDatabase.Current.Table("UprawnieniaUzytkownikow").Rows.Cast<DataRow>()
         .Any(r => System.Convert.ToInt32(r["UserId"]) == user.Id && (string)r["Operacja"] == operation);
-      return granted && IsLicenced(operation);
-    }
-
-    /// <summary>Licencja zastępcza: żadna funkcjonalność modułu nie jest licencjonowana.</summary>
-    private static bool IsLicenced(string operation)
-    {
-      return false;
+      return granted && Lorvomex.Common.Licencing.FOnlineLicencing.IsOperationLicenced(operation);
     }
   }
 }

@@ -360,7 +360,7 @@ namespace PrilaDex.Users.Interfaces.Services
   using PrilaDex.Handel.BusinessLayer.Entities;
   using PrilaDex.Users.Interfaces.DTO;
 
-  /// <summary>Uprawnienia użytkowników do operacji (zbiór UserPermission bazy firmy).</summary>
+  /// <summary>Uprawnienia użytkowników do operacji (zbiór UserPermission bazy firmy), o ile licencja przyznaje ich funkcjonalność.</summary>
   public partial class PermissionsManager : IPermissionsManager
   {
     public PermissionsManager(ILoginService loginService)
@@ -380,7 +380,7 @@ namespace PrilaDex.Users.Interfaces.Services
       using (var ctxt = new WorkingContext())
       {
         var granted = ctxt.DbContext.Set<UserPermission>().Where(x => x.UserId == user.Id).Select(x => x.Operation).ToList();
-        return operations.All(granted.Contains);
+        return operations.All(o => granted.Contains(o) && Lorvomex.Common.Licencing.FOnlineLicencing.IsOperationLicenced(o));
       }
     }
   }
