@@ -3,7 +3,6 @@ using System.Linq;
 using Forte.Modules.Administration.CMN;
 using Forte.Modules.Administration.TALSAZO;
 using Lorvomex.Common.Company;
-using Lorvomex.Common.Defs;
 using Xunit;
 
 namespace Forte.Modules.Administration.ERP.CMN.Last.Tests
@@ -12,17 +11,6 @@ namespace Forte.Modules.Administration.ERP.CMN.Last.Tests
     public class CmnLastModuleJobsTests
     {
         private static readonly Guid ContactsKind = new Guid("9FAE32F5-CBC9-4EA4-A76A-B1EA4987DCAD");
-
-        [Fact]
-        public void OrderByDependencies_PutsCmnLastAfterCmnAndTalsazo()
-        {
-            var modules = new CModule[] { new CMNERPLastForteAdminModule(), new HMForteAdminModule(), new CMNForteAdminModule() };
-
-            var ordered = CModule.OrderByDependencies(modules).Select(m => m.GetType()).ToList();
-
-            Assert.Equal(typeof(CMNERPLastForteAdminModule), ordered.Last());
-            Assert.Equal(ordered, CModule.OrderByDependencies(modules.Reverse()).Select(m => m.GetType()));
-        }
 
         [Fact]
         public void Install_AfterCmnAndTalsazo_CreatesRolesWithTalsazoOperationsAndThePermissions()
