@@ -12,14 +12,14 @@ namespace Forte.Start
   using PrilaDex.Handel.Interfaces;
   using PrilaDex.Handel.Interfaces.Providers;
   using PrilaDex.Handel.Interfaces.Services;
-  using PrilaDex.Handel.Interfaces.TalsazoInterop;
   using PrilaDex.Navigation.Interfaces;
   using Unity;
   using Unity.Lifetime;
 
   /// <summary>
   /// Strona aplikacji dla modułu zakupu: usługi platformy, które moduł rozwiązuje (powłoka, logowanie, komunikaty, menu
-  /// kartotek i ustawienia użytkownika są wspólne: Cloud.cs, Platform.cs, Contacts.cs).
+  /// kartotek i ustawienia użytkownika są wspólne: Cloud.cs, Platform.cs, Contacts.cs; usługi Handlu - nawigator i kontekst
+  /// Talsazo, przełączniki kartotek, ostatnio oglądane - rejestruje TradeDocumentsPlatform.Register, Contacts.cs).
   /// </summary>
   public partial class Shell
   {
@@ -28,13 +28,8 @@ namespace Forte.Start
       Container.RegisterInstance<ICardIndexPositionsNavigator>(new CardIndexPositionsHost(this));
       Container.RegisterType<ICardIndexFormsNavigator, CardIndexFormsNavigator>(new ContainerControlledLifetimeManager());
       Container.RegisterType<IPermissionsCacheManager, PermissionsCacheManager>(new ContainerControlledLifetimeManager());
-      Container.RegisterType<ITalsazoNavigator, TalsazoNavigator>(new ContainerControlledLifetimeManager());
-      Container.RegisterType<ITalsazoContextManager, TalsazoContextManager>(new ContainerControlledLifetimeManager());
-      Container.RegisterType<HMFCardIndexFeaturesSwitch>(new ContainerControlledLifetimeManager());
-      Container.RegisterFactory<IHMFCardIndexFeaturesSwitch>(c => c.Resolve<HMFCardIndexFeaturesSwitch>());
-      Container.RegisterFactory<ICardIndexViewSelector>(c => c.Resolve<HMFCardIndexFeaturesSwitch>());
+      Container.RegisterType<ICardIndexViewSelector, HMFCardIndexFeaturesSwitch>();
       Container.RegisterType<IDocumentTypeRepository, DocumentTypeRepository>(new ContainerControlledLifetimeManager());
-      Container.RegisterType<ICardIndexLastViewedItemsRepository, CardIndexLastViewedItemsRepository>(new ContainerControlledLifetimeManager());
       Container.RegisterType<IKsefInvoiceImportEksportService, KsefInvoiceImportEksportService>(new ContainerControlledLifetimeManager());
       Container.RegisterType<NewDocumentHelper>(new ContainerControlledLifetimeManager());
       Container.RegisterType<IDynamicDataRepository, DynamicDataRepository>();
