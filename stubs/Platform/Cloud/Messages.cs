@@ -1,11 +1,5 @@
-// Stand-in for the Forte platform's message boxes and dynamic dialogs (PrilaDex.Common.Interfaces.IShowMessage,
-// PrilaDex.Common.Interfaces.DynamicDialogs): nothing is drawn; each message is written to the console and kept.
-namespace PrilaDex.Common.Interfaces
-{
-  using System;
-  using System.Collections.Generic;
-}
-
+// Stand-in for the Forte platform's dynamic dialogs (PrilaDex.Common.Interfaces.DynamicDialogs): nothing is drawn; each
+// dialog is written to the console and kept (the message boxes, IShowMessage: stubs/Platform/Contacts/ShowMessage.cs).
 namespace PrilaDex.Common.Interfaces.DynamicDialogs
 {
   using System;
