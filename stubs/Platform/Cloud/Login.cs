@@ -15,8 +15,6 @@ namespace PrilaDex.Users.Interfaces.Services
   {
     public event EventHandler UserLoggedOn;
 
-    public string CurrentUserName => LoggedUserLogin;
-
     public bool IsUserLoggedOn()
     {
       return LoggedUserLogin != null;
