@@ -5,80 +5,41 @@ namespace Prism.Events
   using System.Collections.Generic;
   using System.Linq;
 
-  public enum ThreadOption
-  {
-    PublisherThread,
-    UIThread,
-    BackgroundThread
-  }
-
-  public class SubscriptionToken
-  {
-  }
-
   public abstract class EventBase
   {
   }
 
   public class PubSubEvent<TPayload> : EventBase
   {
-    private readonly List<Tuple<SubscriptionToken, Action<TPayload>, Predicate<TPayload>>> subscriptions =
-      new List<Tuple<SubscriptionToken, Action<TPayload>, Predicate<TPayload>>>();
+    private readonly List<Action<TPayload>> subscriptions = new List<Action<TPayload>>();
 
-    public SubscriptionToken Subscribe(Action<TPayload> action)
+    public void Subscribe(Action<TPayload> action)
     {
-      return Subscribe(action, ThreadOption.PublisherThread, false, null);
-    }
-
-    public SubscriptionToken Subscribe(Action<TPayload> action, ThreadOption threadOption)
-    {
-      return Subscribe(action, threadOption, false, null);
-    }
-
-    public SubscriptionToken Subscribe(Action<TPayload> action, bool keepSubscriberReferenceAlive)
-    {
-      return Subscribe(action, ThreadOption.PublisherThread, keepSubscriberReferenceAlive, null);
-    }
-
-    public SubscriptionToken Subscribe(Action<TPayload> action, ThreadOption threadOption, bool keepSubscriberReferenceAlive,
-      Predicate<TPayload> filter)
-    {
-      var token = new SubscriptionToken();
       lock (subscriptions)
       {
-        subscriptions.Add(Tuple.Create(token, action, filter));
+        subscriptions.Add(action);
       }
-
-      return token;
     }
 
     public void Unsubscribe(Action<TPayload> subscriber)
     {
       lock (subscriptions)
       {
-        subscriptions.RemoveAll(s => s.Item2 == subscriber);
-      }
-    }
-
-    public void Unsubscribe(SubscriptionToken token)
-    {
-      lock (subscriptions)
-      {
-        subscriptions.RemoveAll(s => s.Item1 == token);
+        subscriptions.RemoveAll(s => s == subscriber);
       }
     }
 
     public void Publish(TPayload payload)
     {
-      List<Tuple<SubscriptionToken, Action<TPayload>, Predicate<TPayload>>> current;
+      List<Action<TPayload>> current;
       lock (subscriptions)
       {
         current = subscriptions.ToList();
       }
 
-      foreach (var subscription in current.Where(s => s.Item3 == null || s.Item3(payload)))
+      foreach (var subscription in current)
       {
-        subscription.Item2(payload);
+        subscription(payload);
       }
     }
   }
