@@ -28,7 +28,7 @@ namespace Forte.Start
       {
         foreach (var item in shellNavigator.NavigationItems.OrderBy(i => i.Order))
         {
-          Print(item.Path + " (" + item.Name + ", " + item.Order + ")" + (item.IsVisible == null || item.IsVisible() ? string.Empty : " - ukryta"));
+          Print(item.Path + " (" + item.Name + ", " + item.Order + ")" + (item.Shown ? string.Empty : " - ukryta"));
         }
       };
       Commands["open"] = args =>
@@ -51,7 +51,7 @@ namespace Forte.Start
       };
       Commands["commands"] = args =>
       {
-        var menuOperations = Container.Resolve<CardIndexMenuOperationsRegister>();
+        var menuOperations = Container.Resolve<ICardIndexMenuOperationsRegister>();
         foreach (var plugin in CardIndexCommandPlugins.Of(Container).Plugins)
         {
           var menu = plugin.NavigationSideBarName == null
@@ -141,7 +141,7 @@ namespace Forte.Start
       }
     }
 
-    private static IEnumerable<CardIndexMenuOperation> MenuItems(CardIndexMenuOperationsRegister register, CardIndexCommandPlugin plugin)
+    private static IEnumerable<CardIndexMenuOperation> MenuItems(ICardIndexMenuOperationsRegister register, CardIndexCommandPlugin plugin)
     {
       return register.GetMenuOperations(plugin.NavigationSideBarName)
         .Where(o => o.Name.StartsWith(plugin.NavigationCommandName + "~/!", StringComparison.Ordinal));
@@ -151,7 +151,7 @@ namespace Forte.Start
     private Tuple<Type, ICommand, CardIndexMenuOperation> FindCardIndexCommand(string name)
     {
       Func<string, string> plain = text => text.Replace("_", string.Empty).ToLowerInvariant();
-      var register = Container.Resolve<CardIndexMenuOperationsRegister>();
+      var register = Container.Resolve<ICardIndexMenuOperationsRegister>();
       foreach (var plugin in CardIndexCommandPlugins.Of(Container).Plugins)
       {
         if (plugin.Command != null && plain(plugin.CommandText) == plain(name))

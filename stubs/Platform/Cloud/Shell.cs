@@ -67,6 +67,9 @@ namespace PrilaDex.App.Interfaces
     public int Order { get; set; }
 
     public string Path => GroupName + "/" + Caption;
+
+    /// <summary>Czy pozycja jest teraz widoczna (bez warunku zawsze).</summary>
+    public bool Shown => IsVisible == null || IsVisible();
   }
 
   public partial class CommandBinding
@@ -119,7 +122,7 @@ namespace PrilaDex.App.Interfaces
 
     public IEnumerable<NavigationItem> Visible()
     {
-      return NavigationItems.Where(i => i.IsVisible == null || i.IsVisible()).OrderBy(i => i.Order);
+      return NavigationItems.Where(i => i.Shown).OrderBy(i => i.Order);
     }
 
     public void RefreshNavigation()
@@ -138,7 +141,7 @@ namespace PrilaDex.App.Interfaces
     public bool Open(string path)
     {
       var item = FindItem(path);
-      if (item == null || (item.IsVisible != null && !item.IsVisible()) || !item.Command.CanExecute(null))
+      if (item == null || !item.Shown || !item.Command.CanExecute(null))
       {
         return false;
       }
