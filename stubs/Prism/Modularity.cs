@@ -35,15 +35,8 @@ namespace Prism.Modularity
     public string ModuleName { get; }
   }
 
-  public interface IModuleManager
-  {
-    IReadOnlyList<IModule> Modules { get; }
-
-    void Run();
-  }
-
   /// <summary>Tworzy moduły przez kontener, w kolejności zależności (ModuleDependency), i je inicjalizuje.</summary>
-  public class ModuleManager : IModuleManager
+  public class ModuleManager
   {
     private readonly IUnityContainer container;
     private readonly IList<Type> moduleTypes;
