@@ -6,13 +6,6 @@ namespace Contacts.ApplicationLayer.Constants
     }
 }
 
-namespace Contacts.BusinessLayer.Enums
-{
-    internal static class NewOffersNamespaceMarker
-    {
-    }
-}
-
 namespace Contacts.BusinessLayer.Model.ImportDataDto
 {
     internal static class NewOffersNamespaceMarker
