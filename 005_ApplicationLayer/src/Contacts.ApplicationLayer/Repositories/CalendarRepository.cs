@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using Contacts.BusinessLayer.Common;
 using Contacts.BusinessLayer.DTOs;
 using Contacts.BusinessLayer.Model;
 using Contacts.Interfaces.Exceptions;
@@ -53,43 +51,9 @@ namespace Contacts.ApplicationLayer.Repositories
                 stored.SchedulerAppointmentContractors = (schedulerActivity.SchedulerAppointmentContractors ?? new List<SchedulerActivityContractor>())
                     .Select(x => new SchedulerActivityContractor { SchedulerActivityId = stored.Id, ContractorId = x.ContractorId }).ToList();
                 schedulerActivity.Id = stored.Id;
-                SaveAttachments(ctxt, schedulerActivity);
+                AttachmentOperationsRepository.SaveAttachments(ctxt, schedulerActivity.Attachments, x => x.SchedulerActivityId = stored.Id);
                 ctxt.DbContext.SaveChanges();
                 return stored.Id;
-            }
-        }
-
-        private static void SaveAttachments(WorkingContext ctxt, SchedulerActivity activity)
-        {
-            var attachments = ctxt.DbContext.Set<SchedulerActivityAttachment>();
-            foreach (var attachment in activity.Attachments ?? new List<SchedulerActivityAttachment>())
-            {
-                switch (attachment.State)
-                {
-                    case ObjectState.New:
-                        attachment.Id = ctxt.DbContext.NextId<SchedulerActivityAttachment>(x => x.Id);
-                        attachment.SchedulerActivityId = activity.Id;
-                        attachments.Add(new SchedulerActivityAttachment
-                        {
-                            Id = attachment.Id,
-                            SchedulerActivityId = activity.Id,
-                            FileName = attachment.FileName,
-                            AddTime = attachment.AddTime,
-                            UserId = attachment.UserId,
-                            Description = attachment.Description
-                        });
-                        break;
-                    case ObjectState.Modified:
-                        var modified = attachments.SingleOrDefault(x => x.Id == attachment.Id);
-                        if (modified != null)
-                        {
-                            modified.Description = attachment.Description;
-                        }
-                        break;
-                    case ObjectState.Deleted:
-                        attachments.RemoveAll(x => x.Id == attachment.Id);
-                        break;
-                }
             }
         }
 
@@ -174,7 +138,7 @@ namespace Contacts.ApplicationLayer.Repositories
         {
             using (var ctxt = new WorkingContext())
             {
-                return ctxt.DbContext.Set<SchedulerActivityAttachment>().Where(x => x.Id == id && x.File != null).Select(x => CopyAttachment(x, x.File)).SingleOrDefault();
+                return ctxt.DbContext.Set<SchedulerActivityAttachment>().Where(x => x.Id == id && x.File != null).Select(x => (SchedulerActivityAttachment)x.CopyRow(x.File)).SingleOrDefault();
             }
         }
 
@@ -182,23 +146,8 @@ namespace Contacts.ApplicationLayer.Repositories
         {
             using (var ctxt = new WorkingContext())
             {
-                return ctxt.DbContext.Set<SchedulerActivityAttachment>().Where(x => x.SchedulerActivityId == id).Select(x => CopyAttachment(x, null)).ToList();
+                return ctxt.DbContext.Set<SchedulerActivityAttachment>().Where(x => x.SchedulerActivityId == id).Select(x => (SchedulerActivityAttachment)x.CopyRow(null)).ToList();
             }
-        }
-
-        private static SchedulerActivityAttachment CopyAttachment(SchedulerActivityAttachment stored, byte[] file)
-        {
-            return new SchedulerActivityAttachment
-            {
-                Id = stored.Id,
-                SchedulerActivityId = stored.SchedulerActivityId,
-                FileName = stored.FileName,
-                File = file,
-                AddTime = stored.AddTime,
-                UserId = stored.UserId,
-                Description = stored.Description,
-                State = ObjectState.Unchanged
-            };
         }
 
         public bool HasAttachments(int id)
@@ -206,24 +155,6 @@ namespace Contacts.ApplicationLayer.Repositories
             using (var ctxt = new WorkingContext())
             {
                 return ctxt.DbContext.Set<SchedulerActivityAttachment>().Any(x => x.SchedulerActivityId == id);
-            }
-        }
-    }
-
-    public partial class AttachmentOperationsRepository
-    {
-        public void AddBinaryToAttachment(SchedulerActivityAttachment attachment)
-        {
-            using (var ctxt = new WorkingContext())
-            {
-                var stored = ctxt.DbContext.Set<SchedulerActivityAttachment>().SingleOrDefault(x => x.Id == attachment.Id);
-                if (stored == null)
-                {
-                    throw new EntityDeletedFromDatabaseException("Załącznik " + attachment.FileName + " nie został zapisany w bazie danych.");
-                }
-
-                stored.File = File.ReadAllBytes(attachment.TemporaryFilePath);
-                ctxt.DbContext.SaveChanges();
             }
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Contacts.BusinessLayer.Common;
 using Contacts.BusinessLayer.DTOs;
 using Contacts.BusinessLayer.Model;
 using Contacts.Interfaces.Exceptions;
@@ -38,43 +37,9 @@ namespace Contacts.ApplicationLayer.Repositories
 
                 CopyContact(contact, stored);
                 contact.ContactId = stored.ContactId;
-                SaveAttachments(ctxt, contact);
+                AttachmentOperationsRepository.SaveAttachments(ctxt, contact.Attachments, x => x.ContactId = stored.ContactId);
                 ctxt.DbContext.SaveChanges();
                 return stored.ContactId;
-            }
-        }
-
-        private static void SaveAttachments(WorkingContext ctxt, Contact contact)
-        {
-            var attachments = ctxt.DbContext.Set<ContactAttachment>();
-            foreach (var attachment in contact.Attachments ?? new List<ContactAttachment>())
-            {
-                switch (attachment.State)
-                {
-                    case ObjectState.New:
-                        attachment.Id = ctxt.DbContext.NextId<ContactAttachment>(x => x.Id);
-                        attachment.ContactId = contact.ContactId;
-                        attachments.Add(new ContactAttachment
-                        {
-                            Id = attachment.Id,
-                            ContactId = contact.ContactId,
-                            FileName = attachment.FileName,
-                            AddTime = attachment.AddTime,
-                            UserId = attachment.UserId,
-                            Description = attachment.Description
-                        });
-                        break;
-                    case ObjectState.Modified:
-                        var modified = attachments.SingleOrDefault(x => x.Id == attachment.Id);
-                        if (modified != null)
-                        {
-                            modified.Description = attachment.Description;
-                        }
-                        break;
-                    case ObjectState.Deleted:
-                        attachments.RemoveAll(x => x.Id == attachment.Id);
-                        break;
-                }
             }
         }
 
@@ -192,16 +157,7 @@ namespace Contacts.ApplicationLayer.Repositories
         {
             using (var ctxt = new WorkingContext())
             {
-                return ctxt.DbContext.Set<ContactAttachment>().Where(x => x.ContactId == contactId).Select(x => new ContactAttachment
-                {
-                    Id = x.Id,
-                    ContactId = x.ContactId,
-                    FileName = x.FileName,
-                    AddTime = x.AddTime,
-                    UserId = x.UserId,
-                    Description = x.Description,
-                    State = ObjectState.Unchanged
-                }).ToList();
+                return ctxt.DbContext.Set<ContactAttachment>().Where(x => x.ContactId == contactId).Select(x => (ContactAttachment)x.CopyRow(null)).ToList();
             }
         }
 
@@ -209,17 +165,7 @@ namespace Contacts.ApplicationLayer.Repositories
         {
             using (var ctxt = new WorkingContext())
             {
-                return ctxt.DbContext.Set<ContactAttachment>().Where(x => x.Id == id && x.File != null).Select(x => new ContactAttachment
-                {
-                    Id = x.Id,
-                    ContactId = x.ContactId,
-                    FileName = x.FileName,
-                    File = x.File,
-                    AddTime = x.AddTime,
-                    UserId = x.UserId,
-                    Description = x.Description,
-                    State = ObjectState.Unchanged
-                }).SingleOrDefault();
+                return ctxt.DbContext.Set<ContactAttachment>().Where(x => x.Id == id && x.File != null).Select(x => (ContactAttachment)x.CopyRow(x.File)).SingleOrDefault();
             }
         }
 

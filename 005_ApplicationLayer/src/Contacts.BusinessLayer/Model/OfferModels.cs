@@ -125,18 +125,9 @@ namespace Contacts.BusinessLayer.Model
         public string Name { get; set; }
     }
 
-    public partial class OfferAttachment
+    public partial class OfferAttachment : Attachment
     {
-        public int Id { get; set; }
         public int OfferId { get; set; }
-        public string FileName { get; set; }
-        public byte[] File { get; set; }
-        public DateTime AddTime { get; set; }
-        public int UserId { get; set; }
-        public string UserInfo { get; set; }
-        public string Description { get; set; }
-        public string TemporaryFilePath { get; set; }
-        public ObjectState State { get; set; }
     }
 
     public partial class ReportTemplate

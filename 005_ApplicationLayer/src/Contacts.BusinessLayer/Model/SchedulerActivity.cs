@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Contacts.BusinessLayer.Common;
 using Contacts.BusinessLayer.DTOs;
 
 namespace Contacts.BusinessLayer.Model
@@ -37,18 +36,9 @@ namespace Contacts.BusinessLayer.Model
         public int ContractorId { get; set; }
     }
 
-    public partial class SchedulerActivityAttachment
+    public partial class SchedulerActivityAttachment : Attachment
     {
-        public int Id { get; set; }
         public int SchedulerActivityId { get; set; }
-        public string FileName { get; set; }
-        public byte[] File { get; set; }
-        public DateTime AddTime { get; set; }
-        public int UserId { get; set; }
-        public string UserInfo { get; set; }
-        public string Description { get; set; }
-        public string TemporaryFilePath { get; set; }
-        public ObjectState State { get; set; }
     }
 
     /// <summary>
