@@ -26,11 +26,8 @@ namespace Contacts.ApplicationLayer.Repositories
                     throw new EntityDeletedFromDatabaseException("Oferta " + id + " została usunięta z bazy danych.");
                 }
 
-                var offer = Copy(stored);
-                offer.Articles = db.Set<OfferArticle>().Where(x => x.OfferId == id).OrderBy(x => x.OrdinalNumber).Select(Copy).ToList();
-                offer.OfferContractorAndReceiver = db.Set<OfferContractorAndReceiver>().Where(x => x.OfferId == id).Select(Copy).SingleOrDefault();
-                offer.Contact = db.Set<Contact>().SingleOrDefault(x => x.ContactId == offer.ContactId);
-                offer.OfferStatus = db.Set<OfferStatus>().SingleOrDefault(x => x.Id == offer.OfferStatusId);
+                var offer = OfferRepository.WithDependants(ctxt, stored);
+                offer.OfferContractorAndReceiver = db.Set<OfferContractorAndReceiver>().Where(x => x.OfferId == id).Select(OfferRepository.Copy).SingleOrDefault();
                 return offer;
             }
         }
@@ -52,7 +49,7 @@ namespace Contacts.ApplicationLayer.Repositories
                 }
 
                 offers.RemoveAll(x => x.Id == offer.Id);
-                var stored = Copy(offer);
+                var stored = OfferRepository.Copy(offer);
                 stored.Articles = new List<OfferArticle>();
                 stored.OfferContractorAndReceiver = null;
                 stored.Contact = null;
@@ -71,7 +68,7 @@ namespace Contacts.ApplicationLayer.Repositories
                     }
 
                     articles.RemoveAll(x => x.Id == article.Id);
-                    articles.Add(Copy(article));
+                    articles.Add(OfferRepository.Copy(article));
                 }
 
                 var parties = db.Set<OfferContractorAndReceiver>();
@@ -79,7 +76,7 @@ namespace Contacts.ApplicationLayer.Repositories
                 if (offer.OfferContractorAndReceiver != null)
                 {
                     offer.OfferContractorAndReceiver.OfferId = offer.Id;
-                    parties.Add(Copy(offer.OfferContractorAndReceiver));
+                    parties.Add(OfferRepository.Copy(offer.OfferContractorAndReceiver));
                 }
 
                 return offer.Id;
@@ -92,17 +89,6 @@ namespace Contacts.ApplicationLayer.Repositories
             {
                 return ctxt.DbContext.Set<DocumentPayment>().Where(x => x.TableId == (int)Tables.DokumentyOferta && x.DocumentId == id).Sum(x => x.Amount);
             }
-        }
-
-        private static T Copy<T>(T source) where T : new()
-        {
-            var copy = new T();
-            foreach (var property in typeof(T).GetProperties().Where(p => p.CanRead && p.CanWrite))
-            {
-                property.SetValue(copy, property.GetValue(source));
-            }
-
-            return copy;
         }
     }
 

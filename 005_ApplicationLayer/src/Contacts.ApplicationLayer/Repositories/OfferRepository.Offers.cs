@@ -129,7 +129,10 @@ namespace Contacts.ApplicationLayer.Repositories
             }
         }
 
-        private static Offer WithDependants(WorkingContext ctxt, Offer stored)
+        /// <summary>
+        /// Kopia oferty z jej kontaktem, statusem i pozycjami (oferty obu rodzajów).
+        /// </summary>
+        internal static Offer WithDependants(WorkingContext ctxt, Offer stored)
         {
             var offer = Copy(stored);
             offer.Contact = ctxt.DbContext.Set<Contact>().SingleOrDefault(x => x.ContactId == offer.ContactId);
@@ -368,7 +371,10 @@ namespace Contacts.ApplicationLayer.Repositories
 
         private static readonly MethodInfo MemberwiseCloneMethod = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
 
-        private static T Copy<T>(T row)
+        /// <summary>
+        /// Płytka kopia wiersza (jak odczyt z bazy: zmiany kopii nie zmieniają wiersza).
+        /// </summary>
+        internal static T Copy<T>(T row)
         {
             return (T)MemberwiseCloneMethod.Invoke(row, null);
         }
