@@ -15,6 +15,13 @@ namespace Contacts.ApplicationLayer.Repositories
     /// </summary>
     public class ContactsRepository : IContactsRepository
     {
+        private readonly ICalendarRepository _calendarRepository;
+
+        public ContactsRepository(ICalendarRepository calendarRepository)
+        {
+            _calendarRepository = calendarRepository;
+        }
+
         public int SaveContact(Contact contact)
         {
             using (var ctxt = new WorkingContext())
@@ -255,7 +262,7 @@ namespace Contacts.ApplicationLayer.Repositories
         {
             using (var ctxt = new WorkingContext())
             {
-                return ctxt.DbContext.Set<SchedulerActivity>().Where(x => x.Contacts.Any(c => c.ContactId == contactId)).ToList();
+                return _calendarRepository.GetSchedulerActivitiesQueryable(ctxt).Where(x => x.Contacts.Any(c => c.ContactId == contactId)).ToList();
             }
         }
     }
