@@ -1,5 +1,4 @@
-// Stand-in for DevExpress.Mvvm's DelegateCommand (the CRM's offer card-index filter window uses it) and the
-// DevExpress.XtraPrinting namespace the offer positions import (nothing of it is used).
+// Stand-in for DevExpress.Mvvm's DelegateCommand (the CRM's offer card-index filter window uses it).
 namespace DevExpress.Mvvm
 {
   using System;
@@ -23,12 +22,5 @@ namespace DevExpress.Mvvm
     public void Execute(object parameter) => execute();
 
     public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
-  }
-}
-
-namespace DevExpress.XtraPrinting
-{
-  internal static class NewOffersNamespaceMarker
-  {
   }
 }
