@@ -45,8 +45,8 @@ namespace Contacts.ApplicationLayer.Tests
         public OfferJobsTests()
         {
             var db = host.Db;
-            db.Set<VatRate>().Add(new VatRate { Id = Vat23, Value = 23 });
-            db.Set<VatRate>().Add(new VatRate { Id = Vat8, Value = 8 });
+            db.Set<VatRate>().Add(new VatRate { Id = Vat23, Value = 0.23 });
+            db.Set<VatRate>().Add(new VatRate { Id = Vat8, Value = 0.08 });
             db.Set<CatalogArticle>().Add(new CatalogArticle { Id = Tow, Code = "TOW1", Name = "Krzesło", ArticleType = ArticleType.Good, UnitOfMeasurement = "szt.", VatRateId = Vat23, NetPrices = { ['A'] = 100m, ['B'] = 90m } });
             db.Set<CatalogArticle>().Add(new CatalogArticle { Id = Usl, Code = "USL1", Name = "Montaż", ArticleType = ArticleType.Service, UnitOfMeasurement = "godz.", VatRateId = Vat8, NetPrices = { ['A'] = 50m } });
             db.Set<CatalogArticle>().Add(new CatalogArticle { Id = Zestaw, Code = "ZES1", Name = "Krzesło z montażem", ArticleType = ArticleType.Set, VatRateId = Vat23, SetArticlesIds = { Tow, Usl } });

@@ -74,7 +74,7 @@ namespace Contacts.Interfaces.Managers
       {
         foreach (var group in request.Positions.GroupBy(x => x.VatRateId))
         {
-          var rate = (decimal)(ctx.Set<VatRate>().FirstOrDefault(x => x.Id == group.Key)?.Value ?? 0);
+          var rate = OfferArticleCalculatorService.VatPercent(ctx, group.Key);
           var sum = group.Sum(x => x.Value) * request.CurrencyRate;
           var vat = request.IsGross ? Math.Round(sum * rate / (100 + rate), 2) : Math.Round(sum * rate / 100, 2);
           var net = request.IsGross ? Math.Round(sum, 2) - vat : Math.Round(sum, 2);
@@ -139,8 +139,14 @@ namespace Contacts.Interfaces.Managers
     {
       using (var ctx = new TradeDbContext())
       {
-        return (decimal)(ctx.Set<VatRate>().FirstOrDefault(x => x.Id == vatRateId)?.Value ?? 0);
+        return VatPercent(ctx, vatRateId);
       }
+    }
+
+    /// <summary>Stawka VAT w procentach (stawka w bazie jest ułamkiem, 0,23 dla 23%); 0 dla nieznanej.</summary>
+    internal static decimal VatPercent(TradeDbContext ctx, int vatRateId)
+    {
+      return (decimal)(ctx.Set<VatRate>().FirstOrDefault(x => x.Id == vatRateId)?.Value ?? 0) * 100;
     }
 
     public decimal CalculateCatalogPrice(decimal netPricePln, decimal vatRate, bool isGross, decimal? currencyRate)

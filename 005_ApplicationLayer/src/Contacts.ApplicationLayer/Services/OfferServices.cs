@@ -63,7 +63,7 @@ namespace Contacts.ApplicationLayer.ApplicationServices
         {
             using (var ctxt = new WorkingContext())
             {
-                return ctxt.DbContext.Set<VatRate>().Select(x => new VatRateDTO { Id = x.Id, Rate = (decimal)x.Value, Name = x.Value + "%" }).ToList();
+                return ctxt.DbContext.Set<VatRate>().Select(x => new VatRateDTO { Id = x.Id, Rate = (decimal)x.Value * 100, Name = ((decimal)x.Value * 100).ToString("0.##") + "%" }).ToList();
             }
         }
 
