@@ -274,15 +274,9 @@ namespace Lorvomex.Common.DAL
       return result;
     }
 
-    /// <summary>Żądania, które obsługuje ta część: odczyt ze złączeniami i polecenia budowane przez wtyczkę encji.</summary>
+    /// <summary>Żądania, które obsługuje ta część: polecenia budowane przez wtyczkę encji.</summary>
     private static bool ExecuteServed(CDALRequest request, CDALResult result)
     {
-      if (request.CommandName == null && request.ResultColumns != null && request.Joins.Length > 0)
-      {
-        result.ResultDataSet = JoinedRead(request);
-        return true;
-      }
-
       var plugin = DALFRegistration.ServingPlugin(request.Table?.TableName, request.CommandName);
       if (plugin == null)
       {
@@ -297,15 +291,19 @@ namespace Lorvomex.Common.DAL
       return true;
     }
 
-    /// <summary>Odczyt złączonych tabel bazy firmy (złączenia wewnętrzne po równości kolumn) do tabeli "LastJoinRead".</summary>
-    private static DataSet JoinedRead(CDALRequest request)
+    /// <summary>
+    /// Odczyt kolumn wynikowych (z aliasami) do tabeli "LastJoinRead": z tabeli bazy firmy pierwszej kolumny albo ze
+    /// złączonych tabel (złączenia wewnętrzne po równości kolumn).
+    /// </summary>
+    private static DataSet JoinRead(CDALRequest request)
     {
       var joins = request.Joins.Cast<CJoinCriteria>().ToList();
-      IEnumerable<Dictionary<string, DataRow>> rows = CompanyRows(joins[0].Left.TableName)
-        .Select(r => new Dictionary<string, DataRow> { { joins[0].Left.TableName, r } }).ToList();
+      var first = joins.Count > 0 ? joins[0].Left.TableName : request.ResultColumns[0].Column.Table.TableName;
+      IEnumerable<Dictionary<string, DataRow>> rows = Source(first, new CCondition[0])
+        .Select(r => new Dictionary<string, DataRow> { { first, r } }).ToList();
       foreach (var join in joins)
       {
-        rows = rows.SelectMany(joined => CompanyRows(join.Right.TableName)
+        rows = rows.SelectMany(joined => Source(join.Right.TableName, new CCondition[0])
             .Where(r => join.LeftColumns.Select((c, i) => joined[join.Left.TableName].Str(c.ColumnName) == r.Str(join.RightColumns[i].ColumnName)).All(equal => equal))
             .Select(r => new Dictionary<string, DataRow>(joined) { { join.Right.TableName, r } }))
           .ToList();
@@ -339,11 +337,6 @@ namespace Lorvomex.Common.DAL
       var dataSet = new DataSet();
       dataSet.Tables.Add(table);
       return dataSet;
-    }
-
-    private static IEnumerable<DataRow> CompanyRows(string tableName)
-    {
-      return CompanyDatabase.Current.Data.Tables.Contains(tableName) ? CompanyDatabase.Current.Data.Tables[tableName].Rows() : Enumerable.Empty<DataRow>();
     }
   }
 }

@@ -323,43 +323,6 @@ namespace Lorvomex.Common.DAL
       return CompanyDatabase.Current.Data.Tables[tableName].Rows().Where(r => conditions.All(c => c.Matches(r)));
     }
 
-    /// <summary>Odczyt kolumn wynikowych (z aliasami) do tabeli "LastJoinRead".</summary>
-    private static DataSet JoinRead(CDALRequest request)
-    {
-      if (request.Joins.Length > 0)
-      {
-        throw new NotSupportedException("Złączenia tabel nie są obsługiwane w bazie firmy w pamięci.");
-      }
-
-      var table = new DataTable("LastJoinRead");
-      foreach (var column in request.ResultColumns)
-      {
-        table.Columns.Add(column.Alias ?? column.Column.ColumnName, column.Column.DataType);
-      }
-
-      var rows = Source(request.ResultColumns[0].Column.Table.TableName, request.Conditions);
-      foreach (var order in request.OrderedColumns.Reverse())
-      {
-        rows = rows.OrderBy(r => r.Str(order.Column.ColumnName), StringComparer.Ordinal);
-      }
-
-      foreach (var source in rows)
-      {
-        var row = table.NewRow();
-        for (var i = 0; i < request.ResultColumns.Length; i++)
-        {
-          var value = source.Str(request.ResultColumns[i].Column.ColumnName);
-          row[i] = value == null ? DBNull.Value : Convert.ChangeType(value, table.Columns[i].DataType, System.Globalization.CultureInfo.InvariantCulture);
-        }
-
-        table.Rows.Add(row);
-      }
-
-      var dataSet = new DataSet();
-      dataSet.Tables.Add(table);
-      return dataSet;
-    }
-
     /// <summary>Odczyt wierszy do tabeli żądania (jak DataAdapter.Fill).</summary>
     private static DataSet Read(CDALRequest request)
     {
