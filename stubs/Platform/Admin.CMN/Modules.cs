@@ -2,7 +2,6 @@
 // .GetEnabledModules): the modules whose version is registered in the company database (table ModulesVersions).
 namespace Lorvomex.Common.Defs
 {
-  using System;
   using System.Collections.Generic;
   using System.Linq;
   using Lorvomex.Common.Company;
@@ -11,9 +10,7 @@ namespace Lorvomex.Common.Defs
   {
     public static IResult GetEnabledModules(out IEnumerable<IModuleDataBaseVersion> modules)
     {
-      modules = CompanyTables.Get("ModulesVersions", "Code", "Version").Rows()
-        .Select(r => (IModuleDataBaseVersion)new CModuleVersion(r.Str("Code"), new Version(r.Str("Version"))))
-        .ToList();
+      modules = Table.Rows().Select(r => (IModuleDataBaseVersion)FromRow(r)).ToList();
       return new CResult("GetEnabledModules");
     }
   }

@@ -5,17 +5,12 @@
 // answers here, so a question is answered "no" and a notice "OK", both printed.
 namespace Lorvomex.Common.Defs
 {
-  using System;
-  using System.Linq;
-  using Lorvomex.Common.Company;
-
   public static partial class FModulesVersions
   {
     public static IResult GetModuleVersionByCode(string code, out IModuleDataBaseVersion version)
     {
-      var row = CompanyTables.Get("ModulesVersions", "Code", "Version").Rows().FirstOrDefault(r => r.Str("Code") == code);
-      version = row == null ? null : new CModuleVersion(code, new Version(row.Str("Version")));
-      return row == null
+      version = Find(code);
+      return version == null
         ? new CResult("GetModuleVersionByCode").Add(new SCTException("Moduł {0} nie jest zainstalowany w bazie firmy.", code))
         : new CResult("GetModuleVersionByCode");
     }

@@ -77,6 +77,7 @@ namespace Lorvomex.Common.Defs
 {
   using System;
   using System.Collections.Generic;
+  using System.Data;
   using System.Linq;
   using Lorvomex.Common.Company;
 
@@ -111,16 +112,28 @@ namespace Lorvomex.Common.Defs
     /// <summary>Wersja systemu (aplikacji administracyjnej): ostatnia wersja, do której konwertuje się moduły.</summary>
     public static Version SystemVersion { get; set; } = new Version(26, 10);
 
+    internal static DataTable Table => CompanyTables.Get("ModulesVersions", "Code", "Version");
+
+    internal static CModuleVersion FromRow(DataRow row)
+    {
+      return row == null ? null : new CModuleVersion(row.Str("Code"), new Version(row.Str("Version")));
+    }
+
+    /// <summary>Wersja modułu o podanym kodzie zapisana w bazie firmy (null, gdy modułu nie ma).</summary>
+    internal static CModuleVersion Find(string code)
+    {
+      return FromRow(Table.Rows().FirstOrDefault(r => r.Str("Code") == code));
+    }
+
     public static IResult GetRegisteredModuleVersion(string code, Version systemVersion, out IRegisteredModuleVersion version)
     {
-      var row = CompanyTables.Get("ModulesVersions", "Code", "Version").Rows().FirstOrDefault(r => r.Str("Code") == code);
-      version = row == null ? null : new CModuleVersion(code, new Version(row.Str("Version")));
+      version = Find(code);
       return new CResult("GetRegisteredModuleVersion");
     }
 
     internal static IResult RegisterModuleVersion(string code, Version version)
     {
-      var table = CompanyTables.Get("ModulesVersions", "Code", "Version");
+      var table = Table;
       var row = table.Rows().FirstOrDefault(r => r.Str("Code") == code);
       if (row == null)
       {
@@ -135,7 +148,7 @@ namespace Lorvomex.Common.Defs
 
     internal static IResult UnregisterModuleVersion(string code)
     {
-      CompanyTables.Get("ModulesVersions", "Code", "Version").RemoveWhere(r => r.Str("Code") == code);
+      Table.RemoveWhere(r => r.Str("Code") == code);
       return new CResult("Usunięcie wersji modułu " + code);
     }
   }
