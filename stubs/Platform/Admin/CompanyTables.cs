@@ -125,6 +125,16 @@ namespace Lorvomex.Common.Company
       return table.Rows().Select(r => r.Int(column)).DefaultIfEmpty(0).Max() + 1;
     }
 
+    /// <summary>Dodaje wiersz o podanym guidzie (nowym, gdy pusty) i następnym wolnym kluczu liczbowym.</summary>
+    public static DataRow AddKeyed(this DataTable table, Guid guid)
+    {
+      var row = table.NewRow();
+      row.Set("Guid", guid == Guid.Empty ? Guid.NewGuid() : guid);
+      row.Set("IntId", table.NextId());
+      table.Rows.Add(row);
+      return row;
+    }
+
     public static void RemoveWhere(this DataTable table, Func<DataRow, bool> predicate)
     {
       foreach (var row in table.Rows().Where(predicate).ToList())

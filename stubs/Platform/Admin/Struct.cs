@@ -187,14 +187,8 @@ namespace Lorvomex.Common.StructTree.Struct
       }
 
       var table = Table;
-      var row = element.Id == null ? null : (element.Id.GuidId != Guid.Empty ? table.FindByGuid(element.Id.GuidId) : table.FindByInt(element.Id.IntId));
-      if (row == null)
-      {
-        row = table.NewRow();
-        row.Set("Guid", element.Id == null || element.Id.GuidId == Guid.Empty ? Guid.NewGuid() : element.Id.GuidId);
-        row.Set("IntId", table.NextId());
-        table.Rows.Add(row);
-      }
+      var row = (element.Id == null ? null : (element.Id.GuidId != Guid.Empty ? table.FindByGuid(element.Id.GuidId) : table.FindByInt(element.Id.IntId)))
+        ?? table.AddKeyed(element.Id?.GuidId ?? Guid.Empty);
 
       row.Set("ElementKind", kind.GuidOf("Guid"));
       row.Set("Shortcut", element.Shortcut);
@@ -337,14 +331,7 @@ namespace Lorvomex.Common.StructTree.Struct
     public static IResult Save(CClasificationDimension dimension)
     {
       var table = Table;
-      var row = table.FindByGuid(dimension.Id.GuidId);
-      if (row == null)
-      {
-        row = table.NewRow();
-        row.Set("Guid", dimension.Id.GuidId == Guid.Empty ? Guid.NewGuid() : dimension.Id.GuidId);
-        row.Set("IntId", table.NextId());
-        table.Rows.Add(row);
-      }
+      var row = table.FindByGuid(dimension.Id.GuidId) ?? table.AddKeyed(dimension.Id.GuidId);
 
       row.Set("Symbol", dimension.Symbol);
       row.Set("Name", dimension.Name);
@@ -603,14 +590,7 @@ namespace Lorvomex.Common.StructTree.Struct
     public static IResult SaveClasificationDef(IClasificationDef definition)
     {
       var table = Defs;
-      var row = table.FindByGuid(definition.Id.GuidId);
-      if (row == null)
-      {
-        row = table.NewRow();
-        row.Set("Guid", definition.Id.GuidId == Guid.Empty ? Guid.NewGuid() : definition.Id.GuidId);
-        row.Set("IntId", table.NextId());
-        table.Rows.Add(row);
-      }
+      var row = table.FindByGuid(definition.Id.GuidId) ?? table.AddKeyed(definition.Id.GuidId);
 
       var dimensions = DimensionEntries(row).ToDictionary(d => d.Item1);
       if (definition is CClasificationDef def)
@@ -652,14 +632,7 @@ namespace Lorvomex.Common.StructTree.Struct
         return result;
       }
 
-      if (row == null)
-      {
-        row = table.NewRow();
-        row.Set("Guid", clasification.Id.GuidId == Guid.Empty ? Guid.NewGuid() : clasification.Id.GuidId);
-        row.Set("IntId", table.NextId());
-        table.Rows.Add(row);
-      }
-
+      row = row ?? table.AddKeyed(clasification.Id.GuidId);
       row.Set("Definition", definition.GuidOf("Guid"));
       row.Set("Name", clasification.Name);
       row.Set("Description", clasification.Description);
@@ -746,13 +719,10 @@ namespace Lorvomex.Common.StructTree.Struct
       var row = table.Rows().FirstOrDefault(r => r.Str("Name") == name);
       if (row == null)
       {
-        row = table.NewRow();
-        row.Set("Guid", Guid.NewGuid());
-        row.Set("IntId", table.NextId());
+        row = table.AddKeyed(Guid.NewGuid());
         row.Set("Name", name);
         row.Set("Type", type.FullName);
         row.Set("Description", description);
-        table.Rows.Add(row);
       }
 
       id = new CIdentifier(row.Int("IntId"), row.GuidOf("Guid"));
@@ -790,13 +760,10 @@ namespace Lorvomex.Common.StructTree.Struct
       }
 
       var table = Scalars;
-      var row = table.NewRow();
-      row.Set("Guid", Guid.NewGuid());
-      row.Set("IntId", table.NextId());
+      var row = table.AddKeyed(Guid.NewGuid());
       row.Set("GroupId", groupId.IntId);
       row.Set("Value", value);
       row.Set("Date", date.ToString("s", CultureInfo.InvariantCulture));
-      table.Rows.Add(row);
       id = new CIdentifier(row.Int("IntId"), row.GuidOf("Guid"));
       return new CResult("AddScalar2Group");
     }
@@ -852,14 +819,7 @@ namespace Lorvomex.Common.StructTree.Tree
     public static IResult SaveTree(ITree tree)
     {
       var table = Table;
-      var row = table.FindByGuid(tree.Id.GuidId);
-      if (row == null)
-      {
-        row = table.NewRow();
-        row.Set("Guid", tree.Id.GuidId == Guid.Empty ? Guid.NewGuid() : tree.Id.GuidId);
-        row.Set("IntId", table.NextId());
-        table.Rows.Add(row);
-      }
+      var row = table.FindByGuid(tree.Id.GuidId) ?? table.AddKeyed(tree.Id.GuidId);
 
       row.Set("Name", tree.Name);
       tree.Id = new CIdentifier(row.Int("IntId"), row.GuidOf("Guid"));

@@ -141,13 +141,10 @@ namespace Lorvomex.Common.Users
       var row = table.FindByGuid(guid);
       if (row == null)
       {
-        row = table.NewRow();
-        row.Set("Guid", guid == Guid.Empty ? Guid.NewGuid() : guid);
-        row.Set("IntId", table.NextId());
+        row = table.AddKeyed(guid);
         row.Set("Name", name);
         row.Set("Shortcut", shortcut);
         row.Set("Owner", owner);
-        table.Rows.Add(row);
       }
 
       return row;
@@ -202,14 +199,7 @@ namespace Lorvomex.Common.Users
     internal static DataRow Store(IOperation operation, Guid elementKind)
     {
       var table = Table;
-      var row = Find(operation.Id) ?? FindByShortcut(operation.Shortcut);
-      if (row == null)
-      {
-        row = table.NewRow();
-        row.Set("Guid", operation.Id == null || operation.Id.GuidId == Guid.Empty ? Guid.NewGuid() : operation.Id.GuidId);
-        row.Set("IntId", table.NextId());
-        table.Rows.Add(row);
-      }
+      var row = Find(operation.Id) ?? FindByShortcut(operation.Shortcut) ?? table.AddKeyed(operation.Id?.GuidId ?? Guid.Empty);
 
       row.Set("Shortcut", operation.Shortcut);
       row.Set("Name", operation.Name);
@@ -448,14 +438,7 @@ namespace Lorvomex.Common.Users
     public static IResult SaveRole(IRole role)
     {
       var table = Table;
-      var row = table.FindByGuid(role.Id.GuidId);
-      if (row == null)
-      {
-        row = table.NewRow();
-        row.Set("Guid", role.Id.GuidId == Guid.Empty ? Guid.NewGuid() : role.Id.GuidId);
-        row.Set("IntId", table.NextId());
-        table.Rows.Add(row);
-      }
+      var row = table.FindByGuid(role.Id.GuidId) ?? table.AddKeyed(role.Id.GuidId);
 
       row.Set("Name", role.Name);
       row.Set("Description", role.Description);
