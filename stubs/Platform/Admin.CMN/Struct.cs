@@ -57,7 +57,7 @@ namespace Lorvomex.Common.StructTree.Struct
       dict = null;
       if (row != null && row.Bool("IsDict"))
       {
-        var read = new CDict { Id = new CIdentifier(row.Int("IntId"), row.GuidOf("Guid")), Name = row.Str("Name"), Shortcut = row.Str("Shortcut") };
+        var read = FromRow(row);
         foreach (var line in (row.Str("DictAttributes") ?? string.Empty).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
         {
           var fields = line.Split('\t');

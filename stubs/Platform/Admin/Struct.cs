@@ -104,10 +104,14 @@ namespace Lorvomex.Common.StructTree.Struct
       return row != null && row.Bool("IsDict") ? row : null;
     }
 
+    internal static CDict FromRow(DataRow row)
+    {
+      return row == null ? null : new CDict { Id = new CIdentifier(row.Int("IntId"), row.GuidOf("Guid")), Name = row.Str("Name"), Shortcut = row.Str("Shortcut") };
+    }
+
     public static IResult GetDictByGuid(Guid guid, out IDict dict)
     {
-      var row = Find(guid);
-      dict = row == null ? null : new CDict { Id = new CIdentifier(row.Int("IntId"), row.GuidOf("Guid")), Name = row.Str("Name"), Shortcut = row.Str("Shortcut") };
+      dict = FromRow(Find(guid));
       return new CResult("GetDictByGuid");
     }
 
