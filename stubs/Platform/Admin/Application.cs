@@ -26,21 +26,22 @@ namespace Lorvomex.Common.Application
     public static IList<IResult> LogOnFirm(string user)
     {
       CurrentUser = user;
-      return Raise(FirmLoggedOn);
+      return Raise(FirmLoggedOn, EventArgs.Empty);
     }
 
     public static IList<IResult> LogOffFirm()
     {
-      var results = Raise(FirmLoggedOff);
+      var results = Raise(FirmLoggedOff, EventArgs.Empty);
       CurrentUser = null;
       return results;
     }
 
-    private static IList<IResult> Raise(ResultEventHandler<EventArgs> handlers)
+    /// <summary>Wywołuje zdarzenie u każdego subskrybenta i zbiera ich wyniki.</summary>
+    internal static IList<IResult> Raise<T>(ResultEventHandler<T> handlers, T args)
     {
       return (handlers?.GetInvocationList() ?? new Delegate[0])
-        .Cast<ResultEventHandler<EventArgs>>()
-        .Select(h => h(null, EventArgs.Empty))
+        .Cast<ResultEventHandler<T>>()
+        .Select(h => h(null, args))
         .ToList();
     }
   }
@@ -79,6 +80,7 @@ namespace Lorvomex.Common.Defs
   using System.Collections.Generic;
   using System.Data;
   using System.Linq;
+  using Lorvomex.Common.Application;
   using Lorvomex.Common.Company;
 
   public partial class StartingDBAndCompanyUpgradeEventArgs : EventArgs
@@ -98,11 +100,7 @@ namespace Lorvomex.Common.Defs
     /// <summary>Początek konwersji bazy i firmy: zdarzenie dla modułów (moduły do konwersji i ich wersje w bazie).</summary>
     public static IList<IResult> StartDBAndCompanyUpgrade(IDictionary<string, IModuleDataBaseVersion> modulesToUpgrade)
     {
-      var args = new StartingDBAndCompanyUpgradeEventArgs(modulesToUpgrade);
-      return (StartingDBAndCompanyUpgrade?.GetInvocationList() ?? new Delegate[0])
-        .Cast<ResultEventHandler<StartingDBAndCompanyUpgradeEventArgs>>()
-        .Select(h => h(null, args))
-        .ToList();
+      return FApplication.Raise(StartingDBAndCompanyUpgrade, new StartingDBAndCompanyUpgradeEventArgs(modulesToUpgrade));
     }
   }
 
