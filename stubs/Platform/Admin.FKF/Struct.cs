@@ -47,13 +47,9 @@ namespace Lorvomex.Common.StructTree.Struct
       table.Columns.Add(ClasificationElementIdColumnName, typeof(string));
       var dimensions = new Dictionary<Guid, DataColumn>();
       var definition = Defs.FindByGuid(row.GuidOf("Definition"));
-      foreach (var entry in definition == null ? new List<Tuple<Guid, int, bool>>() : DimensionEntries(definition))
+      foreach (var dimension in definition == null ? Enumerable.Empty<CClasificationDimension>() : Dimensions(definition))
       {
-        var dimension = FDimensions.FromRow(FDimensions.Table.FindByGuid(entry.Item1));
-        if (dimension != null)
-        {
-          dimensions[entry.Item1] = table.Columns.Add(DimColumnName(dimension.Symbol), dimension.DimCLRType ?? typeof(string));
-        }
+        dimensions[dimension.Id.GuidId] = table.Columns.Add(DimColumnName(dimension.Symbol), dimension.DimCLRType ?? typeof(string));
       }
 
       var records = CompanyTables.Get("ClasifiedRecords", "Clasification", "Record", "Dimension", "Value").Rows()

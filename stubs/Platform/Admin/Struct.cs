@@ -504,6 +504,21 @@ namespace Lorvomex.Common.StructTree.Struct
         .ToList();
     }
 
+    /// <summary>Wymiary definicji z kolejnością i aktywnością zapisanymi w definicji (wymiary usunięte są pomijane).</summary>
+    internal static IEnumerable<CClasificationDimension> Dimensions(DataRow def)
+    {
+      foreach (var entry in DimensionEntries(def))
+      {
+        var dimension = FDimensions.FromRow(FDimensions.Table.FindByGuid(entry.Item1));
+        if (dimension != null)
+        {
+          dimension.DimOrder = entry.Item2;
+          dimension.DimActive = entry.Item3;
+          yield return dimension;
+        }
+      }
+    }
+
     private static IList<IIdentifier> Ids(DataTable table, IEnumerable<Guid> guids)
     {
       return table.Rows().Where(r => guids.Contains(r.GuidOf("Guid"))).Select(r => (IIdentifier)new CIdentifier(r.Int("IntId"), r.GuidOf("Guid"))).ToList();
@@ -538,17 +553,7 @@ namespace Lorvomex.Common.StructTree.Struct
         Owner = row.Str("Owner"),
         BIDimsMaxCount = (byte)row.Int("BIDimsMaxCount")
       };
-      foreach (var entry in DimensionEntries(row))
-      {
-        var dimension = FDimensions.FromRow(FDimensions.Table.FindByGuid(entry.Item1));
-        if (dimension != null)
-        {
-          dimension.DimOrder = entry.Item2;
-          dimension.DimActive = entry.Item3;
-          def.ClasificationDimensions.Add(dimension);
-        }
-      }
-
+      def.ClasificationDimensions.AddRange(Dimensions(row));
       definition = def;
       return new CResult("GetClasificationDef");
     }
