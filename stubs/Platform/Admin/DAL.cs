@@ -294,13 +294,12 @@ namespace Lorvomex.Common.DAL
         }
         else
         {
-          var plugin = DALFRegistration.Plugins.FirstOrDefault(p => p.TryGetLocalCommand(request.CommandName, out _));
-          if (plugin == null)
+          string text = null;
+          if (!DALFRegistration.Plugins.Any(p => p.TryGetLocalCommand(request.CommandName, out text)))
           {
             throw new SCTException("Nie odnaleziono polecenia \"{0}\".", request.CommandName);
           }
 
-          plugin.TryGetLocalCommand(request.CommandName, out var text);
           var parameters = string.Join(" ", request.Parameters);
           CompanyDatabase.Current.Record("LocalCommands", request.CommandName, parameters.Length == 0 ? text : text + " -- " + parameters);
         }
