@@ -8,6 +8,7 @@ namespace Lorvomex.Common.Company
   using System.Data;
   using System.Globalization;
   using System.Linq;
+  using Lorvomex.Common.Defs;
 
   internal static class CompanyTables
   {
@@ -117,6 +118,17 @@ namespace Lorvomex.Common.Company
     public static DataRow FindByInt(this DataTable table, int id, string column = "IntId")
     {
       return table.Rows().FirstOrDefault(r => r.Int(column) == id);
+    }
+
+    /// <summary>Wiersz o identyfikatorze: po guidzie, a gdy go nie ma - po kluczu liczbowym (null dla pustego).</summary>
+    public static DataRow FindById(this DataTable table, IIdentifier id)
+    {
+      if (CIdentifier.IsNullOrEmpty(id))
+      {
+        return null;
+      }
+
+      return id.GuidId != Guid.Empty ? table.FindByGuid(id.GuidId) : table.FindByInt(id.IntId);
     }
 
     /// <summary>Następny wolny klucz liczbowy tabeli (jak kolumna IDENTITY).</summary>

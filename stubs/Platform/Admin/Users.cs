@@ -126,12 +126,7 @@ namespace Lorvomex.Common.Users
 
     internal static DataRow Find(IIdentifier id)
     {
-      if (CIdentifier.IsNullOrEmpty(id))
-      {
-        return null;
-      }
-
-      return id.GuidId != Guid.Empty ? Table.FindByGuid(id.GuidId) : Table.FindByInt(id.IntId);
+      return Table.FindById(id);
     }
 
     /// <summary>Rodzaj elementu o podanym guidzie; tworzy go, gdy go nie ma.</summary>
@@ -182,12 +177,7 @@ namespace Lorvomex.Common.Users
 
     internal static DataRow Find(IIdentifier id)
     {
-      if (CIdentifier.IsNullOrEmpty(id))
-      {
-        return null;
-      }
-
-      return id.GuidId != Guid.Empty ? Table.FindByGuid(id.GuidId) : Table.FindByInt(id.IntId);
+      return Table.FindById(id);
     }
 
     internal static DataRow FindByShortcut(string shortcut)
