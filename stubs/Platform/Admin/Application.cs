@@ -26,21 +26,22 @@ namespace Lorvomex.Common.Application
     public static IList<IResult> LogOnFirm(string user)
     {
       CurrentUser = user;
-      return Raise(FirmLoggedOn);
+      return Raise(FirmLoggedOn, EventArgs.Empty);
     }
 
     public static IList<IResult> LogOffFirm()
     {
-      var results = Raise(FirmLoggedOff);
+      var results = Raise(FirmLoggedOff, EventArgs.Empty);
       CurrentUser = null;
       return results;
     }
 
-    private static IList<IResult> Raise(ResultEventHandler<EventArgs> handlers)
+    /// <summary>Wywołuje zdarzenie u każdego subskrybenta i zbiera ich wyniki.</summary>
+    internal static IList<IResult> Raise<T>(ResultEventHandler<T> handlers, T args)
     {
       return (handlers?.GetInvocationList() ?? new Delegate[0])
-        .Cast<ResultEventHandler<EventArgs>>()
-        .Select(h => h(null, EventArgs.Empty))
+        .Cast<ResultEventHandler<T>>()
+        .Select(h => h(null, args))
         .ToList();
     }
   }
@@ -77,7 +78,9 @@ namespace Lorvomex.Common.Defs
 {
   using System;
   using System.Collections.Generic;
+  using System.Data;
   using System.Linq;
+  using Lorvomex.Common.Application;
   using Lorvomex.Common.Company;
 
   public partial class StartingDBAndCompanyUpgradeEventArgs : EventArgs
@@ -97,11 +100,7 @@ namespace Lorvomex.Common.Defs
     /// <summary>Początek konwersji bazy i firmy: zdarzenie dla modułów (moduły do konwersji i ich wersje w bazie).</summary>
     public static IList<IResult> StartDBAndCompanyUpgrade(IDictionary<string, IModuleDataBaseVersion> modulesToUpgrade)
     {
-      var args = new StartingDBAndCompanyUpgradeEventArgs(modulesToUpgrade);
-      return (StartingDBAndCompanyUpgrade?.GetInvocationList() ?? new Delegate[0])
-        .Cast<ResultEventHandler<StartingDBAndCompanyUpgradeEventArgs>>()
-        .Select(h => h(null, args))
-        .ToList();
+      return FApplication.Raise(StartingDBAndCompanyUpgrade, new StartingDBAndCompanyUpgradeEventArgs(modulesToUpgrade));
     }
   }
 
@@ -111,16 +110,28 @@ namespace Lorvomex.Common.Defs
     /// <summary>Wersja systemu (aplikacji administracyjnej): ostatnia wersja, do której konwertuje się moduły.</summary>
     public static Version SystemVersion { get; set; } = new Version(26, 10);
 
+    internal static DataTable Table => CompanyTables.Get("ModulesVersions", "Code", "Version");
+
+    internal static CModuleVersion FromRow(DataRow row)
+    {
+      return row == null ? null : new CModuleVersion(row.Str("Code"), new Version(row.Str("Version")));
+    }
+
+    /// <summary>Wersja modułu o podanym kodzie zapisana w bazie firmy (null, gdy modułu nie ma).</summary>
+    internal static CModuleVersion Find(string code)
+    {
+      return FromRow(Table.Rows().FirstOrDefault(r => r.Str("Code") == code));
+    }
+
     public static IResult GetRegisteredModuleVersion(string code, Version systemVersion, out IRegisteredModuleVersion version)
     {
-      var row = CompanyTables.Get("ModulesVersions", "Code", "Version").Rows().FirstOrDefault(r => r.Str("Code") == code);
-      version = row == null ? null : new CModuleVersion(code, new Version(row.Str("Version")));
+      version = Find(code);
       return new CResult("GetRegisteredModuleVersion");
     }
 
     internal static IResult RegisterModuleVersion(string code, Version version)
     {
-      var table = CompanyTables.Get("ModulesVersions", "Code", "Version");
+      var table = Table;
       var row = table.Rows().FirstOrDefault(r => r.Str("Code") == code);
       if (row == null)
       {
@@ -135,7 +146,7 @@ namespace Lorvomex.Common.Defs
 
     internal static IResult UnregisterModuleVersion(string code)
     {
-      CompanyTables.Get("ModulesVersions", "Code", "Version").RemoveWhere(r => r.Str("Code") == code);
+      Table.RemoveWhere(r => r.Str("Code") == code);
       return new CResult("Usunięcie wersji modułu " + code);
     }
   }

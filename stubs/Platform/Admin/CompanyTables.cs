@@ -8,6 +8,7 @@ namespace Lorvomex.Common.Company
   using System.Data;
   using System.Globalization;
   using System.Linq;
+  using Lorvomex.Common.Defs;
 
   internal static class CompanyTables
   {
@@ -119,10 +120,31 @@ namespace Lorvomex.Common.Company
       return table.Rows().FirstOrDefault(r => r.Int(column) == id);
     }
 
+    /// <summary>Wiersz o identyfikatorze: po guidzie, a gdy go nie ma - po kluczu liczbowym (null dla pustego).</summary>
+    public static DataRow FindById(this DataTable table, IIdentifier id)
+    {
+      if (CIdentifier.IsNullOrEmpty(id))
+      {
+        return null;
+      }
+
+      return id.GuidId != Guid.Empty ? table.FindByGuid(id.GuidId) : table.FindByInt(id.IntId);
+    }
+
     /// <summary>Następny wolny klucz liczbowy tabeli (jak kolumna IDENTITY).</summary>
     public static int NextId(this DataTable table, string column = "IntId")
     {
       return table.Rows().Select(r => r.Int(column)).DefaultIfEmpty(0).Max() + 1;
+    }
+
+    /// <summary>Dodaje wiersz o podanym guidzie (nowym, gdy pusty) i następnym wolnym kluczu liczbowym.</summary>
+    public static DataRow AddKeyed(this DataTable table, Guid guid)
+    {
+      var row = table.NewRow();
+      row.Set("Guid", guid == Guid.Empty ? Guid.NewGuid() : guid);
+      row.Set("IntId", table.NextId());
+      table.Rows.Add(row);
+      return row;
     }
 
     public static void RemoveWhere(this DataTable table, Func<DataRow, bool> predicate)

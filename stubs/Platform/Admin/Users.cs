@@ -126,12 +126,7 @@ namespace Lorvomex.Common.Users
 
     internal static DataRow Find(IIdentifier id)
     {
-      if (CIdentifier.IsNullOrEmpty(id))
-      {
-        return null;
-      }
-
-      return id.GuidId != Guid.Empty ? Table.FindByGuid(id.GuidId) : Table.FindByInt(id.IntId);
+      return Table.FindById(id);
     }
 
     /// <summary>Rodzaj elementu o podanym guidzie; tworzy go, gdy go nie ma.</summary>
@@ -141,13 +136,10 @@ namespace Lorvomex.Common.Users
       var row = table.FindByGuid(guid);
       if (row == null)
       {
-        row = table.NewRow();
-        row.Set("Guid", guid == Guid.Empty ? Guid.NewGuid() : guid);
-        row.Set("IntId", table.NextId());
+        row = table.AddKeyed(guid);
         row.Set("Name", name);
         row.Set("Shortcut", shortcut);
         row.Set("Owner", owner);
-        table.Rows.Add(row);
       }
 
       return row;
@@ -185,12 +177,7 @@ namespace Lorvomex.Common.Users
 
     internal static DataRow Find(IIdentifier id)
     {
-      if (CIdentifier.IsNullOrEmpty(id))
-      {
-        return null;
-      }
-
-      return id.GuidId != Guid.Empty ? Table.FindByGuid(id.GuidId) : Table.FindByInt(id.IntId);
+      return Table.FindById(id);
     }
 
     internal static DataRow FindByShortcut(string shortcut)
@@ -202,14 +189,7 @@ namespace Lorvomex.Common.Users
     internal static DataRow Store(IOperation operation, Guid elementKind)
     {
       var table = Table;
-      var row = Find(operation.Id) ?? FindByShortcut(operation.Shortcut);
-      if (row == null)
-      {
-        row = table.NewRow();
-        row.Set("Guid", operation.Id == null || operation.Id.GuidId == Guid.Empty ? Guid.NewGuid() : operation.Id.GuidId);
-        row.Set("IntId", table.NextId());
-        table.Rows.Add(row);
-      }
+      var row = Find(operation.Id) ?? FindByShortcut(operation.Shortcut) ?? table.AddKeyed(operation.Id?.GuidId ?? Guid.Empty);
 
       row.Set("Shortcut", operation.Shortcut);
       row.Set("Name", operation.Name);
@@ -448,14 +428,7 @@ namespace Lorvomex.Common.Users
     public static IResult SaveRole(IRole role)
     {
       var table = Table;
-      var row = table.FindByGuid(role.Id.GuidId);
-      if (row == null)
-      {
-        row = table.NewRow();
-        row.Set("Guid", role.Id.GuidId == Guid.Empty ? Guid.NewGuid() : role.Id.GuidId);
-        row.Set("IntId", table.NextId());
-        table.Rows.Add(row);
-      }
+      var row = table.FindByGuid(role.Id.GuidId) ?? table.AddKeyed(role.Id.GuidId);
 
       row.Set("Name", role.Name);
       row.Set("Description", role.Description);
