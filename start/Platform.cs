@@ -38,7 +38,6 @@ namespace Forte.Start
 
     private void RegisterPlatformServices()
     {
-      FTemporaryOnlineLicencing.Settings.Online = Settings.OnlineLicencing;
       Container.RegisterInstance<IModulesContainer>(ModulesContainer);
       Container.RegisterInstance<ILicencesAdminApp>(new LicencesAdminApp());
       Container.RegisterInstance<IRuntimeContext>(new RuntimeContext());
