@@ -1,22 +1,14 @@
-using System;
-using System.Linq;
-using Contacts.ApplicationLayer;
+using System.IO;
 using Contacts.BusinessLayer.Model;
-using Contacts.Interfaces.Managers;
+using Forte.Start;
 using Lorvomex.Common.Company;
 using PrilaDex.App.Interfaces.BasUpdate;
 using PrilaDex.Common.Application;
 using PrilaDex.Common.Interfaces;
-using PrilaDex.Handel.ApplicationLayer;
-using PrilaDex.Common.Licencing;
-using PrilaDex.Company.Interfaces.Services;
 using PrilaDex.Handel.Dal;
-using PrilaDex.Handel.Interfaces.Services.Documents;
 using PrilaDex.HandelBusinessLayer.Entities;
 using PrilaDex.Users.Interfaces.DTO;
-using PrilaDex.Users.Interfaces.Services;
 using Prism.Events;
-using Prism.Ioc;
 using Unity;
 using Xunit;
 
@@ -25,31 +17,18 @@ using Xunit;
 namespace Contacts.ApplicationLayer.Tests
 {
     /// <summary>
-    /// Kontener jak na starcie programu (usługi platformy + moduł Contacts) nad pustą bazą firmy z użytkownikami,
-    /// kontrahentem i działami.
+    /// Program uruchomiony jak na starcie (Forte.Start.Shell, linia TALSAZO) nad pustą bazą firmy z użytkownikami,
+    /// kontrahentem i działami; zalogowany użytkownik jan.
     /// </summary>
     public class ContactsHost
     {
         public ContactsHost()
         {
             CompanyDatabase.Current = new CompanyDatabase();
-            Container = new UnityContainer();
-            Container.RegisterInstance(Container);
-            Container.RegisterInstance<IEventAggregator>(Events);
-            var login = new LoginService();
-            login.LogOn(new User { Id = 1, Login = "jan" });
-            Container.RegisterInstance<ILoginService>(login);
-            Container.RegisterInstance<IShowMessage>(Messages);
-            Container.RegisterInstance<IModuleLicence>(new ModuleLicence());
-            Container.RegisterInstance<IBasUpdateSubscription>(BasUpdate);
-            Container.RegisterInstance<ICompanyDataService>(new CompanyDataService());
-            Container.RegisterInstance<IDocumentNoticesService>(new DocumentNoticesService());
-            Container.RegisterInstance<IDocumentAttachmentsService>(new DocumentAttachmentsService());
-            Container.RegisterInstance<IVatCalculator>(new VatCalculator());
-            Container.RegisterInstance<ICurrencyManager>(new CurrencyManager());
-            Container.RegisterInstance<IOfferArticleCalculatorService>(new OfferArticleCalculatorService());
-            TradeDocumentsPlatform.Register(Container);
-            new ContactsModule().RegisterTypes(new UnityContainerExtension(Container));
+            Shell = new Shell(new Settings { ProductLine = "TALSAZO", OnlineLicencing = true }, Output);
+            Shell.Start();
+            Container = Shell.Container;
+            Shell.LoginService.LogOn(new User { Id = 1, Login = "jan" });
 
             var db = Db;
             db.Set<UserTeleContact>().Add(new UserTeleContact { Id = 1, LoginName = "jan", IsActive = true });
@@ -60,13 +39,17 @@ namespace Contacts.ApplicationLayer.Tests
             db.Set<UserDepartment>().Add(new UserDepartment { UserId = 1, DepartmentId = 1, IsDefault = true });
         }
 
+        public StringWriter Output { get; } = new StringWriter();
+
+        public Shell Shell { get; }
+
         public IUnityContainer Container { get; }
 
-        public EventAggregator Events { get; } = new EventAggregator();
+        public IEventAggregator Events => Container.Resolve<IEventAggregator>();
 
-        public BasUpdateSubscription BasUpdate { get; } = new BasUpdateSubscription();
+        public BasUpdateSubscription BasUpdate => (BasUpdateSubscription)Container.Resolve<IBasUpdateSubscription>();
 
-        public ShowMessageService Messages { get; } = new ShowMessageService(null);
+        public ShowMessageService Messages => (ShowMessageService)Container.Resolve<IShowMessage>();
 
         public TradeDbContext Db => new WorkingContext().DbContext;
 
