@@ -8,7 +8,7 @@ namespace Forte.Start
   using System.Windows.Input;
   using PrilaDex.App.Interfaces;
   using PrilaDex.App.Interfaces.DynamicDataAccess;
-  using PrilaDex.Common.Controls.Helpers;
+  using PrilaDex.Common.Controls;
   using PrilaDex.Common.Interfaces.CardIndex;
   using PrilaDex.Common.Module.Helpers;
   using Unity;
@@ -16,7 +16,8 @@ namespace Forte.Start
   /// <summary>
   /// Polecenia powłoki: nav (pozycje nawigacji), open ŚCIEŻKA (kliknięcie pozycji; otwarta kartoteka pokazuje swoje wiersze),
   /// commands (przyciski kartotek z ich menu, polecenia powłoki i operacje menu kartotek) i run, jak kliknięcie:
-  /// run NAZWA [ID] - polecenie powłoki albo operacja menu "Kartoteka:Grupa~/!Operacja" dla dokumentu o identyfikatorze ID;
+  /// run NAZWA [ID] - polecenie powłoki albo operacja menu "Kartoteka:Grupa~/!Operacja" dla dokumentu o identyfikatorze ID
+  /// (polecenie przycisku kartoteki przychodzi z siatki jej źródła, bez zaznaczenia);
   /// run TEKST [NUMERY WIERSZY] - przycisk kartoteki (albo pozycja jego menu) przy zaznaczonych wierszach jej źródła.
   /// </summary>
   public partial class Shell
@@ -74,7 +75,9 @@ namespace Forte.Start
         {
           var command = named.First(c => string.Equals(c.Item1, string.Join(" ", args.Take(count)), StringComparison.OrdinalIgnoreCase));
           var argument = args.Skip(count).FirstOrDefault();
-          var parameter = command.Item3 == null ? new CardIndexCommandParam() : new CardIndexOperationCommandParam(command.Item3);
+          var plugin = CardIndexCommandPlugins.Of(Container).Plugins.FirstOrDefault(p => p.Command == command.Item2);
+          var commandGrid = plugin == null ? null : Grid(plugin.DtoType, new int[0]);
+          var parameter = command.Item3 == null ? new CardIndexCommandParam(commandGrid) : new CardIndexOperationCommandParam(command.Item3, commandGrid);
           parameter.CurrentItem = argument;
           if (int.TryParse(argument, out var id))
           {
@@ -83,7 +86,12 @@ namespace Forte.Start
             parameter.SetSources(new object[] { id });
           }
 
-          RunCommand(command.Item1, command.Item2, parameter);
+          RunCommand(command.Item1, command.Item2, parameter, commandGrid);
+          if (commandGrid != null)
+          {
+            Print("Zaznaczonych wierszy: " + commandGrid.SelectedRowsCount);
+          }
+
           return;
         }
 
@@ -96,23 +104,31 @@ namespace Forte.Start
           return;
         }
 
-        var sourceType = typeof(ICardIndexQueryableSource<>).MakeGenericType(found.Item1);
-        var source = Container.Resolve(sourceType);
-        var grid = new CardIndexGrid(() => (IEnumerable)sourceType.GetProperty("Query").GetValue(source));
-        grid.Select(rows);
-        for (var i = 0; i < grid.Rows.Count; i++)
-        {
-          Print((grid.Selected.Contains(grid.Rows[i]) ? " [x] " : " [ ] ") + (i + 1) + ". " + RowText(grid.Rows[i], null));
-        }
-
-        RunCommand(name, found.Item2, found.Item3 == null ? new CardIndexCommandParam(grid) : new CardIndexOperationCommandParam(found.Item3, grid));
+        var grid = Grid(found.Item1, rows);
+        RunCommand(name, found.Item2, found.Item3 == null ? new CardIndexCommandParam(grid) : new CardIndexOperationCommandParam(found.Item3, grid), grid);
         Print("Zaznaczonych wierszy: " + grid.SelectedRowsCount);
       };
     }
 
-    private void RunCommand(string name, ICommand command, CardIndexCommandParam parameter)
+    /// <summary>Siatka kartoteki wierszy podanego typu (wiersze jej źródła) z zaznaczonymi wierszami o podanych numerach.</summary>
+    private CardIndexControl Grid(Type rowType, IEnumerable<int> rows)
     {
-      Print(Container.Resolve<ShellNavigator>().Execute(command, parameter)
+      var sourceType = typeof(ICardIndexQueryableSource<>).MakeGenericType(rowType);
+      var source = Container.Resolve(sourceType);
+      var grid = new CardIndexControl(() => (IEnumerable)sourceType.GetProperty("Query").GetValue(source));
+      grid.Select(rows);
+      for (var i = 0; i < grid.Rows.Count; i++)
+      {
+        Print((grid.SelectedRows.Contains(grid.Rows[i]) ? " [x] " : " [ ] ") + (i + 1) + ". " + RowText(grid.Rows[i], null));
+      }
+
+      return grid;
+    }
+
+    /// <summary>Uruchamia polecenie jak kliknięcie: nadawcą jest siatka kartoteki, z której przyszło (bez niej powłoka).</summary>
+    private void RunCommand(string name, ICommand command, CardIndexCommandParam parameter, CardIndexControl grid)
+    {
+      Print(Container.Resolve<ShellNavigator>().Execute(command, parameter, grid)
         ? "Polecenie " + name + " wykonane."
         : "Polecenie " + name + " jest niedostępne.");
     }

@@ -8,7 +8,7 @@ namespace Lorvomex.Business.Cloud.Module.Tests
   using Lorvomex.Common.Company;
   using Lorvomex.PL.Common.eArchive.API;
   using PrilaDex.App.Interfaces;
-  using PrilaDex.Common.Controls.Helpers;
+  using PrilaDex.Common.Controls;
   using PrilaDex.Common.Interfaces;
   using PrilaDex.Common.Interfaces.CardIndex;
   using PrilaDex.Common.Interfaces.DynamicDialogs;
@@ -88,7 +88,7 @@ namespace Lorvomex.Business.Cloud.Module.Tests
     {
       var shell = Start("TALSAZO", "logon ADAM\n");
       var command = CardIndexCommandPlugins.Of(shell.Container).Plugins.Single(p => p.CommandText == "Zapisz do bufora").Command;
-      var grid = new CardIndexGrid(() => new object[] { "nie wiersz KSeF" });
+      var grid = new CardIndexControl(() => new object[] { "nie wiersz KSeF" });
       grid.SelectAll();
 
       Assert.True(Get<ShellNavigator>(shell).Execute(command, new CardIndexCommandParam(grid)));

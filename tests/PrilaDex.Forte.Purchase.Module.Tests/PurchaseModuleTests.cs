@@ -135,6 +135,14 @@ namespace PrilaDex.Forte.Purchase.Module.Tests
       Assert.Equal(new object[] { 1, 2, 3 }, grid.SelectedRows);
     }
 
+    [Fact]
+    public void StartHandsTheGridUtilitiesThePurchaseGrid()
+    {
+      Run("run PurchaseUICommands.ReverseSelection");
+
+      Assert.Contains("Zaznaczonych wierszy: 2", output.ToString());
+    }
+
     private ICardIndexQueryableSource<PurchaseCardIndexDTO> PurchaseSource()
     {
       return shell.Container.Resolve<ICardIndexQueryableSource<PurchaseCardIndexDTO>>();

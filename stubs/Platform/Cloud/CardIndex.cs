@@ -1,6 +1,6 @@
 // Stand-in for the Forte platform's card-index contracts (PrilaDex.Common.Interfaces.CardIndex): the grid a command gets
-// in its parameter, the menu operations a card index asks its modules for, its data sources and plugins. The grid holds
-// the rows of a source and a selection made by the user (here: by the start's typed command).
+// in its parameter (its control: stubs/Platform/Purchase/Controls.cs), the menu operations a card index asks its modules
+// for, its data sources and plugins.
 namespace PrilaDex.Common.Interfaces.CardIndex
 {
   using System;
@@ -118,82 +118,6 @@ namespace PrilaDex.Common.Interfaces.CardIndex
       var args = new MenuOperationsNeededEventArgs(cardIndexName);
       MenuOperationsNeeded?.Invoke(this, args);
       return args.MenuOperations;
-    }
-  }
-}
-
-namespace PrilaDex.Common.Controls.Helpers
-{
-  using System;
-  using System.Collections;
-  using System.Collections.Generic;
-  using System.Linq;
-  using PrilaDex.Common.Interfaces.CardIndex;
-
-  /// <summary>Siatka kartoteki: wiersze źródła i zaznaczenie.</summary>
-  public partial class CardIndexGrid : ICardIndexGrid, IExport
-  {
-    private readonly Func<IEnumerable> load;
-
-    public CardIndexGrid(Func<IEnumerable> load)
-    {
-      this.load = load;
-      Refresh();
-    }
-
-    public List<object> Rows { get; private set; }
-
-    public List<object> Selected { get; } = new List<object>();
-
-    public int SelectedRowsCount => Selected.Count;
-
-    public int Exported { get; private set; }
-
-    /// <summary>Zaznacza wiersze o podanych numerach (od 1).</summary>
-    public void Select(IEnumerable<int> numbers)
-    {
-      foreach (var number in numbers.Where(n => n >= 1 && n <= Rows.Count))
-      {
-        if (!Selected.Contains(Rows[number - 1]))
-        {
-          Selected.Add(Rows[number - 1]);
-        }
-      }
-    }
-
-    public void UseSelectedRows(Action<int, IEnumerable> action)
-    {
-      action(Selected.Count, Selected.ToList());
-    }
-
-    public void ClearSelection()
-    {
-      Selected.Clear();
-    }
-
-    public void SelectAll()
-    {
-      Selected.Clear();
-      Selected.AddRange(Rows);
-    }
-
-    public void ReverseSelection()
-    {
-      var reversed = Rows.Where(r => !Selected.Contains(r)).ToList();
-      Selected.Clear();
-      Selected.AddRange(reversed);
-    }
-
-    public void Refresh()
-    {
-      Rows = load().Cast<object>().ToList();
-      Selected.RemoveAll(r => !Rows.Contains(r));
-    }
-
-    public void ExportGridDataToExcel()
-    {
-      Exported = Rows.Count;
-      Console.WriteLine("  Eksport do Excela: " + Rows.Count + " wierszy");
     }
   }
 }

@@ -1,19 +1,64 @@
 // Stand-in for the Forte platform's WPF card-index controls (PrilaDex.Common.Controls.*, PrilaDex.Common.Wpf.Services,
-// PrilaDex.Common.Business.ViewLayer.HtmlPreview): the grid control's selection and copy, the context menu built from
+// PrilaDex.Common.Business.ViewLayer.HtmlPreview): the grid control (rows, selection, copy, Excel export; the one grid
+// of the purchase handlers and of the cloud module's card-index plugins), the context menu built from
 // the registered menu operations, the global resources and the HTML preview. WPF does not run under Mono: these are
-// reached only from a WPF window (see README).
+// reached only from a WPF window (see README), except the grid, which the start's `run` hands a command as on a click.
 namespace PrilaDex.Common.Controls
 {
+  using System;
+  using System.Collections;
   using System.Collections.Generic;
   using System.Linq;
   using System.Windows.Controls;
   using PrilaDex.Common.Interfaces.CardIndex;
 
-  public partial class CardIndexControl : Control
+  /// <summary>
+  /// Siatka kartoteki: wiersze źródła i zaznaczenie. Na kliknięcie powłoka podaje ją jako nadawcę polecenia i jako
+  /// interfejs siatki w jego parametrze (ICardIndexGrid, IExport).
+  /// </summary>
+  public partial class CardIndexControl : Control, ICardIndexGrid, IExport
   {
+    private readonly Func<IEnumerable> load;
+
+    public CardIndexControl()
+    {
+    }
+
+    public CardIndexControl(Func<IEnumerable> load)
+    {
+      this.load = load;
+      Refresh();
+    }
+
     public List<object> Rows { get; } = new List<object>();
 
     public List<object> SelectedRows { get; } = new List<object>();
+
+    public int SelectedRowsCount => SelectedRows.Count;
+
+    public int Exported { get; private set; }
+
+    /// <summary>Zaznacza wiersze o podanych numerach (od 1).</summary>
+    public void Select(IEnumerable<int> numbers)
+    {
+      foreach (var number in numbers.Where(n => n >= 1 && n <= Rows.Count))
+      {
+        if (!SelectedRows.Contains(Rows[number - 1]))
+        {
+          SelectedRows.Add(Rows[number - 1]);
+        }
+      }
+    }
+
+    public void UseSelectedRows(Action<int, IEnumerable> action)
+    {
+      action(SelectedRows.Count, SelectedRows.ToList());
+    }
+
+    public void ClearSelection()
+    {
+      SelectedRows.Clear();
+    }
 
     public void SelectAll()
     {
@@ -26,6 +71,24 @@ namespace PrilaDex.Common.Controls
       var reversed = Rows.Except(SelectedRows).ToList();
       SelectedRows.Clear();
       SelectedRows.AddRange(reversed);
+    }
+
+    /// <summary>Wczytuje na nowo wiersze źródła (siatka bez źródła zachowuje swoje wiersze).</summary>
+    public void Refresh()
+    {
+      if (load != null)
+      {
+        Rows.Clear();
+        Rows.AddRange(load().Cast<object>());
+      }
+
+      SelectedRows.RemoveAll(r => !Rows.Contains(r));
+    }
+
+    public void ExportGridDataToExcel()
+    {
+      Exported = Rows.Count;
+      Console.WriteLine("  Eksport do Excela: " + Rows.Count + " wierszy");
     }
 
     public void CopyToClipboard()
