@@ -105,16 +105,34 @@ namespace Forte.Start
         }
 
         var grid = Grid(found.Item1, rows);
+        if (grid == null)
+        {
+          return;
+        }
+
         RunCommand(name, found.Item2, found.Item3 == null ? new CardIndexCommandParam(grid) : new CardIndexOperationCommandParam(found.Item3, grid), grid);
         Print("Zaznaczonych wierszy: " + grid.SelectedRowsCount);
       };
     }
 
-    /// <summary>Siatka kartoteki wierszy podanego typu (wiersze jej źródła) z zaznaczonymi wierszami o podanych numerach.</summary>
+    /// <summary>
+    /// Siatka kartoteki wierszy podanego typu (wiersze jej źródła) z zaznaczonymi wierszami o podanych numerach. Kartotekę,
+    /// którą otwiera nawigacja (zarejestrowany ICardIndexNavigator jej widoku), trzeba najpierw otworzyć (open), jak w powłoce;
+    /// inaczej null (polecenie pod nazwą idzie wtedy bez siatki, od powłoki).
+    /// </summary>
     private CardIndexControl Grid(Type rowType, IEnumerable<int> rows)
     {
       var sourceType = typeof(ICardIndexQueryableSource<>).MakeGenericType(rowType);
       var source = Container.Resolve(sourceType);
+      var viewName = (string)sourceType.GetProperty("ViewName").GetValue(source);
+      var navigated = Container.Registrations.Any(r => r.RegisteredType.IsGenericType
+        && r.RegisteredType.GetGenericTypeDefinition() == typeof(ICardIndexNavigator<>) && r.RegisteredType.GetGenericArguments()[0].Name == viewName);
+      if (navigated && !Container.Resolve<ShellNavigator>().OpenedViews.Any(v => v.ViewType?.Split('.').Last() == viewName))
+      {
+        Print("Kartoteka " + viewName + " nie jest otwarta.");
+        return null;
+      }
+
       var grid = new CardIndexControl(() => (IEnumerable)sourceType.GetProperty("Query").GetValue(source));
       grid.Select(rows);
       for (var i = 0; i < grid.Rows.Count; i++)

@@ -136,11 +136,13 @@ namespace PrilaDex.Forte.Purchase.Module.Tests
     }
 
     [Fact]
-    public void StartHandsTheGridUtilitiesThePurchaseGrid()
+    public void StartRunsListCommandsOnlyOnTheOpenedList()
     {
-      Run("run PurchaseUICommands.ReverseSelection");
+      Run("run PurchaseUICommands.ReverseSelection", "run Kopiuj do schowka 1");
 
-      Assert.Contains("Zaznaczonych wierszy: 2", output.ToString());
+      Assert.Contains("Kartoteka PurchaseCardIndexView nie jest otwarta.", output.ToString());
+      Assert.DoesNotContain("Zaznaczonych wierszy", output.ToString());
+      Assert.DoesNotContain("FZ 1/2026", output.ToString());
     }
 
     private ICardIndexQueryableSource<PurchaseCardIndexDTO> PurchaseSource()
