@@ -3,7 +3,6 @@ namespace Forte.Start
   using System;
   using System.Collections;
   using System.Collections.Generic;
-  using System.Data;
   using System.Linq;
   using System.Windows.Input;
   using PrilaDex.App.Interfaces;
@@ -17,7 +16,7 @@ namespace Forte.Start
   /// Polecenia powłoki: nav (pozycje nawigacji), open ŚCIEŻKA (kliknięcie pozycji; otwarta kartoteka pokazuje swoje wiersze),
   /// commands (przyciski kartotek z ich menu, polecenia powłoki i operacje menu kartotek) i run, jak kliknięcie:
   /// run NAZWA [ID] - polecenie powłoki albo operacja menu "Kartoteka:Grupa~/!Operacja" dla dokumentu o identyfikatorze ID
-  /// (polecenie przycisku kartoteki przychodzi z siatki jej źródła, bez zaznaczenia);
+  /// (polecenie przycisku kartoteki i jej operacja menu przychodzą z siatki jej źródła, bez zaznaczenia; z zamkniętej - odmowa);
   /// run TEKST [NUMERY WIERSZY] - przycisk kartoteki (albo pozycja jego menu) przy zaznaczonych wierszach jej źródła.
   /// </summary>
   public partial class Shell
@@ -75,8 +74,14 @@ namespace Forte.Start
         {
           var command = named.First(c => string.Equals(c.Item1, string.Join(" ", args.Take(count)), StringComparison.OrdinalIgnoreCase));
           var argument = args.Skip(count).FirstOrDefault();
-          var plugin = CardIndexCommandPlugins.Of(Container).Plugins.FirstOrDefault(p => p.Command == command.Item2);
+          var plugin = CardIndexCommandPlugins.Of(Container).Plugins.FirstOrDefault(p => p.Command == command.Item2
+            || (command.Item3 != null && command.Item1 == p.NavigationSideBarName + ":" + command.Item3.Name));
           var commandGrid = plugin == null ? null : Grid(plugin.DtoType, new int[0]);
+          if (plugin != null && commandGrid == null)
+          {
+            return;
+          }
+
           var parameter = command.Item3 == null ? new CardIndexCommandParam(commandGrid) : new CardIndexOperationCommandParam(command.Item3, commandGrid);
           parameter.CurrentItem = argument;
           if (int.TryParse(argument, out var id))
@@ -118,7 +123,7 @@ namespace Forte.Start
     /// <summary>
     /// Siatka kartoteki wierszy podanego typu (wiersze jej źródła) z zaznaczonymi wierszami o podanych numerach. Kartotekę,
     /// którą otwiera nawigacja (zarejestrowany ICardIndexNavigator jej widoku), trzeba najpierw otworzyć (open), jak w powłoce;
-    /// inaczej null (polecenie pod nazwą idzie wtedy bez siatki, od powłoki).
+    /// inaczej null (jej polecenia i operacje menu są wtedy odmówione).
     /// </summary>
     private CardIndexControl Grid(Type rowType, IEnumerable<int> rows)
     {
@@ -239,20 +244,16 @@ namespace Forte.Start
       Print("  Brak źródła kartoteki dla widoku " + viewName + ".");
     }
 
-    /// <summary>Wiersz kartoteki: wartości opisanych kolumn, a bez opisów wszystkie pola (kolumny widoku albo właściwości).</summary>
+    /// <summary>Wiersz kartoteki: wartości opisanych kolumn, a bez opisów wszystkie pola (właściwości wiersza).</summary>
     private static string RowText(object row, IList<ColumnDescriptionDTO> columns)
     {
-      var dataRow = row as DataRow;
-      Func<string, object> value = name => dataRow != null ? dataRow[name] : row.GetType().GetProperty(name)?.GetValue(row);
+      Func<string, object> value = name => row.GetType().GetProperty(name)?.GetValue(row);
       if (columns != null && columns.Count > 0)
       {
         return string.Join(" | ", columns.Select(c => value(c.FieldName)));
       }
 
-      var names = dataRow != null
-        ? dataRow.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)
-        : row.GetType().GetProperties().Select(p => p.Name);
-      return string.Join("; ", names.Select(n => n + "=" + value(n)));
+      return string.Join("; ", row.GetType().GetProperties().Select(p => p.Name + "=" + value(p.Name)));
     }
   }
 }

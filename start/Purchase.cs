@@ -1,11 +1,11 @@
 namespace Forte.Start
 {
   using System;
-  using System.Data;
   using System.Linq;
   using PrilaDex.App.Interfaces.DynamicDataAccess;
   using PrilaDex.App.Interfaces.Repositories;
   using PrilaDex.Common.Interfaces.CardIndex;
+  using PrilaDex.Forte.Handel.Purchase.Interfaces.DTO;
   using PrilaDex.Handel.ApplicationLayer.Interfaces;
   using PrilaDex.Handel.ApplicationLayer.Services;
   using PrilaDex.Handel.Core.Interfaces.Repositories.Orders;
@@ -54,7 +54,7 @@ namespace Forte.Start
         shell.Print("Widok: " + title + " (" + typeof(TView).FullName + ")");
         var documents = param?.Sources.Select(Convert.ToInt32).ToList();
         shell.PrintCardIndex(typeof(TView).Name,
-          row => documents == null || documents.Count == 0 || documents.Contains(Convert.ToInt32(((DataRow)row)["Super"])));
+          row => documents == null || documents.Count == 0 || documents.Contains(((PurchasePositionsCardIndexDTO)row).Super));
       }
     }
   }

@@ -1,6 +1,5 @@
 namespace PrilaDex.Forte.Purchase.Module.Tests
 {
-  using System.Data;
   using System.IO;
   using System.Linq;
   using global::Forte.Start;
@@ -63,13 +62,10 @@ namespace PrilaDex.Forte.Purchase.Module.Tests
     }
 
     [Fact]
-    public void PositionsListIsRefusedAndItsSourceHasNoUserFilter()
+    public void PositionsSourceGivesAllUsersPositionsAsPositionRows()
     {
-      Run("run ShowPurchasePositionsCardIndex 1");
-
-      Assert.Contains("Polecenie ShowPurchasePositionsCardIndex jest niedostępne.", output.ToString());
-      var positions = shell.Container.Resolve<ICardIndexQueryableSource<PurchasePositionsCardIndexDTO>>().Query.Cast<DataRow>();
-      Assert.Equal(new[] { 1, 1, 2 }, positions.Select(r => System.Convert.ToInt32(r["Super"])));
+      var positions = shell.Container.Resolve<ICardIndexQueryableSource<PurchasePositionsCardIndexDTO>>().Query.Cast<PurchasePositionsCardIndexDTO>();
+      Assert.Equal(new[] { 1, 1, 2 }, positions.Select(r => r.Super));
     }
 
     [Fact]
@@ -87,62 +83,50 @@ namespace PrilaDex.Forte.Purchase.Module.Tests
     }
 
     [Fact]
-    public void NewMenuListsTheActivePurchaseTypesAndNeedsADepartment()
+    public void NewMenuListsTheActivePurchaseTypes()
     {
       var operations = shell.Container.Resolve<ICardIndexMenuOperationsRegister>().GetMenuOperations("Zakup");
       Assert.Equal(new[] { "Nowy~/!Faktura zakupu (FZ)", "Nowy~/!Przyjęcie zewnętrzne (PZ)" },
         operations.Where(o => o.Name.StartsWith("Nowy~/!") && o.Command != null).Select(o => o.Name));
-
-      Run("run Zakup:Nowy~/!Faktura zakupu (FZ)", "logon piotr", "run Zakup:Nowy~/!Faktura zakupu (FZ)");
-
-      Assert.Equal(new[] { "Dokument zakupu: nowy Faktura zakupu (FZ)" }, shell.Container.Resolve<NewDocumentHelper>().Opened);
-      Assert.Contains("Nie wybrano działu", Warnings());
-    }
-
-    [Fact]
-    public void ExcelExportIsRefusedWithAWarning()
-    {
-      Run("run Zakup:Eksport~/!E_ksport do excela");
-
-      Assert.Equal(new[] { "Użytkownik anna nie ma prawa do przeprowadzania operacji importu lub eksportu danych." },
-        Warnings());
     }
 
     [Fact]
     public void DocumentCommandsAnswerThroughThePermissionsAndOpenHandelForms()
     {
-      Run("run ViewPurchaseDocument 1", "run ViewPurchaseDocumentFromPositionCardIndex 11", "run EditPurchase 1",
-        "run PurchaseDocumentAttribution 3");
+      Run("run ViewPurchaseDocumentFromPositionCardIndex 11");
       shell.Container.Resolve<ICardIndexFormsNavigator>().OpenForm(new OpenEditFormArgs("Dokument zakupu", FormState.Edit, new object[] { 4 }));
       shell.Container.Resolve<ICardIndexFormsNavigator>().OpenForm(new OpenEditFormArgs("Dokument sprzedaży", FormState.Edit, new object[] { 5 }));
 
-      Assert.Equal(Enumerable.Repeat("Użytkownik 'anna' nie ma prawa przeglądania danych dokumentów zakupu.", 2),
-        Warnings());
-      Assert.Equal(new[] { "Dekretacje dokumentu 3 (ekran 2)", "Dokument zakupu 4" }, ((TalsazoNavigator)shell.Container.Resolve<ITalsazoNavigator>()).Opened);
+      Assert.Equal(new[] { "Użytkownik 'anna' nie ma prawa przeglądania danych dokumentów zakupu." }, Warnings());
+      Assert.Equal(new[] { "Dokument zakupu 4" }, ((TalsazoNavigator)shell.Container.Resolve<ITalsazoNavigator>()).Opened);
     }
 
     [Fact]
     public void GridUtilitiesWorkOnTheGridThatSentTheCommand()
     {
-      var grid = new CardIndexControl();
-      grid.Rows.AddRange(new object[] { 1, 2, 3 });
-      grid.SelectedRows.Add(2);
+      var grid = new CardIndexControl(() => PurchaseSource().Query);
+      grid.Select(new[] { 2 });
       var navigator = shell.Container.Resolve<ShellNavigator>();
 
       navigator.Execute(PurchaseUICommands.ReverseSelection, null, grid);
-      Assert.Equal(new object[] { 1, 3 }, grid.SelectedRows);
+      Assert.Equal(new[] { 1 }, grid.SelectedRows.Cast<PurchaseCardIndexDTO>().Select(r => r.Id));
       navigator.Execute(PurchaseUICommands.SelectAll, null, grid);
-      Assert.Equal(new object[] { 1, 2, 3 }, grid.SelectedRows);
+      navigator.Execute(PurchaseUICommands.CopyToClipboard, null, grid);
+      Assert.Equal("1\tFZ 1/2026\tHurtownia Alfa\t1230.00\t1\t5260250274-20260105-0A1B2C-01\r\n3\tPZ 1/2026\tHurtownia Alfa\t400.50\t1\t",
+        System.Windows.Clipboard.GetText());
     }
 
     [Fact]
     public void StartRunsListCommandsOnlyOnTheOpenedList()
     {
-      Run("run PurchaseUICommands.ReverseSelection", "run Kopiuj do schowka 1");
+      Run("run PurchaseUICommands.ReverseSelection", "run Kopiuj do schowka 1", "run Zakup:Nowy~/!Faktura zakupu (FZ)",
+        "run PurchaseDocumentAttribution 3");
 
       Assert.Contains("Kartoteka PurchaseCardIndexView nie jest otwarta.", output.ToString());
-      Assert.DoesNotContain("Zaznaczonych wierszy", output.ToString());
+      Assert.DoesNotContain("wykonane", output.ToString());
       Assert.DoesNotContain("FZ 1/2026", output.ToString());
+      Assert.Empty(shell.Container.Resolve<NewDocumentHelper>().Opened);
+      Assert.Empty(((TalsazoNavigator)shell.Container.Resolve<ITalsazoNavigator>()).Opened);
     }
 
     private ICardIndexQueryableSource<PurchaseCardIndexDTO> PurchaseSource()
@@ -159,7 +143,7 @@ namespace PrilaDex.Forte.Purchase.Module.Tests
 
     private int[] PurchaseIds()
     {
-      return PurchaseSource().Query.Cast<DataRow>().Select(r => System.Convert.ToInt32(r["Id"])).ToArray();
+      return PurchaseSource().Query.Cast<PurchaseCardIndexDTO>().Select(r => r.Id).ToArray();
     }
 
     private void Run(params string[] commands)

@@ -15,27 +15,32 @@ namespace Lorvomex.Business.Cloud.DAL
     public static List<T> Read<T>(string viewName) where T : new()
     {
       var rows = new List<T>();
-      var table = CompanyDatabase.Current.Table(viewName);
-      foreach (DataRow dataRow in table.Rows)
+      foreach (DataRow dataRow in CompanyDatabase.Current.Table(viewName).Rows)
       {
-        var row = new T();
-        foreach (var property in typeof(T).GetProperties())
-        {
-          if (!table.Columns.Contains(property.Name) || dataRow.IsNull(property.Name))
-          {
-            continue;
-          }
-
-          var value = dataRow[property.Name];
-          property.SetValue(row, property.PropertyType.IsInstanceOfType(value)
-            ? value
-            : TypeDescriptor.GetConverter(property.PropertyType).ConvertFromString(null, CultureInfo.InvariantCulture, Convert.ToString(value, CultureInfo.InvariantCulture)));
-        }
-
-        rows.Add(row);
+        rows.Add(Row<T>(dataRow));
       }
 
       return rows;
+    }
+
+    /// <summary>Wiersz kartoteki typu <typeparamref name="T"/>: jego właściwości z kolumn widoku o tej samej nazwie.</summary>
+    public static T Row<T>(DataRow dataRow) where T : new()
+    {
+      var row = new T();
+      foreach (var property in typeof(T).GetProperties())
+      {
+        if (!dataRow.Table.Columns.Contains(property.Name) || dataRow.IsNull(property.Name))
+        {
+          continue;
+        }
+
+        var value = dataRow[property.Name];
+        property.SetValue(row, property.PropertyType.IsInstanceOfType(value)
+          ? value
+          : TypeDescriptor.GetConverter(property.PropertyType).ConvertFromString(null, CultureInfo.InvariantCulture, Convert.ToString(value, CultureInfo.InvariantCulture)));
+      }
+
+      return row;
     }
   }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the Forte platform's card-index data access (PrilaDex.Common.SQL.DAL, PrilaDex.App.Interfaces.DynamicDataAccess,
 // PrilaDex.App.Interfaces.Repositories): a card index reads its company SQL view; here each view is the company database's
-// table of the same name (Lorvomex.Common.Company.CompanyDatabase.Current.Data), its rows queried through LINQ; the column
-// descriptions are the company's table OpisyKolumn.
+// table of the same name (Lorvomex.Common.Company.CompanyDatabase.Current.Data), its rows read into the card index's row type
+// and queried through LINQ; the column descriptions are the company's table OpisyKolumn.
 namespace PrilaDex.App.Interfaces.DynamicDataAccess
 {
   using System;
@@ -85,15 +85,18 @@ namespace PrilaDex.Common.SQL.DAL
 {
   using System;
   using System.Collections.Generic;
-  using System.Data;
   using System.Linq;
   using System.Linq.Expressions;
+  using Lorvomex.Business.Cloud.DAL;
   using PrilaDex.App.Interfaces.DynamicDataAccess;
   using PrilaDex.App.Interfaces.Repositories;
   using PrilaDex.Common.Interfaces.CardIndex;
 
-  /// <summary>Źródło kartoteki nad widokiem SQL: opisy kolumn (z polami dodatkowymi klasyfikacji) i zapytanie o wiersze.</summary>
-  public partial class CardIndexQueryableSource<T> : ICardIndexQueryableSource<T>
+  /// <summary>
+  /// Źródło kartoteki nad widokiem SQL: opisy kolumn (z polami dodatkowymi klasyfikacji) i zapytanie o wiersze typu kartoteki
+  /// <typeparamref name="T"/>, wypełnione z kolumn widoku.
+  /// </summary>
+  public partial class CardIndexQueryableSource<T> : ICardIndexQueryableSource<T> where T : new()
   {
     protected readonly ICardIndexFeaturesSwitch cardIndexFeaturesSwitch;
     protected List<ColumnDescriptionDTO> columnsDescriptions;
@@ -115,7 +118,7 @@ namespace PrilaDex.Common.SQL.DAL
 
     public IList<ColumnDescriptionDTO> ColumnsDescriptions => columnsDescriptions;
 
-    public virtual IQueryable Query => dynamicDataRepository.GetRows(ViewName);
+    public virtual IQueryable Query => dynamicDataRepository.GetRows(ViewName).Select(r => CardIndexViewReader.Row<T>(r));
 
     protected virtual void PrepareColumnsDescriptions()
     {
@@ -125,21 +128,21 @@ namespace PrilaDex.Common.SQL.DAL
   public static partial class QueryableExtensions
   {
     /// <summary>
-    /// Dokłada warunek zapisany na typie <typeparamref name="TCondition"/> do zapytania o wiersze widoku:
-    /// właściwości typu warunku są czytane z kolumn wiersza o tej samej nazwie.
+    /// Dokłada warunek zapisany na typie <typeparamref name="TCondition"/> do zapytania o wiersze kartoteki:
+    /// właściwości typu warunku są czytane z pól wiersza (kolumn widoku) o tej samej nazwie.
     /// </summary>
     public static IQueryable AddCondition<TCondition>(this IQueryable query, Expression<Func<TCondition, bool>> condition)
     {
-      var row = Expression.Parameter(typeof(DataRow), "row");
+      var row = Expression.Parameter(query.ElementType, "row");
       var body = new ColumnBinder(condition.Parameters[0], row).Visit(condition.Body);
-      var predicate = Expression.Lambda<Func<DataRow, bool>>(body, row);
-      return ((IQueryable<DataRow>)query).Where(predicate);
+      return query.Provider.CreateQuery(Expression.Call(typeof(Queryable), nameof(Queryable.Where), new[] { query.ElementType },
+        query.Expression, Expression.Quote(Expression.Lambda(body, row))));
     }
 
-    public static TValue Column<TValue>(DataRow row, string name)
+    public static TValue Column<TValue>(object row, string name)
     {
-      var value = row.Table.Columns.Contains(name) ? row[name] : DBNull.Value;
-      return value == DBNull.Value ? default(TValue) : (TValue)Convert.ChangeType(value, typeof(TValue));
+      var value = row.GetType().GetProperty(name)?.GetValue(row);
+      return value == null ? default(TValue) : (TValue)Convert.ChangeType(value, typeof(TValue));
     }
 
     private class ColumnBinder : ExpressionVisitor

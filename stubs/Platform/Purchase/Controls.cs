@@ -91,9 +91,11 @@ namespace PrilaDex.Common.Controls
       Console.WriteLine("  Eksport do Excela: " + Rows.Count + " wierszy");
     }
 
+    /// <summary>Kopiuje zaznaczone wiersze: wartości ich kolumn (pól wiersza) rozdzielone tabulatorem, wiersz w linii.</summary>
     public void CopyToClipboard()
     {
-      System.Windows.Clipboard.SetText(string.Join("\r\n", SelectedRows));
+      System.Windows.Clipboard.SetText(string.Join("\r\n",
+        SelectedRows.Select(row => string.Join("\t", row.GetType().GetProperties().Select(p => p.GetValue(row))))));
     }
   }
 
