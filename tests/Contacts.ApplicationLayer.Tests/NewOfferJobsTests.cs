@@ -28,13 +28,14 @@ using PrilaDex.Users.Interfaces.DTO;
 using PrilaDex.Users.Interfaces.Services;
 using Unity;
 using Xunit;
+using OfferDetailsMasterViewModel = Contacts.ApplicationLayer.ViewModels.Offers.OfferDetailsMasterViewModel;
 
 namespace Contacts.ApplicationLayer.Tests
 {
     /// <summary>
     /// Oferty nowego typu przez to, co rejestruje moduł Contacts, nad bazą firmy z cennikiem dwóch typów cen
     /// (A brutto, B netto), stawkami 23/8/0%, kontrahentem z rabatem 10% i typem ceny B netto, rodzajem oferty "Standard".
-    /// Numeracja (szablon "OF/#R") i statusy ofert to usługi ofert klasycznych zarejestrowane przez moduł.
+    /// Numeracja (szablon "OF/#n/#R") i statusy ofert to usługi ofert klasycznych zarejestrowane przez moduł.
     /// </summary>
     public class NewOfferJobsTests
     {
@@ -44,7 +45,7 @@ namespace Contacts.ApplicationLayer.Tests
         {
             var db = _host.Db;
             db.Set<OfferStatus>().Add(new OfferStatus { Id = 1, Name = "Nowa", IsInitial = true });
-            _host.Resolve<IOfferApplicationService>().SaveOfferNumberTemplate("OF/#R");
+            _host.Resolve<IOfferApplicationService>().SaveOfferNumberTemplate("OF/#n/#R");
             db.Set<VatRate>().AddRange(new[] { new VatRate { Id = 1, Value = 0.23, Name = "23" }, new VatRate { Id = 2, Value = 0.08, Name = "8" }, new VatRate { Id = 3, Value = 0, Name = "0" } });
             db.Set<SellingPriceType>().Add(new SellingPriceType { Id = 1, Name = "Detaliczna", Symbol = "A", IsActive = true, DefinedType = true, IsGross = true });
             db.Set<SellingPriceType>().Add(new SellingPriceType { Id = 2, Name = "Hurtowa", Symbol = "B", IsActive = true, DefinedType = true, IsGross = false });
@@ -78,7 +79,7 @@ namespace Contacts.ApplicationLayer.Tests
 
             Assert.Equal(24.60m, position.PriceListPrice);
             Assert.Equal(new[] { 49.20m, 9.20m, 40.00m }, new[] { vm.GrossValue, vm.VatValue, vm.NetValue });
-            Assert.Equal("OF/" + DateTime.Today.Year, vm.OfferNumber);
+            Assert.Equal("OF/1/" + DateTime.Today.Year, vm.OfferNumber);
             vm.Subject = "Kawa dla biura";
             vm.SelectedTags = new List<object> { "VIP", "Hurt", "VIP" };
             var contact = _host.AddContact("Anna", 1, 10);
@@ -89,11 +90,58 @@ namespace Contacts.ApplicationLayer.Tests
 
             var loaded = _host.Resolve<OfferDocumentDetailsMasterViewModel>();
             loaded.Edit(vm.Id.Value);
-            Assert.Equal(new object[] { "Kawa dla biura", contact.ContactId, 10, 5, 49.20m, "Oferta: OF/" + DateTime.Today.Year }, new object[] { loaded.Subject, loaded.ContactId, loaded.ContractorData.ContractorId, loaded.PaymentFormId, loaded.GrossValue, loaded.HeaderInfo });
+            Assert.Equal(new object[] { "Kawa dla biura", contact.ContactId, 10, 5, 49.20m, "Oferta: OF/1/" + DateTime.Today.Year }, new object[] { loaded.Subject, loaded.ContactId, loaded.ContractorData.ContractorId, loaded.PaymentFormId, loaded.GrossValue, loaded.HeaderInfo });
             Assert.Equal(new object[] { "VIP", "Hurt" }, loaded.SelectedTags);
             var loadedPosition = Assert.Single(loaded.PositionsViewModel.Positions);
             Assert.Equal(new object[] { 100, "KAW", 2m, 49.20m }, new object[] { loadedPosition.ProductId, loadedPosition.ProductCode, loadedPosition.Quantity, loadedPosition.ValueGross });
             Assert.True(loaded.IsReadOnly);
+        }
+
+        [Fact]
+        public void Numbering_OfferDocumentsAndClassicOfferShareOneSequence()
+        {
+            var first = NewOffer(out _, 100, 1);
+            var second = NewOffer(out _, 100, 1);
+            Ui(() => first.ContractorData.ContractorId = second.ContractorData.ContractorId = 10);
+            Assert.True(Ui(first.SaveDocument) && Ui(second.SaveDocument));
+
+            Assert.True(ClassicOffer(10).Save());
+
+            var year = DateTime.Today.Year;
+            Assert.Equal(new[] { "1/" + year, "OF/1/" + year, "2/" + year, "OF/2/" + year, "3/" + year, "OF/3/" + year },
+                _host.Db.Set<Offer>().OrderBy(x => x.Id).SelectMany(x => new[] { x.OfferNumber, x.OfferNumberFromTemplate }));
+        }
+
+        [Fact]
+        public void OfferDocumentHistory_SaveAndEditShownAsChangeSets()
+        {
+            var vm = NewOffer(out _, 100, 1);
+            Ui(() => vm.ContractorData.ContractorId = 10);
+            Ui(vm.SaveDocument);
+            var edit = _host.Resolve<OfferDocumentDetailsMasterViewModel>();
+            edit.Edit(vm.Id.Value);
+            Assert.True(edit.BeginEdit());
+            edit.Subject = "Nowy temat";
+            Assert.True(Ui(edit.SaveDocument));
+
+            var loaded = _host.Resolve<OfferDocumentDetailsMasterViewModel>();
+            loaded.Edit(vm.Id.Value);
+            var changeSets = loaded.HistoryViewModel.Changes;
+            Assert.Equal(2, changeSets.Count);
+            Assert.Contains(changeSets[0].Changes, x => x.FieldName == "Kontrahent" && x.NewValue == "ABC sp. z o.o." && x.Group == vm.Id + ":Dodano ofertę");
+            Assert.Contains(changeSets[1].Changes, x => x.FieldName == "Temat" && x.OldValue == null && x.NewValue == "Nowy temat");
+        }
+
+        [Fact]
+        public void GrossContractor_PricedGrossInClassicOfferAndOfferDocument()
+        {
+            _host.Db.Set<Contractor>().Single(x => x.Id == 10).SalesPriceKind = "B";
+            var document = NewOffer(out _, 100, 1);
+            Ui(() => document.IsGross = false);
+
+            Ui(() => document.ContractorData.ContractorId = 10);
+
+            Assert.Equal(new object[] { 1, true }, new object[] { ClassicOffer(10).NetGrossSelected, document.IsGross });
         }
 
         [Fact]
@@ -271,17 +319,22 @@ namespace Contacts.ApplicationLayer.Tests
         }
 
         [Fact]
-        public void PrintOffer_IncidentalReceiverAndTemplateDesign()
+        public void PrintOffer_IncidentalContractorAfterAnotherOfferAndTemplateDesign()
         {
+            var other = NewOffer(out _, 100, 1);
+            Ui(() => other.ContractorData.ContractorId = 11);
+            Ui(other.SaveDocument);
             var vm = NewOffer(out _, 100, 1);
             vm.ContractorData.IsIncidentalContractor = true;
             vm.ContractorData.ContractorName = "Jan Kowalski";
             Ui(vm.SaveDocument);
-            var stored = _host.Db.Set<OfferContractorAndReceiver>().Single();
+            var stored = _host.Db.Set<OfferContractorAndReceiver>().Single(x => x.OfferId == vm.Id);
             stored.ContractorCode = "00-950";
             stored.ContractorCity = "Warszawa";
 
-            var report = (ReportObject)((List<object>)_host.Resolve<IOfferDataSourceService>().GetOfferDocumentReportDataSource(vm.Id.Value, null))[0];
+            var dataSource = _host.Resolve<IOfferDataSourceService>();
+            dataSource.GetOfferDocumentReportDataSource(other.Id.Value, null);
+            var report = (ReportObject)((List<object>)dataSource.GetOfferDocumentReportDataSource(vm.Id.Value, null))[0];
             var contractor = (ContractorDtoForReport)report["Contractor"];
             Assert.Equal(new[] { "Jan Kowalski", "00-950", "Warszawa" }, new[] { contractor.Name, contractor.PostalCode, contractor.City });
 
@@ -324,6 +377,14 @@ namespace Contacts.ApplicationLayer.Tests
             var vm = _host.Resolve<OfferDocumentDetailsMasterViewModel>();
             Ui(() => vm.NewDocument(new NewDocumentParameters { KindId = 1 }));
             position = AddPosition(vm, productId, quantity);
+            return vm;
+        }
+
+        private OfferDetailsMasterViewModel ClassicOffer(int contractorId)
+        {
+            var vm = _host.Resolve<OfferDetailsMasterViewModel>();
+            vm.IsLoaded = true;
+            vm.ContractorId = contractorId;
             return vm;
         }
 

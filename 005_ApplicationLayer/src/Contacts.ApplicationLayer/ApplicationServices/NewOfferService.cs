@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Contacts.BusinessLayer.DTOs.NewOffer;
 using Contacts.BusinessLayer.Model;
+using Contacts.Interfaces.ApplicationServices;
 using Contacts.Interfaces.ApplicationServices.NewOffer;
 using Contacts.Interfaces.Consts;
 using Contacts.Interfaces.Repositories.NewOffer;
@@ -29,8 +30,9 @@ namespace Contacts.ApplicationLayer.ApplicationServices
         private readonly ISellingPriceTypesRepository sellingPriceTypesRepository;
         private readonly ITalsazoDocumentCalculator documentCalculator;
         private readonly ILoginService loginService;
+        private readonly IOfferApplicationService offerApplicationService;
 
-        public NewOfferService(INewOfferRepository newOfferRepository, IDocumentNoticesService noticesService, IAdditionalFieldsRepository additionalFieldsRepository, IContractorRepository contractorRepository, ISellingPriceTypesRepository sellingPriceTypesRepository, ITalsazoDocumentCalculator documentCalculator, ILoginService loginService)
+        public NewOfferService(INewOfferRepository newOfferRepository, IDocumentNoticesService noticesService, IAdditionalFieldsRepository additionalFieldsRepository, IContractorRepository contractorRepository, ISellingPriceTypesRepository sellingPriceTypesRepository, ITalsazoDocumentCalculator documentCalculator, ILoginService loginService, IOfferApplicationService offerApplicationService)
         {
             this.newOfferRepository = newOfferRepository;
             this.noticesService = noticesService;
@@ -39,6 +41,7 @@ namespace Contacts.ApplicationLayer.ApplicationServices
             this.sellingPriceTypesRepository = sellingPriceTypesRepository;
             this.documentCalculator = documentCalculator;
             this.loginService = loginService;
+            this.offerApplicationService = offerApplicationService;
         }
 
         public IOfferDocumentDTO Load(int id)
@@ -126,6 +129,7 @@ namespace Contacts.ApplicationLayer.ApplicationServices
             offer.ValueVatPLN = Math.Round(dto.ValueVat * (dto.IsCurrencyVisible ? dto.CurrencyRate ?? 1 : 1), 2);
             offer.OfferContractorAndReceiver = MapParties(dto);
             offer.Articles = dto.Positions.Select(MapArticle).ToList();
+            offerApplicationService.NumberOffer(offer, offer.Id == 0);
 
             dto.Id = newOfferRepository.Save(offer);
             noticesService.UpdateDocumentNote(dto.Id, (int)Tables.DokumentyOferta, dto.NoticeText);

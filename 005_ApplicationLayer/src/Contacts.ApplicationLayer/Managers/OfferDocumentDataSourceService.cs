@@ -108,11 +108,14 @@ namespace Contacts.ApplicationLayer.Managers
         {
             documentId = null;
             offer = null;
+            contractorData = null;
+            recieverData = null;
             additionalReportData = null;
         }
 
         public object GetOfferDocumentReportDataSource(int docId, dynamic addReportData)
         {
+            ClearData();
             AssignData(docId, addReportData);
 
             int positionCount = offer.Articles.Any() ? offer.Articles.Count() : 0;

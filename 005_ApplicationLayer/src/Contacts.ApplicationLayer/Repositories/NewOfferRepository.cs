@@ -15,6 +15,13 @@ namespace Contacts.ApplicationLayer.Repositories
     /// </summary>
     public class NewOfferRepository : INewOfferRepository
     {
+        private readonly IOfferRepository offerRepository;
+
+        public NewOfferRepository(IOfferRepository offerRepository)
+        {
+            this.offerRepository = offerRepository;
+        }
+
         public Offer Get(int id)
         {
             using (var ctxt = new WorkingContext())
@@ -34,52 +41,18 @@ namespace Contacts.ApplicationLayer.Repositories
 
         public int Save(Offer offer)
         {
+            var id = offerRepository.SaveOffer(offer);
             using (var ctxt = new WorkingContext())
             {
-                var db = ctxt.DbContext;
-                var offers = db.Set<Offer>();
-                if (offer.Id == 0)
-                {
-                    offer.Id = db.NextId<Offer>(x => x.Id);
-                    offer.Articles.ToList().ForEach(x => x.Id = 0);
-                }
-                else if (!offers.Any(x => x.Id == offer.Id))
-                {
-                    throw new EntityDeletedFromDatabaseException("Oferta " + offer.Id + " została usunięta z bazy danych.");
-                }
-
-                offers.RemoveAll(x => x.Id == offer.Id);
-                var stored = OfferRepository.Copy(offer);
-                stored.Articles = new List<OfferArticle>();
-                stored.OfferContractorAndReceiver = null;
-                stored.Contact = null;
-                stored.OfferStatus = null;
-                offers.Add(stored);
-
-                var articles = db.Set<OfferArticle>();
-                var keptIds = offer.Articles.Where(x => x.Id != 0).Select(x => x.Id).ToList();
-                articles.RemoveAll(x => x.OfferId == offer.Id && !keptIds.Contains(x.Id));
-                foreach (var article in offer.Articles)
-                {
-                    article.OfferId = offer.Id;
-                    if (article.Id == 0)
-                    {
-                        article.Id = db.NextId<OfferArticle>(x => x.Id);
-                    }
-
-                    articles.RemoveAll(x => x.Id == article.Id);
-                    articles.Add(OfferRepository.Copy(article));
-                }
-
-                var parties = db.Set<OfferContractorAndReceiver>();
-                parties.RemoveAll(x => x.OfferId == offer.Id);
+                var parties = ctxt.DbContext.Set<OfferContractorAndReceiver>();
+                parties.RemoveAll(x => x.OfferId == id);
                 if (offer.OfferContractorAndReceiver != null)
                 {
-                    offer.OfferContractorAndReceiver.OfferId = offer.Id;
+                    offer.OfferContractorAndReceiver.OfferId = id;
                     parties.Add(OfferRepository.Copy(offer.OfferContractorAndReceiver));
                 }
 
-                return offer.Id;
+                return id;
             }
         }
 

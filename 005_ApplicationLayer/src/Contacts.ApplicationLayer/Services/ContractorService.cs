@@ -4,6 +4,8 @@ using Contacts.BusinessLayer.DTOs;
 using Contacts.BusinessLayer.Model;
 using Contacts.Interfaces.ApplicationServices;
 using PrilaDex.Common.Application;
+using PrilaDex.Handel.ApplicationLayer.ViewModels;
+using PrilaDex.HandelBusinessLayer.Enums;
 using Contractor = PrilaDex.HandelBusinessLayer.Entities.Contractor;
 
 namespace Contacts.ApplicationLayer.ApplicationServices
@@ -33,7 +35,7 @@ namespace Contacts.ApplicationLayer.ApplicationServices
                 Active = x.Active,
                 EvidenceNumber = x.NIP,
                 DefaultPriceType = string.IsNullOrEmpty(x.SalesPriceType) ? (int?)null : "ABCD".IndexOf(x.SalesPriceType[0]) + 1,
-                IsGrossPrice = x.SalesPriceKind == "Brutto" ? true : x.SalesPriceKind == "Netto" ? false : (bool?)null,
+                IsGrossPrice = ContractorPriceKind.Of(x) == PriceKind.Undefined ? (bool?)null : ContractorPriceKind.Of(x) == PriceKind.Gross,
                 RegistryId = x.Registry,
                 PaymentFormId = x.PaymentFormId > 0 ? x.PaymentFormId.ToString() : null,
                 Street = x.Street,

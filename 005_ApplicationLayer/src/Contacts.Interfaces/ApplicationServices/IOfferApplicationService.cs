@@ -14,6 +14,7 @@ namespace Contacts.Interfaces.ApplicationServices
     {
         int SaveOffer(Offer offer, bool offerNumberRegenerationNeeded = false);
         int SetOfferNumber(Offer offer);
+        void NumberOffer(Offer offer, bool offerNumberRegenerationNeeded);
         List<OfferGroupedByContactDTO> GetOffersForContractor(int contractorId);
         List<OfferGroupedByContactDTO> GetOffers(OfferForContractorSearchedEvent searchedEvent);
         OfferLocalizableDTO MakeLocalizedOffer(Offer offer);

@@ -687,13 +687,22 @@ namespace PrilaDex.Handel.ApplicationLayer.ViewModels
         Name = contractor.Name,
         Nip = contractor.NIP,
         ContactPerson = string.Join(" ", new[] { contractor.FirstName, contractor.LastName }.Where(x => !string.IsNullOrEmpty(x))),
-        PriceKind = contractor.SalesPriceKind == "B" ? PriceKind.Gross : contractor.SalesPriceKind == "N" ? PriceKind.Net : PriceKind.Undefined,
+        PriceKind = ContractorPriceKind.Of(contractor),
         PriceTypeId = priceType?.Id,
         CanNegotiatePrice = contractor.Negotiation,
         PaymentRegistryId = int.TryParse(contractor.Registry, out var registry) ? registry : (int?)null,
         PaymentFormId = contractor.PaymentFormId == 0 ? (int?)null : contractor.PaymentFormId,
         Discount = contractor.Discount
       };
+    }
+  }
+
+  /// <summary>Rodzaj ceny kontrahenta z jego wiersza ("B" brutto, "N" netto): jedyny odczyt, dla dokumentów i ofert CRM.</summary>
+  public static partial class ContractorPriceKind
+  {
+    public static PriceKind Of(Contractor contractor)
+    {
+      return contractor.SalesPriceKind == "B" ? PriceKind.Gross : contractor.SalesPriceKind == "N" ? PriceKind.Net : PriceKind.Undefined;
     }
   }
 

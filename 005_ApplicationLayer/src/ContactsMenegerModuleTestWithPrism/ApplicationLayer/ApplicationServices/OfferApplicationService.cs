@@ -88,22 +88,7 @@ namespace Contacts.ApplicationLayer.ApplicationServices
         public int SaveOffer(Offer offer, bool offerNumberRegenerationNeeded = false)
         {
             var isNewOffer = offer.Id == 0;
-
-            if (isNewOffer)
-            {
-                SetOfferNumber(offer);
-            }
-
-            if (offerNumberRegenerationNeeded)
-            {
-                RegenerateOfferNumber(offer);
-            }
-
-            if (_offerRepository.CheckIfOfferNumberFromTemplateUsed(offer.Id, offer.OfferNumberFromTemplate))
-            {
-                var serialNumber = SetOfferNumber(offer);
-                offer.OfferNumberFromTemplate = GetOfferNumber(offer, serialNumber);
-            }
+            NumberOffer(offer, offerNumberRegenerationNeeded);
 
             int id = 0;
             try
@@ -140,6 +125,29 @@ namespace Contacts.ApplicationLayer.ApplicationServices
             }
 
             return id;
+        }
+
+        /// <summary>
+        /// Numer zapisywanej oferty (obu rodzajów, jedna numeracja): nowa dostaje kolejny numer w roku, numer z szablonu
+        /// zajęty przez inną ofertę jest generowany od nowa.
+        /// </summary>
+        public void NumberOffer(Offer offer, bool offerNumberRegenerationNeeded)
+        {
+            if (offer.Id == 0)
+            {
+                SetOfferNumber(offer);
+            }
+
+            if (offerNumberRegenerationNeeded)
+            {
+                RegenerateOfferNumber(offer);
+            }
+
+            if (_offerRepository.CheckIfOfferNumberFromTemplateUsed(offer.Id, offer.OfferNumberFromTemplate))
+            {
+                var serialNumber = SetOfferNumber(offer);
+                offer.OfferNumberFromTemplate = GetOfferNumber(offer, serialNumber);
+            }
         }
 
         private int HandleUpdateException(Offer offer, Exception ex, int counter = 0)
