@@ -89,6 +89,16 @@ namespace Contacts.ApplicationLayer.Tests
         }
 
         [Fact]
+        public void NewContact_ContractorsToPickComeFromCompanyFile()
+        {
+            var vm = new ContactsHost("crm.xml").Resolve<ContactDetailsMasterViewModel>();
+
+            vm.SetNewContact();
+
+            Assert.Equal(new[] { "Hurtownia Alfa sp. z o.o.", "Beta S.A." }, vm.ContractorSource.Select(x => x.Name));
+        }
+
+        [Fact]
         public void CreateContractorFromContact_IsRefusedWithoutContractorChangePermission()
         {
             var vm = _host.Resolve<ContactDetailsMasterViewModel>();

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Contacts.BusinessLayer.Model;
 using Forte.Start;
@@ -18,17 +19,21 @@ namespace Contacts.ApplicationLayer.Tests
 {
     /// <summary>
     /// Program uruchomiony jak na starcie (Forte.Start.Shell, linia TALSAZO) nad pustą bazą firmy z użytkownikami,
-    /// kontrahentem i działami; zalogowany użytkownik jan.
+    /// kontrahentem i działami albo nad plikiem firmy (jak start z argumentem); zalogowany użytkownik jan.
     /// </summary>
     public class ContactsHost
     {
-        public ContactsHost()
+        public ContactsHost(string companyFile = null)
         {
-            CompanyDatabase.Current = new CompanyDatabase();
+            CompanyDatabase.Current = companyFile == null ? new CompanyDatabase() : CompanyDatabase.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, companyFile));
             Shell = new Shell(new Settings { ProductLine = "TALSAZO", OnlineLicencing = true }, Output);
             Shell.Start();
             Container = Shell.Container;
             Shell.LoginService.LogOn(new User { Id = 1, Login = "jan" });
+            if (companyFile != null)
+            {
+                return;
+            }
 
             var db = Db;
             db.Set<UserTeleContact>().Add(new UserTeleContact { Id = 1, LoginName = "jan", IsActive = true });

@@ -1,11 +1,14 @@
 // Stand-in for the platform's trade unit of work (PrilaDex.Handel.Dal.TradeDbContext, an Entity Framework context over the
 // company's SQL Server database): here the sets are in-memory lists kept per company database (CompanyDatabase.Current),
-// so every context opened on the same company sees the same rows, as it would see the same tables.
+// so every context opened on the same company sees the same rows, as it would see the same tables. A set starts with the
+// rows of the company database's table of the entity's name (columns to properties of the same name).
 namespace PrilaDex.Handel.Dal
 {
   using System;
   using System.Collections;
   using System.Collections.Generic;
+  using System.Data;
+  using System.Globalization;
   using System.Runtime.CompilerServices;
   using Lorvomex.Common.Company;
 
@@ -13,6 +16,8 @@ namespace PrilaDex.Handel.Dal
   {
     private static readonly ConditionalWeakTable<CompanyDatabase, Dictionary<Type, IList>> Stores =
       new ConditionalWeakTable<CompanyDatabase, Dictionary<Type, IList>>();
+
+    private readonly CompanyDatabase database;
 
     private readonly Dictionary<Type, IList> store;
 
@@ -22,6 +27,7 @@ namespace PrilaDex.Handel.Dal
 
     public TradeDbContext(CompanyDatabase database)
     {
+      this.database = database;
       store = Stores.GetValue(database, _ => new Dictionary<Type, IList>());
     }
 
@@ -39,7 +45,7 @@ namespace PrilaDex.Handel.Dal
       {
         if (!store.TryGetValue(typeof(T), out var set))
         {
-          set = new List<T>();
+          set = ReadRows<T>();
           store[typeof(T)] = set;
         }
 
@@ -58,6 +64,35 @@ namespace PrilaDex.Handel.Dal
       }
 
       return max + 1;
+    }
+
+    /// <summary>Wiersze tabeli bazy firmy o nazwie typu: kolumny do właściwości o tej samej nazwie.</summary>
+    private List<T> ReadRows<T>()
+    {
+      var rows = new List<T>();
+      var table = database.Data.Tables[typeof(T).Name];
+      if (table == null)
+      {
+        return rows;
+      }
+
+      foreach (DataRow row in table.Rows)
+      {
+        var item = Activator.CreateInstance<T>();
+        foreach (DataColumn column in table.Columns)
+        {
+          var property = typeof(T).GetProperty(column.ColumnName);
+          if (property != null && property.CanWrite && !row.IsNull(column))
+          {
+            var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+            property.SetValue(item, type.IsEnum ? Enum.Parse(type, row[column].ToString()) : Convert.ChangeType(row[column], type, CultureInfo.InvariantCulture));
+          }
+        }
+
+        rows.Add(item);
+      }
+
+      return rows;
     }
 
     public int SaveChanges()
