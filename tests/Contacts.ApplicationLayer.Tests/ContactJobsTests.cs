@@ -89,6 +89,21 @@ namespace Contacts.ApplicationLayer.Tests
         }
 
         [Fact]
+        public void SaveContact_IdOfRemovedLastContactIsNotGivenAgain()
+        {
+            _host.AddContact("Anna", 1);
+            _host.AddContact("Bogdan", 1);
+            _host.Resolve<IContactsApplicationService>().RemoveContacts(new[] { 2 });
+            var vm = _host.Resolve<ContactDetailsMasterViewModel>();
+            vm.SetNewContact();
+            vm.FirstName = "Zofia";
+
+            vm.Save();
+
+            Assert.Equal(3, vm.Id);
+        }
+
+        [Fact]
         public void NewContact_ContractorsToPickComeFromCompanyFile()
         {
             var vm = new ContactsHost("crm.xml").Resolve<ContactDetailsMasterViewModel>();

@@ -1,7 +1,7 @@
 // Stand-in for the platform's trade unit of work (PrilaDex.Handel.Dal.TradeDbContext, an Entity Framework context over the
 // company's SQL Server database): here the sets are in-memory lists kept per company database (CompanyDatabase.Current),
 // so every context opened on the same company sees the same rows, as it would see the same tables. A set starts with the
-// rows of the company database's table of the entity's name (columns to properties of the same name).
+// rows of the company database's table of the entity's name (columns to properties of the same name); ids are not reused.
 namespace PrilaDex.Handel.Dal
 {
   using System;
@@ -16,6 +16,9 @@ namespace PrilaDex.Handel.Dal
   {
     private static readonly ConditionalWeakTable<CompanyDatabase, Dictionary<Type, IList>> Stores =
       new ConditionalWeakTable<CompanyDatabase, Dictionary<Type, IList>>();
+
+    private static readonly ConditionalWeakTable<CompanyDatabase, Dictionary<Type, int>> LastIds =
+      new ConditionalWeakTable<CompanyDatabase, Dictionary<Type, int>>();
 
     private readonly CompanyDatabase database;
 
@@ -53,17 +56,18 @@ namespace PrilaDex.Handel.Dal
       }
     }
 
-    /// <summary>Kolejny identyfikator dla nowego wiersza zbioru (jak kolumna IDENTITY).</summary>
+    /// <summary>Kolejny identyfikator dla nowego wiersza zbioru (jak kolumna IDENTITY: raz nadany nie wraca, także po usunięciu wiersza).</summary>
     public int NextId<T>(Func<T, int> id)
     {
       var set = Set<T>();
-      var max = 0;
+      var lastIds = LastIds.GetValue(database, _ => new Dictionary<Type, int>());
+      lastIds.TryGetValue(typeof(T), out var max);
       foreach (var row in set)
       {
         max = Math.Max(max, id(row));
       }
 
-      return max + 1;
+      return lastIds[typeof(T)] = max + 1;
     }
 
     /// <summary>Wiersze tabeli bazy firmy o nazwie typu: kolumny do właściwości o tej samej nazwie.</summary>
