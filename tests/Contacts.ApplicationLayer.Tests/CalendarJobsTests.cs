@@ -141,6 +141,24 @@ namespace Contacts.ApplicationLayer.Tests
         }
 
         [Fact]
+        public void ContractorActivities_ActivityChangedInSchedulerIsSavedAndListed()
+        {
+            var vm = _host.Resolve<ContractorActivitiesViewModel>();
+            vm.SetContarctorById(10);
+            vm.ToolbarCommands[0].Execute(vm);
+            SaveForm(Calendar.Control.EditedAppointments.Last(), "Wizyta u klienta", 1, 1);
+            vm.SelectedActivities.Add(vm.Activities.Single());
+            vm.OpenActivityCommand.Execute(null);
+            var form = Calendar.Control.EditedAppointments.Last();
+
+            form.Subject = "Wizyta przeniesiona";
+            form.EndUpdate();
+
+            Assert.Equal(new[] { "Wizyta przeniesiona" }, Service.GetShedulerActivitiesForContractor(10).Select(x => x.Subject));
+            Assert.Equal(new[] { "Wizyta przeniesiona" }, vm.Activities.Select(x => x.Subject));
+        }
+
+        [Fact]
         public void SearchActivities_FiltersByFormAndReloadsOnCalendarEvents()
         {
             _host.AddContact("Anna", 1, 10);

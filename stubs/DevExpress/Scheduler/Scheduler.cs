@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress scheduler members that the CRM's calendar jobs call: appointment ids, subjects,
-// recurrence exceptions and deletion, the appointment collections, reminders and their alerts, the resource-id XML writer,
-// the scheduler localizer and its string ids (DevExpress.XtraScheduler), and the WPF storage's events, appointment query,
-// selection, state service and view kind (DevExpress.Xpf.Scheduler). Written from the callers; DevExpress is not served here.
+// recurrence exceptions, changes (EndUpdate) and deletion, the appointment collections, reminders and their alerts, the
+// resource-id XML writer, the scheduler localizer and its string ids (DevExpress.XtraScheduler), and the WPF storage's
+// events, appointment query, selection, state service and view kind (DevExpress.Xpf.Scheduler). Written from the callers;
+// DevExpress is not served here.
 namespace DevExpress.XtraScheduler
 {
   using System;
@@ -51,6 +52,12 @@ namespace DevExpress.XtraScheduler
       var exception = new AppointmentInstance(type) { RecurrencePattern = this, Storage = Storage, Start = Start, Duration = Duration, Subject = Subject };
       exceptions.Add(exception);
       return exception;
+    }
+
+    /// <summary>Zatwierdzenie zmian wizyty (formularz wizyty): magazyn, w którym jest, zgłasza AppointmentsChanged.</summary>
+    public void EndUpdate()
+    {
+      Storage?.Owner?.OnAppointmentsChanged(this);
     }
 
     public void Delete()
@@ -341,6 +348,11 @@ namespace DevExpress.Xpf.Scheduler
     internal void OnAppointmentsDeleted(Appointment appointment)
     {
       AppointmentsDeleted?.Invoke(this, new PersistentObjectsEventArgs(new[] { appointment }));
+    }
+
+    internal void OnAppointmentsChanged(Appointment appointment)
+    {
+      AppointmentsChanged?.Invoke(this, new PersistentObjectsEventArgs(new[] { appointment }));
     }
   }
 

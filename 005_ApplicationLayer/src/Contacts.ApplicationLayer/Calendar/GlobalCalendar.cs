@@ -1,8 +1,8 @@
 // Stand-in for the CRM's calendar view (the WPF window with the DevExpress SchedulerControl, not in the repository) as far
 // as the view models reach it: the global calendar (IGlobalCalendar). Its scheduler storage is bound to the calendar card
 // index (CalendarCardIndexViewModel: its activities plus those of the contacts whose windows asked for them); appointments
-// the user adds or deletes in the scheduler go to the card index's InsertNewActivity / DeleteActivity, and the reminders
-// manager watches the storage's reminder alerts.
+// the user adds, changes or deletes in the scheduler go to the card index's InsertNewActivity / UpdateActivity /
+// DeleteActivity, and the reminders manager watches the storage's reminder alerts.
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -41,6 +41,7 @@ namespace Contacts.ApplicationLayer.Calendar
             Control = new SchedulerControl();
             Control.Storage.DataContext = cardIndex;
             Control.Storage.AppointmentsInserted += OnAppointmentsInserted;
+            Control.Storage.AppointmentsChanged += OnAppointmentsChanged;
             Control.Storage.AppointmentsDeleted += OnAppointmentsDeleted;
             reminderManager.RegisterEvents(Control);
             RefreshStorage();
@@ -168,6 +169,14 @@ namespace Contacts.ApplicationLayer.Calendar
             foreach (var appointment in e.Objects.Where(x => x.Id == null))
             {
                 appointment.Id = _cardIndex.InsertNewActivity(MapAppointmentInstanceToSchedulerActivity((AppointmentInstance)appointment));
+            }
+        }
+
+        private void OnAppointmentsChanged(object sender, PersistentObjectsEventArgs e)
+        {
+            foreach (var appointment in e.Objects.Where(x => x.Id != null))
+            {
+                _cardIndex.UpdateActivity(MapAppointmentInstanceToSchedulerActivity((AppointmentInstance)appointment));
             }
         }
 
