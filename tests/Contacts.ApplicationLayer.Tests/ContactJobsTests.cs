@@ -89,6 +89,31 @@ namespace Contacts.ApplicationLayer.Tests
         }
 
         [Fact]
+        public void SaveContact_IdOfRemovedLastContactIsNotGivenAgain()
+        {
+            _host.AddContact("Anna", 1);
+            _host.AddContact("Bogdan", 1);
+            _host.Resolve<IContactsApplicationService>().RemoveContacts(new[] { 2 });
+            var vm = _host.Resolve<ContactDetailsMasterViewModel>();
+            vm.SetNewContact();
+            vm.FirstName = "Zofia";
+
+            vm.Save();
+
+            Assert.Equal(3, vm.Id);
+        }
+
+        [Fact]
+        public void NewContact_ContractorsToPickComeFromCompanyFile()
+        {
+            var vm = new ContactsHost("crm.xml").Resolve<ContactDetailsMasterViewModel>();
+
+            vm.SetNewContact();
+
+            Assert.Equal(new[] { "Hurtownia Alfa sp. z o.o.", "Beta S.A." }, vm.ContractorSource.Select(x => x.Name));
+        }
+
+        [Fact]
         public void CreateContractorFromContact_IsRefusedWithoutContractorChangePermission()
         {
             var vm = _host.Resolve<ContactDetailsMasterViewModel>();
