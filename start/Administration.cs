@@ -83,9 +83,10 @@ namespace Forte.Start
       }
     }
 
-    /// <summary>Konwersja modułów od podanej wersji do wersji systemu, krok po kroku.</summary>
+    /// <summary>Konwersja modułów od podanej wersji (czteroczęściowej, jak w bazie) do wersji systemu, krok po kroku.</summary>
     public void AdministrationUpgrade(Version from)
     {
+      from = new Version(from.Major, from.Minor, Math.Max(from.Build, 0), Math.Max(from.Revision, 0));
       var modules = AdminModules.GroupBy(m => m.ModuleCode).ToDictionary(g => g.Key, g => (IModuleDataBaseVersion)new CModuleVersion(g.Key, from));
       foreach (var result in FCompany.StartDBAndCompanyUpgrade(modules))
       {

@@ -100,6 +100,22 @@ namespace Forte.Modules.Administration.TALSAZO.Tests
         }
 
         [Fact]
+        public void Upgrade_AVersionGateFiresOnceInTheStepThatReachesIt()
+        {
+            using (var company = new Company())
+            {
+                company.Install();
+
+                var results = company.Module.Upgrade(new Version(12, 0, 0, 0)).ToList();
+
+                Assert.Equal(new[] { "Konwersja bazy danych modułu TALSAZO 12.0.0.0 -> 12.1.0.0" },
+                    results.Where(r => r.Errors.Any(e => e.Message.StartsWith("Instalacja procedur TALSAZO2012A:"))).Select(r => r.Name));
+                Assert.Equal(new[] { "Konwersja modułu TALSAZO 14.0.0.0 -> 14.1.0.0" },
+                    results.Where(r => r.Warnings.Any(w => w.Message.StartsWith("Definicje typów dokumentów"))).Select(r => r.Name));
+            }
+        }
+
+        [Fact]
         public void Uninstall_RemovesWhatInstallCreated()
         {
             using (var company = new Company())

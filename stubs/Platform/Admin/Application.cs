@@ -108,7 +108,7 @@ namespace Lorvomex.Common.Defs
   public static partial class FModulesVersions
   {
     /// <summary>Wersja systemu (aplikacji administracyjnej): ostatnia wersja, do której konwertuje się moduły.</summary>
-    public static Version SystemVersion { get; set; } = new Version(26, 10);
+    public static Version SystemVersion { get; set; } = new Version(26, 10, 0, 0);
 
     internal static DataTable Table => CompanyTables.Get("ModulesVersions", "Code", "Version");
 

@@ -207,7 +207,7 @@ namespace Lorvomex.Modules.DALPlugin.MSSQL
       return InstallResource(EndUninstallResourceManager);
     }
 
-    /// <summary>Wersje, do których prowadzą skrypty konwersji modułu (Upgrade_2016C_20161 -> 16.10, 2014A -> 14.1).</summary>
+    /// <summary>Wersje, do których prowadzą skrypty konwersji modułu (Upgrade_2016C_20161 -> 16.10.0.0, 2014A -> 14.1.0.0).</summary>
     internal IEnumerable<Version> UpgradeVersions()
     {
       return new[] { PreUpgradeResourceManager, UpgradeResourceManager, PostUpgradeResourceManager }
@@ -229,7 +229,7 @@ namespace Lorvomex.Modules.DALPlugin.MSSQL
 
       var minor = (match.Groups[3].Length > 0 ? int.Parse(match.Groups[3].Value) * 10 : 0)
         + (match.Groups[4].Length > 0 ? char.ToUpperInvariant(match.Groups[4].Value[0]) - 'A' + 1 : 0);
-      return new Version(int.Parse(match.Groups[2].Value), minor);
+      return new Version(int.Parse(match.Groups[2].Value), minor, 0, 0);
     }
 
     /// <summary>Treść polecenia lokalnego (LocalCommands) o podanej nazwie.</summary>
