@@ -83,17 +83,18 @@ namespace Forte.Start
       }
     }
 
-    /// <summary>Konwersja modułów od podanej wersji (czteroczęściowej, jak w bazie) do wersji systemu, krok po kroku.</summary>
+    /// <summary>Konwersja modułów firmy (z zapisaną wersją) od podanej wersji (czteroczęściowej, jak w bazie) do wersji systemu, krok po kroku.</summary>
     public void AdministrationUpgrade(Version from)
     {
       from = new Version(from.Major, from.Minor, Math.Max(from.Build, 0), Math.Max(from.Revision, 0));
-      var modules = AdminModules.GroupBy(m => m.ModuleCode).ToDictionary(g => g.Key, g => (IModuleDataBaseVersion)new CModuleVersion(g.Key, from));
+      FModulesVersions.GetEnabledModules(out var enabled);
+      var modules = enabled.Select(v => v.Code).Distinct().ToDictionary(code => code, code => (IModuleDataBaseVersion)new CModuleVersion(code, from));
       foreach (var result in FCompany.StartDBAndCompanyUpgrade(modules))
       {
         PrintResult(result);
       }
 
-      foreach (var module in AdminModules)
+      foreach (var module in AdminModules.Where(m => modules.ContainsKey(m.ModuleCode)))
       {
         foreach (var result in module.Upgrade(from))
         {

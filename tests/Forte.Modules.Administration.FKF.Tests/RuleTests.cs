@@ -29,6 +29,22 @@ namespace Forte.Modules.Administration.FKF.Tests
     }
 
     [Fact]
+    public void UpgradeLeavesAModuleTheCompanyDoesNotHave()
+    {
+      using (var company = new FkfCompany())
+      {
+        company.Run("install");
+        var fkf = company.Rows("ModulesVersions").Single(r => r["Code"].ToString() == "FKF");
+        fkf.Table.Rows.Remove(fkf);
+
+        var output = company.Run("upgrade 20.0");
+
+        Assert.Contains("Konwersja modułu CMN", output);
+        Assert.DoesNotContain("modułu FKF", output);
+      }
+    }
+
+    [Fact]
     public void PatchStatus()
     {
       using (var company = new FkfCompany())
