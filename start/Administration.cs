@@ -6,7 +6,9 @@ namespace Forte.Start
   using System.Linq;
   using System.Reflection;
   using Lorvomex.Common.Application;
+  using Lorvomex.Common.Company;
   using Lorvomex.Common.Defs;
+  using Lorvomex.Common.Users;
   using Lorvomex.Modules.Administration;
   using Lorvomex.Modules.DALPlugin.MSSQL;
 
@@ -68,9 +70,26 @@ namespace Forte.Start
         PrintResult(module.Prepare());
       }
 
-      Commands["install"] = args => AdministrationInstall();
-      Commands["upgrade"] = args => AdministrationUpgrade(new Version(args.Length > 0 ? args[0] : "0.0"));
-      Commands["uninstall"] = args => AdministrationUninstall();
+      Commands["install"] = args => ProcessDatabase(AdministrationInstall);
+      Commands["upgrade"] = args => ProcessDatabase(() => AdministrationUpgrade(new Version(args.Length > 0 ? args[0] : "0.0")));
+      Commands["uninstall"] = args => ProcessDatabase(AdministrationUninstall);
+    }
+
+    /// <summary>Praca strony administracji na bazie firmy: DatabaseProcessing na jej czas, potem zmiana operacji dla ich subskrybentów.</summary>
+    private void ProcessDatabase(Action work)
+    {
+      DatabaseManager.DatabaseProcessing = true;
+      try
+      {
+        work();
+      }
+      finally
+      {
+        DatabaseManager.DatabaseProcessing = false;
+      }
+
+      PrintResult(FEKOperations.RaiseOperationChanged(this, new OperationChangedEventArgs()));
+      Print(RelationsChange(true));
     }
 
     /// <summary>Instalacja modułów w kolejności zależności: skrypty bazy danych, potem instalacja biznesowa.</summary>
@@ -135,6 +154,7 @@ namespace Forte.Start
         PrintResult(result);
       }
 
+      DatabaseManager.CloseDatabase(CompanyDatabase.Current.Data.DataSetName);
       Print("Wylogowano z firmy.");
     }
 

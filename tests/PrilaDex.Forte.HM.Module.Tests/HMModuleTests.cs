@@ -17,9 +17,9 @@ namespace PrilaDex.Forte.HM.Module.Tests
   {
     private readonly StringWriter output = new StringWriter();
 
-    private Shell StartShell(string productLine)
+    private Shell StartShell(string productLine, string company = null)
     {
-      CompanyDatabase.Current = new CompanyDatabase();
+      CompanyDatabase.Current = company == null ? new CompanyDatabase() : CompanyDatabase.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, company));
       var shell = new Shell(new Settings { ProductLine = productLine, OnlineLicencing = true }, output);
       shell.Start();
       return shell;
@@ -91,7 +91,7 @@ namespace PrilaDex.Forte.HM.Module.Tests
     [Fact]
     public void OwnOperationsAreMappedOnLogOnAndOperationChangeAndRemovedOnLogOff()
     {
-      var shell = StartShell("TALSAZO");
+      var shell = StartShell("TALSAZO", "talsazo.xml");
       AddCachedOperation("DDH_FS", "TALSAZO");
       AddCachedOperation("TALSAZO9001", "TALSAZO");
       AddCachedOperation("TALSAZO2240", "TALSAZO");
@@ -104,13 +104,16 @@ namespace PrilaDex.Forte.HM.Module.Tests
       Assert.Null(FunctionalityOf(shell, "FKF_OPER"));
       Assert.Equal(staticRelations + 2, shell.FunctionalityPermissionsProvider.GetAllRelations().Count());
 
-      AddCachedOperation("DDH_FZ", "TALSAZO");
-      FEKOperations.RaiseOperationChanged(this, new OperationChangedEventArgs());
-      Assert.Equal("TALSAZO/Uprawnienia_dokum", FunctionalityOf(shell, "DDH_FZ"));
+      shell.Run(new StringReader("install"));
+      Assert.Equal("TALSAZO/Uprawnienia_dokum", FunctionalityOf(shell, "DDH_FVS"));
 
       shell.Run(new StringReader("logoff"));
       Assert.Null(FunctionalityOf(shell, "DDH_FS"));
-      Assert.Null(FunctionalityOf(shell, "DDH_FZ"));
+      Assert.Null(FunctionalityOf(shell, "DDH_FVS"));
+      Assert.Equal(staticRelations, shell.FunctionalityPermissionsProvider.GetAllRelations().Count());
+
+      shell.Run(new StringReader("logon jan"));
+      shell.AdministrationLogOff();
       Assert.Equal(staticRelations, shell.FunctionalityPermissionsProvider.GetAllRelations().Count());
     }
   }
