@@ -96,9 +96,9 @@ namespace Forte.Modules.Administration.CMN.Tests
         }
 
         [Theory]
-        [InlineData("17.0", 1, 1)]
-        [InlineData("24.0", 0, 1)]
-        [InlineData("24.20", 0, 0)]
+        [InlineData("17.0.0.0", 1, 1)]
+        [InlineData("24.0.0.0", 0, 1)]
+        [InlineData("24.20.0.0", 0, 0)]
         public void Upgrade_RunsEachStepOnlyWhenPassingItsVersion(string from, int onlineLicencingDatabases, int contractorsTriggers)
         {
             using (var company = new Company("Lorvomex Kadry i Płace"))
@@ -122,7 +122,7 @@ namespace Forte.Modules.Administration.CMN.Tests
             {
                 company.Install();
 
-                company.Module.Upgrade(new Version(22, 0)).ToList();
+                company.Module.Upgrade(new Version(22, 0, 0, 0)).ToList();
 
                 var names = company.Dict(DictionaryResources.dictCountries).ExtendedAttributes.Select(a => a.Name).ToList();
                 Assert.Equal(names.Distinct(), names);

@@ -54,7 +54,7 @@ namespace Forte.Modules.Administration.ERP.CMN.Last.Tests
                 var role = Guid.NewGuid();
                 company.OldContactOperations(role, Guid.NewGuid(), Guid.NewGuid());
 
-                Assert.All(company.Last.Upgrade(new Version(25, 10)), r => Assert.Empty(r.Errors));
+                Assert.All(company.Last.Upgrade(new Version(25, 10, 0, 0)), r => Assert.Empty(r.Errors));
 
                 Assert.Equal(new[] { "13474ab8-8df6-42e0-8ca8-cb7b1e63e5fd" },
                     company.Rows("RoleOperations").Where(r => r["Role"].ToString() == role.ToString()).Select(r => r["Operation"].ToString()));
@@ -66,8 +66,8 @@ namespace Forte.Modules.Administration.ERP.CMN.Last.Tests
         }
 
         [Theory]
-        [InlineData("24.0", 2)]
-        [InlineData("24.10", 0)]
+        [InlineData("24.0.0.0", 2)]
+        [InlineData("24.10.0.0", 0)]
         public void Upgrade_InstallsSqlReportPermissionsOnlyWhenPassing2410(string from, int operations)
         {
             using (var company = new Company(new CMNERPLastForteAdminModule()))

@@ -83,7 +83,7 @@ namespace Forte.Modules.Administration.TALSAZO.Tests
                     FEKOperations.DeleteOperation(new[] { operation.Id }.ToList(), operation.ElementKindId);
                 }
 
-                var results = company.Module.Upgrade(new Version(20, 5)).ToList();
+                var results = company.Module.Upgrade(new Version(20, 5, 0, 0)).ToList();
 
                 var shortcuts = company.Column("Operations", "Shortcut");
                 Assert.Contains("TALSAZO2403", shortcuts);
