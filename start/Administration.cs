@@ -6,7 +6,9 @@ namespace Forte.Start
   using System.Linq;
   using System.Reflection;
   using Lorvomex.Common.Application;
+  using Lorvomex.Common.Company;
   using Lorvomex.Common.Defs;
+  using Lorvomex.Common.Users;
   using Lorvomex.Modules.Administration;
   using Lorvomex.Modules.DALPlugin.MSSQL;
 
@@ -68,9 +70,26 @@ namespace Forte.Start
         PrintResult(module.Prepare());
       }
 
-      Commands["install"] = args => AdministrationInstall();
-      Commands["upgrade"] = args => AdministrationUpgrade(new Version(args.Length > 0 ? args[0] : "0.0"));
-      Commands["uninstall"] = args => AdministrationUninstall();
+      Commands["install"] = args => ProcessDatabase(AdministrationInstall);
+      Commands["upgrade"] = args => ProcessDatabase(() => AdministrationUpgrade(new Version(args.Length > 0 ? args[0] : "0.0")));
+      Commands["uninstall"] = args => ProcessDatabase(AdministrationUninstall);
+    }
+
+    /// <summary>Praca strony administracji na bazie firmy: DatabaseProcessing na jej czas, potem zmiana operacji dla ich subskrybentów.</summary>
+    private void ProcessDatabase(Action work)
+    {
+      DatabaseManager.DatabaseProcessing = true;
+      try
+      {
+        work();
+      }
+      finally
+      {
+        DatabaseManager.DatabaseProcessing = false;
+      }
+
+      PrintResult(FEKOperations.RaiseOperationChanged(this, new OperationChangedEventArgs()));
+      Print(RelationsChange(true));
     }
 
     /// <summary>Instalacja modułów w kolejności zależności: skrypty bazy danych, potem instalacja biznesowa.</summary>
@@ -83,16 +102,18 @@ namespace Forte.Start
       }
     }
 
-    /// <summary>Konwersja modułów od podanej wersji do wersji systemu, krok po kroku.</summary>
+    /// <summary>Konwersja modułów firmy (z zapisaną wersją) od podanej wersji (czteroczęściowej, jak w bazie) do wersji systemu, krok po kroku.</summary>
     public void AdministrationUpgrade(Version from)
     {
-      var modules = AdminModules.GroupBy(m => m.ModuleCode).ToDictionary(g => g.Key, g => (IModuleDataBaseVersion)new CModuleVersion(g.Key, from));
+      from = new Version(from.Major, from.Minor, Math.Max(from.Build, 0), Math.Max(from.Revision, 0));
+      FModulesVersions.GetEnabledModules(out var enabled);
+      var modules = enabled.Select(v => v.Code).Distinct().ToDictionary(code => code, code => (IModuleDataBaseVersion)new CModuleVersion(code, from));
       foreach (var result in FCompany.StartDBAndCompanyUpgrade(modules))
       {
         PrintResult(result);
       }
 
-      foreach (var module in AdminModules)
+      foreach (var module in AdminModules.Where(m => modules.ContainsKey(m.ModuleCode)))
       {
         foreach (var result in module.Upgrade(from))
         {
@@ -133,6 +154,7 @@ namespace Forte.Start
         PrintResult(result);
       }
 
+      DatabaseManager.CloseDatabase(CompanyDatabase.Current.Data.DataSetName);
       Print("Wylogowano z firmy.");
     }
 
