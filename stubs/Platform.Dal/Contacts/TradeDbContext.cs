@@ -8,8 +8,9 @@ namespace PrilaDex.Handel.Dal
   using System.Collections;
   using System.Collections.Generic;
   using System.Data;
-  using System.Globalization;
+  using System.Linq;
   using System.Runtime.CompilerServices;
+  using Lorvomex.Business.Cloud.DAL;
   using Lorvomex.Common.Company;
 
   public partial class TradeDbContext : IDisposable
@@ -70,33 +71,11 @@ namespace PrilaDex.Handel.Dal
       return lastIds[typeof(T)] = max + 1;
     }
 
-    /// <summary>Wiersze tabeli bazy firmy o nazwie typu: kolumny do właściwości o tej samej nazwie.</summary>
+    /// <summary>Wiersze tabeli bazy firmy o nazwie typu: kolumny do właściwości o tej samej nazwie (jak wiersze kartotek).</summary>
     private List<T> ReadRows<T>()
     {
-      var rows = new List<T>();
       var table = database.Data.Tables[typeof(T).Name];
-      if (table == null)
-      {
-        return rows;
-      }
-
-      foreach (DataRow row in table.Rows)
-      {
-        var item = Activator.CreateInstance<T>();
-        foreach (DataColumn column in table.Columns)
-        {
-          var property = typeof(T).GetProperty(column.ColumnName);
-          if (property != null && property.CanWrite && !row.IsNull(column))
-          {
-            var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-            property.SetValue(item, type.IsEnum ? Enum.Parse(type, row[column].ToString()) : Convert.ChangeType(row[column], type, CultureInfo.InvariantCulture));
-          }
-        }
-
-        rows.Add(item);
-      }
-
-      return rows;
+      return table == null ? new List<T>() : table.Rows.Cast<DataRow>().Select(CardIndexViewReader.Row<T>).ToList();
     }
 
     public int SaveChanges()

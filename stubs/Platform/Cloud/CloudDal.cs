@@ -23,13 +23,13 @@ namespace Lorvomex.Business.Cloud.DAL
       return rows;
     }
 
-    /// <summary>Wiersz kartoteki typu <typeparamref name="T"/>: jego właściwości z kolumn widoku o tej samej nazwie.</summary>
-    public static T Row<T>(DataRow dataRow) where T : new()
+    /// <summary>Wiersz typu <typeparamref name="T"/> (kartoteki, zbioru CRM): jego właściwości z kolumn o tej samej nazwie.</summary>
+    public static T Row<T>(DataRow dataRow)
     {
-      var row = new T();
+      var row = Activator.CreateInstance<T>();
       foreach (var property in typeof(T).GetProperties())
       {
-        if (!dataRow.Table.Columns.Contains(property.Name) || dataRow.IsNull(property.Name))
+        if (!property.CanWrite || !dataRow.Table.Columns.Contains(property.Name) || dataRow.IsNull(property.Name))
         {
           continue;
         }

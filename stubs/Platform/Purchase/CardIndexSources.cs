@@ -96,7 +96,7 @@ namespace PrilaDex.Common.SQL.DAL
   /// Źródło kartoteki nad widokiem SQL: opisy kolumn (z polami dodatkowymi klasyfikacji) i zapytanie o wiersze typu kartoteki
   /// <typeparamref name="T"/>, wypełnione z kolumn widoku.
   /// </summary>
-  public partial class CardIndexQueryableSource<T> : ICardIndexQueryableSource<T> where T : new()
+  public partial class CardIndexQueryableSource<T> : ICardIndexQueryableSource<T>
   {
     protected readonly ICardIndexFeaturesSwitch cardIndexFeaturesSwitch;
     protected List<ColumnDescriptionDTO> columnsDescriptions;
