@@ -350,12 +350,6 @@ namespace Contacts.ApplicationLayer.Tests
         [Fact]
         public void OffersCustomFilters_ApplyProductFilterAndClear()
         {
-            _host.Db.Set<CatalogArticle>().AddRange(new[]
-            {
-                new CatalogArticle { Id = 100, Code = "KAW", Name = "Kawa" },
-                new CatalogArticle { Id = 101, Code = "HER", Name = "Herbata" },
-                new CatalogArticle { Id = 102, Code = "USL", Name = "Montaż", ArticleType = ArticleType.Service }
-            });
             var filters = _host.Resolve<IOffersCardIndexCustomFiltersService>();
             var changes = 0;
             filters.ActiveFilterChanged += (s, e) => changes++;

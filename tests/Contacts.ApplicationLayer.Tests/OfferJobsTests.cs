@@ -20,7 +20,11 @@ using DevExpress.XtraReports.UI;
 using Lorvomex.Common.Company;
 using PrilaDex.App.Interfaces.BasUpdate;
 using PrilaDex.Common.Interfaces;
+using PrilaDex.Handel.BusinessLayer.Entities;
+using PrilaDex.Handel.BusinessLayer.Entities.Pricing;
+using PrilaDex.Handel.Core.Interfaces.Repositories.Products;
 using PrilaDex.Handel.Dal;
+using PrilaDex.Handel.Interfaces.TalsazoInterop;
 using Prism.Events;
 using Unity;
 using Xunit;
@@ -47,9 +51,13 @@ namespace Contacts.ApplicationLayer.Tests
             var db = host.Db;
             db.Set<VatRate>().Add(new VatRate { Id = Vat23, Value = 0.23 });
             db.Set<VatRate>().Add(new VatRate { Id = Vat8, Value = 0.08 });
-            db.Set<CatalogArticle>().Add(new CatalogArticle { Id = Tow, Code = "TOW1", Name = "Krzesło", ArticleType = ArticleType.Good, UnitOfMeasurement = "szt.", VatRateId = Vat23, NetPrices = { ['A'] = 100m, ['B'] = 90m } });
-            db.Set<CatalogArticle>().Add(new CatalogArticle { Id = Usl, Code = "USL1", Name = "Montaż", ArticleType = ArticleType.Service, UnitOfMeasurement = "godz.", VatRateId = Vat8, NetPrices = { ['A'] = 50m } });
-            db.Set<CatalogArticle>().Add(new CatalogArticle { Id = Zestaw, Code = "ZES1", Name = "Krzesło z montażem", ArticleType = ArticleType.Set, VatRateId = Vat23, SetArticlesIds = { Tow, Usl } });
+            db.Set<SellingPriceType>().Add(new SellingPriceType { Id = 1, Symbol = "A" });
+            db.Set<SellingPriceType>().Add(new SellingPriceType { Id = 2, Symbol = "B" });
+            db.Set<ProductsShort>().Add(new ProductsShort { Id = Tow, Code = "TOW1", Name = "Krzesło", UnitOfMeasurement = "szt.", VatRateId = Vat23 });
+            db.Set<ProductsShort>().Add(new ProductsShort { Id = Usl, Code = "USL1", Name = "Montaż", UnitOfMeasurement = "godz.", VatRateId = Vat8, Type = 1 });
+            db.Set<ProductsShort>().Add(new ProductsShort { Id = Zestaw, Code = "ZES1", Name = "Krzesło z montażem", VatRateId = Vat23, Type = 2 });
+            db.Set<ProductSellingPrice>().AddRange(new[] { new ProductSellingPrice { ProductId = Tow, SellingPriceTypeId = 1, Net = 100m }, new ProductSellingPrice { ProductId = Tow, SellingPriceTypeId = 2, Net = 90m }, new ProductSellingPrice { ProductId = Usl, SellingPriceTypeId = 1, Net = 50m } });
+            db.Set<ProductSetComponent>().AddRange(new[] { new ProductSetComponent { SetId = Zestaw, ProductId = Tow }, new ProductSetComponent { SetId = Zestaw, ProductId = Usl } });
             db.Set<Currency>().Add(new Currency { Id = Eur, Shortcut = "EUR", IsActive = true });
             db.Set<CurrencyExchangeRate>().Add(new CurrencyExchangeRate { Currency = "EUR", Date = DateTime.Today.AddDays(-1), Rate = 4m });
             db.Set<CashRegistry>().Add(new CashRegistry { Id = 1, Name = "Kasa", RegistryType = 1, IsDefault = true });
@@ -367,6 +375,19 @@ namespace Contacts.ApplicationLayer.Tests
             Assert.Equal(new[] { "TOW1", "TOW1", "USL1" }, vm.Articles.Select(x => x.ArticleCode));
             Assert.Equal(new[] { 1, 2, 3 }, vm.Articles.Select(x => x.OrdinalNumber));
             Assert.Equal(250m, vm.NetValue);
+        }
+
+        [Fact]
+        public void Catalogue_ArticlesPricesSetComponentsAndExtraUnitComeFromCompanyFile()
+        {
+            var crm = new ContactsHost("crm.xml");
+            var articles = crm.Resolve<IOfferArticleService>();
+
+            Assert.Equal(new[] { ("HER", 10m, 9m, ArticleType.Good), ("KAW", 20m, 18m, ArticleType.Good), ("ZES", 28m, 25m, ArticleType.Set) },
+                articles.GetArticleDtosAll().Select(x => (x.Code, x.NetPrices['A'], x.NetPrices['B'], x.ArticleType)));
+            Assert.Equal(new[] { "KAW", "HER" }, articles.GetArticleDtosForSet(102).Select(x => x.Code));
+            Assert.Equal(new[] { "szt", "karton" }, crm.Resolve<IUoMRepository>().GetUnitsOfMeasurement(100));
+            Assert.Equal(12m, crm.Resolve<ITalsazoDocumentCalculator>().GetProductInfo(100).GetUoMConversionFactor("karton"));
         }
 
         [Fact]

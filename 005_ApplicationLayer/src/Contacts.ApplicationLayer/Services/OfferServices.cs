@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Contacts.ApplicationLayer.Managers;
+using Contacts.BusinessLayer.Common;
 using Contacts.BusinessLayer.DTOs;
 using Contacts.BusinessLayer.Model;
 using Contacts.Interfaces.ApplicationServices;
@@ -12,6 +13,10 @@ using CashRegistry = PrilaDex.Handel.BusinessLayer.Entities.CashRegistry;
 using Contractor = PrilaDex.HandelBusinessLayer.Entities.Contractor;
 using Currency = PrilaDex.HandelBusinessLayer.Entities.Currency;
 using PaymentForm = PrilaDex.Handel.BusinessLayer.Entities.PaymentForm;
+using ProductSellingPrice = PrilaDex.Handel.BusinessLayer.Entities.ProductSellingPrice;
+using ProductSetComponent = PrilaDex.Handel.BusinessLayer.Entities.ProductSetComponent;
+using ProductsShort = PrilaDex.Handel.BusinessLayer.Entities.ProductsShort;
+using SellingPriceType = PrilaDex.Handel.BusinessLayer.Entities.Pricing.SellingPriceType;
 using VatRate = PrilaDex.HandelBusinessLayer.Entities.VatRate;
 
 namespace Contacts.ApplicationLayer.ApplicationServices
@@ -25,7 +30,7 @@ namespace Contacts.ApplicationLayer.ApplicationServices
         {
             using (var ctxt = new WorkingContext())
             {
-                return ctxt.DbContext.Set<CatalogArticle>().OrderBy(x => x.Code).Select(MapArticle).ToList();
+                return MapArticles(ctxt, ctxt.DbContext.Set<ProductsShort>().OrderBy(x => x.Code));
             }
         }
 
@@ -33,14 +38,8 @@ namespace Contacts.ApplicationLayer.ApplicationServices
         {
             using (var ctxt = new WorkingContext())
             {
-                var set = ctxt.DbContext.Set<CatalogArticle>().SingleOrDefault(x => x.Id == setId);
-                if (set == null)
-                {
-                    return new List<ArticleDTO>();
-                }
-
-                return set.SetArticlesIds.Select(id => ctxt.DbContext.Set<CatalogArticle>().SingleOrDefault(x => x.Id == id))
-                    .Where(x => x != null).Select(MapArticle).ToList();
+                return MapArticles(ctxt, ctxt.DbContext.Set<ProductSetComponent>().Where(x => x.SetId == setId)
+                    .Select(component => ctxt.DbContext.Set<ProductsShort>().SingleOrDefault(x => x.Id == component.ProductId)).Where(x => x != null));
             }
         }
 
@@ -48,15 +47,14 @@ namespace Contacts.ApplicationLayer.ApplicationServices
         {
             using (var ctxt = new WorkingContext())
             {
-                var article = ctxt.DbContext.Set<CatalogArticle>().SingleOrDefault(x => x.Id == articleId);
-                return article == null ? null : MapArticle(article);
+                return MapArticles(ctxt, ctxt.DbContext.Set<ProductsShort>().Where(x => x.Id == articleId)).SingleOrDefault();
             }
         }
 
         public IQueryable<ArticleShortDTO> GetArticleShortDtosQueryable(WorkingContext workingContext)
         {
-            return workingContext.DbContext.Set<CatalogArticle>().AsQueryable()
-                .Select(x => new ArticleShortDTO { Id = x.Id, Code = x.Code, Name = x.Name, ArticleType = x.ArticleType });
+            return workingContext.DbContext.Set<ProductsShort>().AsQueryable()
+                .Select(x => new ArticleShortDTO { Id = x.Id, Code = x.Code, Name = x.Name, ArticleType = (ArticleType)x.Type });
         }
 
         public List<VatRateDTO> GetVatRatesList()
@@ -102,13 +100,18 @@ namespace Contacts.ApplicationLayer.ApplicationServices
             OpenedPreviews.Add(articleId);
         }
 
-        private static ArticleDTO MapArticle(CatalogArticle x)
+        /// <summary>
+        /// Produkty katalogu firmy jako artykuły oferty: rodzaj (0 towar, 1 usługa, 2 zestaw) i ceny netto według litery typu ceny.
+        /// </summary>
+        private static List<ArticleDTO> MapArticles(WorkingContext ctxt, IEnumerable<ProductsShort> products)
         {
-            return new ArticleDTO
+            var letters = ctxt.DbContext.Set<SellingPriceType>().ToDictionary(x => x.Id, x => x.Symbol[0]);
+            var prices = ctxt.DbContext.Set<ProductSellingPrice>().Where(x => letters.ContainsKey(x.SellingPriceTypeId)).ToLookup(x => x.ProductId);
+            return products.Select(x => new ArticleDTO
             {
-                Id = x.Id, Code = x.Code, Name = x.Name, ArticleType = x.ArticleType, UnitOfMeasurement = x.UnitOfMeasurement,
-                VatRateId = x.VatRateId, NetPrices = new Dictionary<char, decimal>(x.NetPrices)
-            };
+                Id = x.Id, Code = x.Code, Name = x.Name, ArticleType = (ArticleType)x.Type, UnitOfMeasurement = x.UnitOfMeasurement,
+                VatRateId = x.VatRateId, NetPrices = prices[x.Id].ToDictionary(price => letters[price.SellingPriceTypeId], price => price.Net)
+            }).ToList();
         }
     }
 

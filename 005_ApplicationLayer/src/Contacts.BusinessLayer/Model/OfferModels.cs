@@ -143,21 +143,6 @@ namespace Contacts.BusinessLayer.Model
     }
 
     /// <summary>
-    /// Artykuł katalogu (towar, usługa, zestaw) z cenami sprzedaży netto A-D.
-    /// </summary>
-    public partial class CatalogArticle
-    {
-        public int Id { get; set; }
-        public string Code { get; set; }
-        public string Name { get; set; }
-        public ArticleType ArticleType { get; set; }
-        public string UnitOfMeasurement { get; set; }
-        public int VatRateId { get; set; }
-        public Dictionary<char, decimal> NetPrices { get; set; } = new Dictionary<char, decimal>();
-        public List<int> SetArticlesIds { get; set; } = new List<int>();
-    }
-
-    /// <summary>
     /// Upust stały kontrahenta (procent) stosowany do cen katalogowych.
     /// </summary>
     public partial class ContractorDiscount

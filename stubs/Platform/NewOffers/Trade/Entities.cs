@@ -63,12 +63,25 @@ namespace PrilaDex.Handel.BusinessLayer.Entities
     public string UnitOfMeasurement { get; set; }
     public int VatRateId { get; set; }
     public bool IsReverseCharge { get; set; }
-    /// <summary>Rodzaj: 0 towar, 1 usługa, 2 komplet.</summary>
+    /// <summary>Rodzaj: 0 towar, 1 usługa, 2 zestaw.</summary>
     public int Type { get; set; }
     /// <summary>Cena bazowa (zakupu) netto.</summary>
     public decimal BasePrice { get; set; }
-    /// <summary>Przeliczniki jednostek dodatkowych na jednostkę podstawową.</summary>
-    public System.Collections.Generic.Dictionary<string, decimal> UnitConversions { get; set; } = new System.Collections.Generic.Dictionary<string, decimal>();
+  }
+
+  /// <summary>Jednostka dodatkowa produktu z przelicznikiem na jednostkę podstawową.</summary>
+  public partial class ProductUnitConversion
+  {
+    public int ProductId { get; set; }
+    public string UnitOfMeasurement { get; set; }
+    public decimal Factor { get; set; }
+  }
+
+  /// <summary>Składnik zestawu (produkt wchodzący w skład zestawu).</summary>
+  public partial class ProductSetComponent
+  {
+    public int SetId { get; set; }
+    public int ProductId { get; set; }
   }
 
   /// <summary>Cena sprzedaży produktu w danym typie ceny (netto i brutto, w złotych).</summary>

@@ -103,7 +103,7 @@ namespace PrilaDex.Handel.Interfaces.TalsazoInterop
           VatRateId = product.VatRateId,
           IsReverseCharge = product.IsReverseCharge,
           BasePrice = product.BasePrice,
-          UnitConversions = new Dictionary<string, decimal>(product.UnitConversions)
+          UnitConversions = ctxt.DbContext.Set<ProductUnitConversion>().Where(x => x.ProductId == productId).ToDictionary(x => x.UnitOfMeasurement, x => x.Factor)
         };
       }
     }
@@ -530,7 +530,8 @@ namespace PrilaDex.Handel.Core.Interfaces.Repositories.Products
       using (var ctxt = new WorkingContext())
       {
         var product = ctxt.DbContext.Set<ProductsShort>().SingleOrDefault(x => x.Id == productId);
-        return product == null ? new List<string>() : new[] { product.UnitOfMeasurement }.Concat(product.UnitConversions.Keys).ToList();
+        return product == null ? new List<string>() : new[] { product.UnitOfMeasurement }
+          .Concat(ctxt.DbContext.Set<ProductUnitConversion>().Where(x => x.ProductId == productId).Select(x => x.UnitOfMeasurement)).ToList();
       }
     }
   }
