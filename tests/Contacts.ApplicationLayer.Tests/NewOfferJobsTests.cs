@@ -52,6 +52,7 @@ namespace Contacts.ApplicationLayer.Tests
             db.Set<ProductsShort>().Add(new ProductsShort { Id = 100, Code = "KAW", Name = "Kawa", UnitOfMeasurement = "szt", VatRateId = 1, BasePrice = 15m });
             db.Set<ProductsShort>().Add(new ProductsShort { Id = 101, Code = "HER", Name = "Herbata", UnitOfMeasurement = "szt", VatRateId = 2 });
             db.Set<ProductsShort>().Add(new ProductsShort { Id = 102, Code = "USL", Name = "Montaż", UnitOfMeasurement = "h", VatRateId = 1, Type = 1 });
+            db.Set<ProductUnitConversion>().Add(new ProductUnitConversion { ProductId = 100, UnitOfMeasurement = "karton", Factor = 12m });
             db.Set<ProductSellingPrice>().AddRange(new[]
             {
                 new ProductSellingPrice { ProductId = 100, SellingPriceTypeId = 1, Net = 20m, Gross = 24.60m },
@@ -79,6 +80,10 @@ namespace Contacts.ApplicationLayer.Tests
 
             Assert.Equal(24.60m, position.PriceListPrice);
             Assert.Equal(new[] { 49.20m, 9.20m, 40.00m }, new[] { vm.GrossValue, vm.VatValue, vm.NetValue });
+            Ui(() => position.UnitOfMeasurement = "karton");
+            Assert.Equal(new[] { 12m, 295.20m, 480.00m, 480.00m }, new[] { position.ConversionFactor, position.PriceListPrice, position.ValueNet, vm.NetValue });
+            Ui(() => position.UnitOfMeasurement = "szt");
+            Assert.Equal(new[] { 1m, 24.60m, 40.00m }, new[] { position.ConversionFactor, position.PriceListPrice, vm.NetValue });
             Assert.Equal("OF/1/" + DateTime.Today.Year, vm.OfferNumber);
             vm.Subject = "Kawa dla biura";
             vm.SelectedTags = new List<object> { "VIP", "Hurt", "VIP" };

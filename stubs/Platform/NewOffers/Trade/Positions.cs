@@ -243,9 +243,14 @@ namespace PrilaDex.Forte.Handel.Sale.ViewModels.Common.Details
       }
     }
 
-    /// <summary>Przelicza pozycję wg <see cref="Calculation"/>: cena cennikowa, rabat, wartości netto, VAT i brutto.</summary>
+    /// <summary>Przelicza pozycję wg <see cref="Calculation"/>: przelicznik jednostki, cena cennikowa, rabat, wartości netto, VAT i brutto.</summary>
     public void RecalculateRow(bool withRaisePostionRecalculated, bool recalculateConversionFactor, bool currencyUpToDate)
     {
+      if (recalculateConversionFactor)
+      {
+        ConversionFactor = productInfo?.GetUoMConversionFactor(unitOfMeasurement) ?? 1m;
+      }
+
       ApplyZeroVatRate();
       var vat = VatRate();
       switch (Calculation)
