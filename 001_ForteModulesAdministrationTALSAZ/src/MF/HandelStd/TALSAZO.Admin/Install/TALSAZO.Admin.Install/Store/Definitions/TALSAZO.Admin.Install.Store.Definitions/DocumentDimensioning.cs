@@ -64,12 +64,12 @@ namespace Forte.Modules.Administration.TALSAZO
         internal static void DivideItemAmount(int itemId, double amount, double[] amountParts)
         {
             // Sum muste equal
-            double gSum = 0.0;
+            decimal gSum = 0;
             foreach (double gPart in amountParts)
             {
-                gSum += gPart;
+                gSum += (decimal)gPart;
             }
-            if (amount != gSum)
+            if ((decimal)amount != gSum)
             {
                 throw new ArgumentException("Suma rozbić jest różna od bazowej kwoty.", "amountParts");
             }
