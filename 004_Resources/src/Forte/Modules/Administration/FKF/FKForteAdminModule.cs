@@ -141,11 +141,11 @@ namespace Forte.Modules.Administration.FKF {
 
             internal static void DivideItemAmount(int yearId, int itemId, double amount, double[] amountParts)
             {
-                double partsSum = 0;
+                decimal partsSum = 0;
                 foreach (double part in amountParts)
-                    partsSum += part;
+                    partsSum += (decimal)part;
 
-                if (amount != partsSum) throw new ArgumentException("Suma rozbić jest różna od bazowej kwoty.", "amountParts");
+                if ((decimal)amount != partsSum) throw new ArgumentException("Suma rozbić jest różna od bazowej kwoty.", "amountParts");
 
                 CIdentifier grpScalarId;
                 CResult.Verify(FScalars.GetGroupId(Classification.DocumentItem.Scalar.Name, out grpScalarId));
