@@ -268,7 +268,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Calendar
             if (args.HardwiredSearchField == "SchedulerUser")
             {
                 var user = args.HardwiredObject as PrilaDex.Users.Interfaces.DTO.User;
-                User = UsersSource.FirstOrDefault(x => user != null && x.Id == user.Id);
+                User = UsersSource.FirstOrDefault(x => user != null && x.Id == user.Id) ?? UsersSource.First();
                 CanEditUser = false;
             }
 
