@@ -311,6 +311,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Contacts
                         if (fileErrorMessage != string.Empty)
                         {
                             System.Windows.Forms.MessageBox.Show(fileErrorMessage, "Błąd", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                            IsDirty = true;
                             return;
                         }
                         else
