@@ -302,8 +302,11 @@ namespace Contacts.ApplicationLayer.Tests
             Assert.Equal(100m, position.PriceListPrice);
             Assert.Equal(300m, position.ValueNet);
 
+            host.Db.Set<Contractor>().Single(x => x.Id == 10).Registry = "7";
             vm.ContractorId = 10;
             Wait(vm);
+            Assert.Equal(7, vm.OfferPaymentRegisterId);
+            Assert.Empty(vm.OfferPaymentTypeSource);
             vm.PriceType = vm.FindPriceType('B');
             Wait(vm);
             Assert.Equal(90m, position.StartPrice);

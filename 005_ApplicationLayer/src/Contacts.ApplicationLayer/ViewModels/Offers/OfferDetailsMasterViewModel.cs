@@ -1253,7 +1253,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Offers
                     CanGenerateOrder = false;
                     _offerPaymentRegisterId = value;
                     OfferPaymentTypeSource.Clear();
-                    if (value != null)
+                    if (value != null && OfferPaymentRegisterSource.Any(x => x.Id == value))
                     {
                         OfferPaymentTypeSource.AddRange(
                             _paymentTypeService.GetTypesByRegisterType(
@@ -1985,7 +1985,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Offers
                 bool fileCanBeOpened;
                 try
                 {
-                    using (FileStream fileStream = new FileStream(temporarypAttachment.TemporaryFilePath, FileMode.Open))
+                    using (FileStream fileStream = new FileStream(temporarypAttachment.TemporaryFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         fileCanBeOpened = true;
                     }

@@ -249,7 +249,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Contacts
             {
                 try
                 {
-                    using (var fileStream = new FileStream(item.TemporaryFilePath, FileMode.Open))
+                    using (var fileStream = new FileStream(item.TemporaryFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     { }
                 }
                 catch
