@@ -185,7 +185,7 @@ namespace Contacts.ApplicationLayer.ApplicationServices
                 }
             }
 
-            return offer.Id;
+            throw ex;
         }
 
 
