@@ -414,7 +414,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Contacts
 
             if (userHasPermisionActivities.Any())
             {
-                if (userHasPermisionActivities.All(x => x.RecurrencePatternId != null))
+                if (userHasPermisionActivities.All(x => x.RecurrencePatternId != null) && userHasPermisionActivities.Any(x => x.Id == 0))
                 {
                     if (_showMessageService.ShowQuestion("Czy na pewno chcesz usunąć zaznaczone czynności?") == MessageResult.Yes)
                     {
