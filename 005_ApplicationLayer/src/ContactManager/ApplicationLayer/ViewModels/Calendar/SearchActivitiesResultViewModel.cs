@@ -104,7 +104,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Calendar
                 return;
             }
 
-            var appointment = _calendar.Control.Storage.AppointmentStorage.Items.FirstOrDefault(x=>(int)x.Id == SelectedActivity.Id);
+            var appointment = _calendar.Control.Storage.AppointmentStorage.Items.FirstOrDefault(x=>x.Id != null && (int)x.Id == SelectedActivity.Id);
 
             if (appointment == null)
             {

@@ -378,7 +378,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Contacts
 
             if (activity.Id != 0)
             {
-                apt = _calendar.Control.Storage.AppointmentStorage.Items.FirstOrDefault(x => (int)x.Id == activity.Id);
+                apt = _calendar.Control.Storage.AppointmentStorage.Items.FirstOrDefault(x => x.Id != null && (int)x.Id == activity.Id);
             }
             else if (activity.RecurrencePatternId != null)
             {

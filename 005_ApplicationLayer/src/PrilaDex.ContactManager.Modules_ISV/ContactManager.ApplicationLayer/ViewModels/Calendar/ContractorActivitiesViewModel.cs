@@ -92,7 +92,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Calendar
             }
             else
             {
-                appointment = _calendar.Control.Storage.AppointmentStorage.Items.FirstOrDefault(x => (int)x.Id == (SelectedActivities.FirstOrDefault()).Id);
+                appointment = _calendar.Control.Storage.AppointmentStorage.Items.FirstOrDefault(x => x.Id != null && (int)x.Id == (SelectedActivities.FirstOrDefault()).Id);
 
                 if (appointment == null)
                 {
