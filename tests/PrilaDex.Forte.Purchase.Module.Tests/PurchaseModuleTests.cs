@@ -83,11 +83,17 @@ namespace PrilaDex.Forte.Purchase.Module.Tests
     }
 
     [Fact]
-    public void NewMenuListsTheActivePurchaseTypes()
+    public void NewMenuListsTheActivePurchaseTypesAndRefusesThemWithoutTheRight()
     {
       var operations = shell.Container.Resolve<ICardIndexMenuOperationsRegister>().GetMenuOperations("Zakup");
       Assert.Equal(new[] { "Nowy~/!Faktura zakupu (FZ)", "Nowy~/!Przyjęcie zewnętrzne (PZ)" },
         operations.Where(o => o.Name.StartsWith("Nowy~/!") && o.Command != null).Select(o => o.Name));
+
+      var invoice = operations.First(o => o.Name == "Nowy~/!Faktura zakupu (FZ)");
+      invoice.Command.Execute(new CardIndexOperationCommandParam(invoice));
+
+      Assert.Equal(new[] { "Użytkownik 'anna' nie ma prawa do wystawiania dokumentów zakupu." }, Warnings());
+      Assert.Empty(shell.Container.Resolve<NewDocumentHelper>().Opened);
     }
 
     [Fact]

@@ -542,6 +542,11 @@ namespace PrilaDex.Forte.Purchase.Module
 				showMessage.Value.ShowWarning("Nie wybrano działu", null);
 				return false;
 			}
+			if (!VerifyAccess(operation))
+			{
+				showMessage.Value.ShowWarning($"Użytkownik '{loginService.CurrentUser.Login}' nie ma prawa do wystawiania dokumentów {jakich}.", null);
+				return false;
+			}
 			return true;
 		}
 
