@@ -39,15 +39,17 @@ namespace PrilaDex.Handel.BusinessLayer.Tests
         }
 
         [Fact]
-        public void TranslateSaleInvoice_GrossPricesAndContractorWithoutId()
+        public void TranslateSaleInvoice_GrossPricesContractorWithoutIdAndNoPaymentDeadline()
         {
             var script = XmlToBIORecTranslator.TranslateSaleInvoice(Invoice("1",
-                "<ContractorData><Name>Nowak</Name><NIP>5250001009</NIP><Address><Country>PL</Country></Address></ContractorData>"));
+                "<ContractorData><Name>Nowak</Name><NIP>5250001009</NIP><Address><Country>PL</Country></Address></ContractorData>")
+                .Replace("<PaymentDeadline>2026-03-19T00:00:00</PaymentDeadline>", ""));
 
             Assert.Contains("\t\txBIORec.SetField(\"cena\",\"123.00\")", script);
             Assert.Contains("\t\txBIORec.SetField(\"khnazwa\",\"Nowak\")", script);
             Assert.Contains("\t\t\txBIORec.SetField(\"symbol\",\"PL\")", script);
             Assert.DoesNotContain("GetObjectKodById(\"BKontrahent\"", script);
+            Assert.Contains("\txBIORec.SetField(\"terminPlatnosci\",\"\")", script);
         }
     }
 }
