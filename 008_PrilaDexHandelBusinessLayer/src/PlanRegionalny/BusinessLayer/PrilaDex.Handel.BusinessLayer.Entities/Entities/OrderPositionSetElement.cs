@@ -175,11 +175,14 @@ namespace PrilaDex.HandelBusinessLayer.Entities
                     }
                     else
                     {
-                        _price = Math.Round(1 - _discount / 100, MidpointRounding.AwayFromZero);
+                        _price = Math.Round(_price, 4, MidpointRounding.AwayFromZero);
                     }
 
                     CalculatePrices();
-                    OwnerSet.CalculateSetPosition();
+                    if (OwnerSet != null)
+                    {
+                        OwnerSet.CalculateSetPosition();
+                    }
                     OnPropertyChanged("Discount");
                     if (Document != null)
                     {
@@ -349,18 +352,21 @@ namespace PrilaDex.HandelBusinessLayer.Entities
                                 product.BasePrice.Value = price.Value = Math.Round(_price / (1 - _discount / 100), 4, MidpointRounding.AwayFromZero);
                             }
 
-                            if (Document.PricesGroup % 2 == 0)
+                            if (Document != null && Document.PricesGroup % 2 == 0)
                             {
                                 product.BasePrice.Value = price.Value = (Product.Id != 0)
-                                    ? Math.Round(product.BasePrice.Value / (1 + _vat), MidpointRounding.AwayFromZero)
-                                    : (product.BasePrice.Value / (1 + _vat));
+                                    ? Math.Round(product.BasePrice.Value / (1 + product.VatRate.Value), 4, MidpointRounding.AwayFromZero)
+                                    : (product.BasePrice.Value / (1 + product.VatRate.Value));
                             }
                         }
                     }
 
                     CalculateDiscount();
                     CalculateValue();
-                    OwnerSet.CalculateSetPosition();
+                    if (OwnerSet != null)
+                    {
+                        OwnerSet.CalculateSetPosition();
+                    }
                     OnPropertyChanged("Price");
                     OnPropertyChanged("PriceBase");
                     OnPropertyChanged("PriceBasePLN");
@@ -645,7 +651,7 @@ namespace PrilaDex.HandelBusinessLayer.Entities
 
         private void CalculateVat()
         {
-            var num = (Product is IProductVat productVat) ? productVat.VatRate.Value : 1;
+            var num = (Product is IProductVat productVat) ? productVat.VatRate.Value : 0;
             if (Document != null && Document.PricesGroup % 2 == 0)
             {
                 _vat = Math.Round(Brutto * num / (1 + num), 2, MidpointRounding.AwayFromZero);
@@ -655,8 +661,11 @@ namespace PrilaDex.HandelBusinessLayer.Entities
                 _vat = Math.Round(_netto * num, 2, MidpointRounding.AwayFromZero);
             }
 
-            _nettoInCurrency = _netto * Document.CurrencyRate;
-            _grossInCurrency = Brutto * Document.CurrencyRate;
+            if (Document != null)
+            {
+                _nettoInCurrency = _netto * Document.CurrencyRate;
+                _grossInCurrency = Brutto * Document.CurrencyRate;
+            }
             OnPropertyChanged("NettoInCurrency");
             OnPropertyChanged("Vat");
         }
