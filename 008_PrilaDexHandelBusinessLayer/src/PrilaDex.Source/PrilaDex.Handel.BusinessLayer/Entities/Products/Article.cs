@@ -393,7 +393,8 @@ namespace PrilaDex.HandelBusinessLayer.Entities.Products
                 if (basePrice == null)
                 {
                     basePrice = Prices.Where(p => p is Entities.Prices.BasePrice).Cast<Entities.Prices.BasePrice>().FirstOrDefault();
-                    basePrice.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(basePrice_PropertyChanged);
+                    if (basePrice != null)
+                        basePrice.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(basePrice_PropertyChanged);
                 }
                 return basePrice;
             }
