@@ -55,12 +55,13 @@ public class SodCloudCardIndexViewUIService: ISodCloudCardIndexViewUIService
                 sodCloudLoadParameters.PeriodTo.Value = default;
                 break;
             case SodCloudPeriodType.Period:
-                sodCloudLoadParameters.PeriodFrom.Value = default;
-                sodCloudLoadParameters.PeriodTo.Value = default;
+                sodCloudLoadParameters.LastDays.Value = default;
+                sodCloudLoadParameters.Period.Value = default;
                 break;
             case SodCloudPeriodType.LastDays:
                 sodCloudLoadParameters.Period.Value = default;
-                sodCloudLoadParameters.LastDays.Value = default;
+                sodCloudLoadParameters.PeriodFrom.Value = default;
+                sodCloudLoadParameters.PeriodTo.Value = default;
                 break;
         }
     }
