@@ -8,6 +8,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading.Tasks;
 using System.Windows;
+using System.Windows.Threading;
 using Lorvomex.Business.Cloud.ViewLayer.Interfaces.Services;
 
 namespace Lorvomex.Business.Cloud.Module.Services;
@@ -75,8 +76,43 @@ public class LorvomexCloudInvoicesDisplayUiService : ILorvomexCloudInvoicesDispl
     
     class LorvomexCloudPdfDownloadProgress : IProgressChangeRequested
     {
-        public event ProgressChangeRequestedEventHandler? ProgressChangeRequested;
+        private readonly object _sync = new();
+        private bool _closeRequested;
+        private ProgressChangeRequestedEventHandler? _progressChangeRequested;
 
-        public void CloseDialog() => ProgressChangeRequested?.Invoke(this, new(100));
+        public event ProgressChangeRequestedEventHandler? ProgressChangeRequested
+        {
+            add
+            {
+                bool closeRequested;
+                lock (_sync)
+                {
+                    _progressChangeRequested += value;
+                    closeRequested = _closeRequested;
+                }
+                if (closeRequested && value != null)
+                {
+                    Application.Current.Dispatcher.InvokeAsync(() => value(this, new(100)), DispatcherPriority.Background);
+                }
+            }
+            remove
+            {
+                lock (_sync)
+                {
+                    _progressChangeRequested -= value;
+                }
+            }
+        }
+
+        public void CloseDialog()
+        {
+            ProgressChangeRequestedEventHandler? handler;
+            lock (_sync)
+            {
+                _closeRequested = true;
+                handler = _progressChangeRequested;
+            }
+            handler?.Invoke(this, new(100));
+        }
     }
 }
