@@ -77,8 +77,7 @@ namespace Forte.Modules.Administration.CMN
         /// <returns></returns>
         protected override IResult Controller_StartModule(IModuleController controller)
         {
-            CResult res = new CResult(base.Controller_StartModule(controller));
-            return res;
+            return new CResult(base.Controller_StartModule(controller));
         }
         /// <summary>
         /// Zatrzymanie modułu ADM.
@@ -97,8 +96,7 @@ namespace Forte.Modules.Administration.CMN
         /// <returns></returns>
         public override IResult InternalPrepare()
         {
-            var res = new CResult(base.InternalPrepare());
-            return res;
+            return new CResult(base.InternalPrepare());
         }
         /// <summary>
         /// Unmount modułu csh.
@@ -486,9 +484,8 @@ namespace Forte.Modules.Administration.CMN
                 if (attr == null)
                 {
 
-                    string val = "";
                     change = true;
-                    dict.AddExtendedAttribute(strAtrTitle, strAtrName, val, true, true);
+                    dict.AddExtendedAttribute(strAtrTitle, strAtrName, "", true, true);
                 }
 
                 //Sprawdzenie czy należy zapisać słownik
