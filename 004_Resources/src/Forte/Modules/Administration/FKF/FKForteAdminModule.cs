@@ -688,7 +688,7 @@ namespace Forte.Modules.Administration.FKF {
                 cd.Name = "Definicja klasyfikacji planu kont - FKF";
                 cd.Owner = MODULE_CODE;
                 cd.Id = new CIdentifier(-1, FMpk.PlanKontClasificationDefGuid);
-                cd.BIDimsMaxCount = (byte)(10); // Narazie - Jeszcze nie potrzebujemy BI, więc te max. ilość wymiarów tu ustawiamy.
+                cd.BIDimsMaxCount = 10; // Narazie - Jeszcze nie potrzebujemy BI, więc te max. ilość wymiarów tu ustawiamy.
 
                 IDimension mpkDimension;
                 result.CheckAndVerify(FMpk.GetMpkDimension(out mpkDimension));
