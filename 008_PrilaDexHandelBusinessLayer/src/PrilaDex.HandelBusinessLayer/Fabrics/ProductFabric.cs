@@ -127,7 +127,7 @@ namespace PrilaDex.HandelBusinessLayer.Fabrics
             {
                 product.Prices.Clear();
                 foreach (SellingPriceType priceType in priceTypesNavigator.GetAll())
-                    product.Prices.Add(CreateSellingPrice(priceType, (Product)productVat));
+                    product.Prices.Add(CreateSellingPrice(priceType, product));
                 product.Prices.Add(CreateBasePrice(product));
                 product.Prices.Add(CreatePurchasePlnPrice(product));
                 product.Prices.Add(CreatePurchaseCurrencyPrice(product));
