@@ -1,6 +1,0 @@
-namespace PrilaDex.HandelBusinessLayer.Entities
-{
-    public abstract class Document
-    {
-    }
-}
