@@ -10,6 +10,6 @@ namespace PrilaDex.Handel.Common.Logistic { internal static class NamespaceMarke
 namespace PrilaDex.Handel.DAL { internal static class NamespaceMarker { } }
 namespace PrilaDex.HandelDataAccessLayerPlugin { internal static class NamespaceMarker { } }
 
-// The plugin's own namespaces named relatively in TALSAZOPlugin/DAL/InstallTALSAZOPredefinedData.cs.
+// The plugin's own namespaces named relatively in InstallTALSAZOPredefinedData.EmployeeOrderMarkers.cs.
 namespace Forte.Modules.Administration.TALSAZO.Common.Const { internal static class NamespaceMarker { } }
 namespace Forte.Modules.Administration.TALSAZO.DALPluginMSSQL.Schema { internal static class NamespaceMarker { } }
