@@ -1269,7 +1269,7 @@ namespace Forte.Modules.Administration.TALSAZO
             if (result.Check(base.RegisterEntitiesAndCommands()))
             {
                 TALSAZO_DS dataSet = new TALSAZO_DS();
-                result.Check((IResult)DALFRegistration.RegisterEntitiesDefault(dataSet, false));
+                result.Check(DALFRegistration.RegisterEntitiesDefault(dataSet, false));
             }
 
             return result;

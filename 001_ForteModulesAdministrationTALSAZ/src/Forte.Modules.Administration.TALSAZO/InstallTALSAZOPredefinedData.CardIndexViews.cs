@@ -30,7 +30,7 @@ namespace Forte.Modules.Administration.TALSAZO
                 IElementKind lElementKind = null;
 
 
-                if (lResult.Add(FElementKind.GetElementKind((IIdentifier)new CIdentifier(new Guid("E9BD9EFF-1D12-46A5-94AE-56A4805AF519")), out lElementKind)).Error)
+                if (lResult.Add(FElementKind.GetElementKind(new CIdentifier(new Guid("E9BD9EFF-1D12-46A5-94AE-56A4805AF519")), out lElementKind)).Error)
                     return lResult;
 
 

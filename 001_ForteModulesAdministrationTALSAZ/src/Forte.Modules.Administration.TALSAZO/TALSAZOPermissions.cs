@@ -149,7 +149,7 @@ namespace Forte.Modules.Administration.TALSAZO
                     null,
                     null));
 
-                if (((IResult)dalRes).Error)
+                if (dalRes.Error)
                     SCTUtility.Verify(dalRes);
 
                 DataTable dt = new DataTable();
