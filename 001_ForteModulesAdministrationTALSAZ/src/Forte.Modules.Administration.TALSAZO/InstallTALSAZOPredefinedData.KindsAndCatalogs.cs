@@ -27,13 +27,13 @@ namespace Forte.Modules.Administration.TALSAZO
                 int dictId;
                 res.AddAndVerify(FDicts.GetDictionaryIdFromGuid(Constants.dictkatalKh, out dictId));
 
-                List<PrilaDex.ElementDataContainer> containers__ = _Zbierz_KatKh();
-                res.AddAndVerify(RemoveContractorCatalogs(containers__.Select(r => r.sguid)));
-                res.AddAndVerify(UninstallElements(new CIdentifier(dictId, Constants.dictkatalKh), containers__, "katalogów kontrahenta"));
+                List<PrilaDex.ElementDataContainer> containersKh = _Zbierz_KatKh();
+                res.AddAndVerify(RemoveContractorCatalogs(containersKh.Select(r => r.sguid)));
+                res.AddAndVerify(UninstallElements(new CIdentifier(dictId, Constants.dictkatalKh), containersKh, "katalogów kontrahenta"));
                 res.AddAndVerify(FDicts.GetDictionaryIdFromGuid(Constants.dictkatalPr, out dictId));
-                List<PrilaDex.ElementDataContainer> containers_p = _Zbierz_KatPr();
-                res.AddAndVerify(RemoveEmployeesCatalogs(containers_p.Select(r => r.sguid)));
-                res.AddAndVerify(UninstallElements(new CIdentifier(dictId, Constants.dictkatalPr), containers_p, "katalogów pracownika"));
+                List<PrilaDex.ElementDataContainer> containersPr = _Zbierz_KatPr();
+                res.AddAndVerify(RemoveEmployeesCatalogs(containersPr.Select(r => r.sguid)));
+                res.AddAndVerify(UninstallElements(new CIdentifier(dictId, Constants.dictkatalPr), containersPr, "katalogów pracownika"));
             }
             catch (Exception ex)
             {
