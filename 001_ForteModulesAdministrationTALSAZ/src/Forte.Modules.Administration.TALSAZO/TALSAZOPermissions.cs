@@ -152,8 +152,7 @@ namespace Forte.Modules.Administration.TALSAZO
                 if (dalRes.Error)
                     SCTUtility.Verify(dalRes);
 
-                DataTable dt = new DataTable();
-                dt = dalRes.ResultDataSet.Tables["LastJoinRead"];
+                DataTable dt = dalRes.ResultDataSet.Tables["LastJoinRead"];
 
                 if (dt.Rows.Count == 0)
                     throw new Exception("Nie odnaleziono typów dokumentów!");
