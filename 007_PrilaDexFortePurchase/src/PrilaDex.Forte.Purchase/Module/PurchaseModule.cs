@@ -231,7 +231,7 @@ namespace PrilaDex.Forte.Purchase.Module
 					lastNewDocumentGroup = newDocumentGroup;
 				}
 				// - Zamówienia handlowe
-				foreach (var dt in docTypes.Where(dt => (int)dt.Type == (int)DocumentTypeEnum.TYPE_EX138_SALE_TZ && dt.Active))
+				foreach (var dt in docTypes.Where(dt => dt.Type == DocumentTypeEnum.TYPE_EX138_SALE_TZ && dt.Active))
 				{
 					var m = new CardIndexMenuOperation($"Nowy~/!{dt.Name} ({dt.Code})", null, new DelegateCommand<CardIndexOperationCommandParam>(NewPurchaseDocumentExecuted, CanExecuteNewPurchaseDocument), operationOrder, dt, newDocumentGroup);
 					e.MenuOperations.Add(m);
