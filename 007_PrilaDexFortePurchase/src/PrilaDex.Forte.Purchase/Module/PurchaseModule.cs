@@ -461,7 +461,7 @@ namespace PrilaDex.Forte.Purchase.Module
 		{
 			if (e.Parameter is CardIndexCommandParam param && param.CurrentItemId > 0)
             {
-				var currentItemId = (e.Parameter as CardIndexCommandParam)?.CurrentItemId ?? 0;
+				var currentItemId = param.CurrentItemId ?? 0;
                 talsazoNavigator.Value.OpenDocumentAttribution(currentItemId, (int)DocumentEkranSkad.EkranZakup);
 			}
 		}
@@ -693,7 +693,7 @@ namespace PrilaDex.Forte.Purchase.Module
 
 			if (e.Parameter is CardIndexCommandParam cardIndexCommandParam)
 			{
-				var currentItem = (e.Parameter as CardIndexCommandParam)?.CurrentItem;
+				var currentItem = cardIndexCommandParam.CurrentItem;
 				if (currentItem is DevExpress.Data.Async.Helpers.ReadonlyThreadSafeProxyForObjectFromAnotherThread res)
 				{
 					currentItem = res.OriginalRow;
