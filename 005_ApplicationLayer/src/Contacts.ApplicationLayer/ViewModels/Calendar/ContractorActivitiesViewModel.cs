@@ -69,8 +69,8 @@ namespace Contacts.ApplicationLayer.ViewModels.Calendar
         {
             var list = new List<ICommand>
             {
-                (ICommand)_container.Resolve<ICommandPlugin<SchedulerActivity>>("ContractorNewActivityCommand"),
-                (ICommand)_container.Resolve<ICommandPlugin<SchedulerActivity>>("ContractorRemoveActivityCommand")
+                _container.Resolve<ICommandPlugin<SchedulerActivity>>("ContractorNewActivityCommand"),
+                _container.Resolve<ICommandPlugin<SchedulerActivity>>("ContractorRemoveActivityCommand")
             };
 
             ToolbarCommands = new ObservableCollection<ICommand>(list);

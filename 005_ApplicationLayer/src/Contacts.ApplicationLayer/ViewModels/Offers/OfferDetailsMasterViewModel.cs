@@ -3021,7 +3021,7 @@ namespace Contacts.ApplicationLayer.ViewModels.Offers
             {
                 if (disposing)
                 {
-                    ((IDisposable)BasUpdate).Dispose();
+                    BasUpdate.Dispose();
                     BasUpdate = null;
                     _workingContext.Dispose();
                 }
