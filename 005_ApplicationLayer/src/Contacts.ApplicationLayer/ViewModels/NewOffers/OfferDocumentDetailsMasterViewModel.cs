@@ -1130,7 +1130,7 @@ namespace Contacts.ApplicationLayer.ViewModels.NewOffers
 
         public int? RegisterTypeId
         {
-            get { return ((CashRegistry)PaymentRegister)?.RegistryType; }
+            get { return PaymentRegister?.RegistryType; }
         }
 
         [DirtyCheck]
@@ -1623,16 +1623,15 @@ namespace Contacts.ApplicationLayer.ViewModels.NewOffers
 
                 foreach (var item in this.ChildViewModels)
                 {
-                    var csVm = item;
-                    if (csVm != null)
+                    if (item != null)
                     {
-                        if (csVm is DocumentDetailsAttachmentsViewModel<IOfferDocumentDTO> && isMadeFromCopy == true)
+                        if (item is DocumentDetailsAttachmentsViewModel<IOfferDocumentDTO> && isMadeFromCopy == true)
                         {
-                            csVm.NewDocument(null);
+                            item.NewDocument(null);
                         }
                         else
                         {
-                            csVm.LoadData(dto);
+                            item.LoadData(dto);
                         }
                     }
                 }
