@@ -37,7 +37,7 @@ namespace Contacts.ApplicationLayer.Converters
             public string szDisplayName;
             [System.Runtime.InteropServices.MarshalAs(
                      System.Runtime.InteropServices.UnmanagedType.ByValTStr,
-                     SizeConst = 80)]
+                     SizeConst = NAMESIZE)]
             public string szTypeName;
         };
 
