@@ -125,7 +125,7 @@ namespace Contacts.ApplicationLayer.Tests
 
             Assert.Contains("Błąd: Nie masz uprawnienia do zmiany danych kontrahentów", _host.Messages.Messages);
             Assert.Null(vm.ContractorId);
-            Assert.Contains(_host.Resolve<IContractorService>().GetAllContractors(), x => x.Name == "Nowa Firma");
+            Assert.DoesNotContain(_host.Resolve<IContractorService>().GetAllContractors(), x => x.Name == "Nowa Firma");
         }
 
         [Fact]

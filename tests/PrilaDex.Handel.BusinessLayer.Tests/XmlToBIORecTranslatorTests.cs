@@ -39,14 +39,14 @@ namespace PrilaDex.Handel.BusinessLayer.Tests
         }
 
         [Fact]
-        public void TranslateSaleInvoice_GrossPricesContractorWithoutIdAndNoPaymentDeadline()
+        public void TranslateSaleInvoice_GrossPricesContractorWithoutIdQuotedNameAndNoPaymentDeadline()
         {
             var script = XmlToBIORecTranslator.TranslateSaleInvoice(Invoice("1",
-                "<ContractorData><Name>Nowak</Name><NIP>5250001009</NIP><Address><Country>PL</Country></Address></ContractorData>")
+                "<ContractorData><Name>PHU \"Nowak\"\nHandel</Name><NIP>5250001009</NIP><Address><Country>PL</Country></Address></ContractorData>")
                 .Replace("<PaymentDeadline>2026-03-19T00:00:00</PaymentDeadline>", ""));
 
             Assert.Contains("\t\txBIORec.SetField(\"cena\",\"123.00\")", script);
-            Assert.Contains("\t\txBIORec.SetField(\"khnazwa\",\"Nowak\")", script);
+            Assert.Contains("\t\txBIORec.SetField(\"khnazwa\",\"PHU \\\"Nowak\\\"\\nHandel\")", script);
             Assert.Contains("\t\t\txBIORec.SetField(\"symbol\",\"PL\")", script);
             Assert.DoesNotContain("GetObjectKodById(\"BKontrahent\"", script);
             Assert.Contains("\txBIORec.SetField(\"terminPlatnosci\",\"\")", script);

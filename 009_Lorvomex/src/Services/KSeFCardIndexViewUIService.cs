@@ -55,12 +55,13 @@ public class KSeFCardIndexViewUIService: IKSeFCardIndexViewUIService
                 kSeFLoadParameters.PeriodTo.Value = default;
                 break;
             case KSeFPeriodType.Period:
-                kSeFLoadParameters.PeriodFrom.Value = default;
-                kSeFLoadParameters.PeriodTo.Value = default;
+                kSeFLoadParameters.LastDays.Value = default;
+                kSeFLoadParameters.Period.Value = default;
                 break;
             case KSeFPeriodType.LastDays:
                 kSeFLoadParameters.Period.Value = default;
-                kSeFLoadParameters.LastDays.Value = default;
+                kSeFLoadParameters.PeriodFrom.Value = default;
+                kSeFLoadParameters.PeriodTo.Value = default;
                 break;
         }
     }

@@ -152,13 +152,13 @@ namespace Contacts.ApplicationLayer.ViewModels.Contacts
                 return;
             }
 
-            int newId = _contractorService.CreateNewContractor(contact);
             bool hasContractorChangePermission = _modulePermissionManager.HasOperationPermission("{'Lorvomex':'2070','LorvomexERP':'0c33b1fb-24dc-4f78-a3af-5b241f21d3a7'}");
             if (!hasContractorChangePermission)
             {
                 _showMessageService.ShowError("Nie masz uprawnienia do zmiany danych kontrahentów");
                 return;
             }
+            int newId = _contractorService.CreateNewContractor(contact);
             _contractorService.ShowContarctorPreview(newId, hasContractorChangePermission);
 
             InitializeContractor();
